@@ -1,0 +1,60 @@
+using System;
+using System.DirectoryServices;
+
+namespace EllaVio.SecuritySystem.ADObjectGenerator
+{
+	public class ObjectGenerator
+	{
+		public static readonly ObjectGenerator Instance = new ObjectGenerator();
+		
+		private ObjectGenerator() {}
+		
+		/// <summary>
+		/// Running this wipes and rebuilds the whole EllaVio tree, including any data that was
+		/// under it.
+		/// </summary>
+		public void CreateEllaVioOUs(DirectoryEntry dirEntry)
+		{	
+			// delete it if already existing - otherwise you get an exception
+			foreach(DirectoryEntry child in dirEntry.Children)
+			{
+				// Only a direct child of the root named exactly "OU=EllaVio" is deleted.
+				if (child.Name == "OU=EllaVio")
+				{
+					child.DeleteTree();
+				}
+			}
+
+			System.Console.Out.WriteLine("Creating the EllaVio OUs");
+			DirectoryEntry ellaVioOU = dirEntry.Children.Add("OU=EllaVio", "organizationalUnit");
+			// The parent must be committed before children can be added under it.
+			ellaVioOU.CommitChanges();
+			
+			// under EllaVio OU, add Users OU
+			DirectoryEntry ellaVioUserOU = ellaVioOU.Children.Add("OU=USER", "organizationalUnit");
+			ellaVioUserOU.CommitChanges();
+
+			// under EllaVio OU, add Roles OU
+			DirectoryEntry ellaVioRoleOU = ellaVioOU.Children.Add("OU=ROLE", "organizationalUnit");
+			ellaVioRoleOU.CommitChanges();
+
+			// under EllaVio OU, add Systems OU
+			DirectoryEntry ellaVioSystemOU = ellaVioOU.Children.Add("OU=SYSTEM", "organizationalUnit");
+			ellaVioSystemOU.CommitChanges();
+
+			// under EllaVio OU, add SystemStatus OU
+			DirectoryEntry ellaVioSystemStatusOU = ellaVioOU.Children.Add("OU=SYSTEMSTATUS", "organizationalUnit");
+			ellaVioSystemStatusOU.CommitChanges();
+
+			// under EllaVio OU, add SystemUser OU
+			DirectoryEntry ellaVioSystemUserOU = ellaVioOU.Children.Add("OU=SYSTEMUSER", "organizationalUnit");
+			ellaVioSystemUserOU.CommitChanges();
+
+			// under EllaVio OU, add UserRole OU
+			DirectoryEntry ellaVioUserRoleOU = ellaVioOU.Children.Add("OU=USERROLE", "organizationalUnit");
+			ellaVioUserRoleOU.CommitChanges();
+
+			
+		}
+	}
+}

@@ -1,0 +1,47 @@
+namespace EmployeeReviews {
+    using Microsoft.BizTalk.WebServices.ServerProxy;
+    using System.Xml.Serialization;
+    using System;
+    using System.ComponentModel;
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml;
+    using Microsoft.Web.Services2.Security.Tokens;
+    using Microsoft.Web.Services2;
+    using Microsoft.BizTalk.WebServices.ServerProxy.Design;
+    using System.Globalization;
+    
+    
+    [System.Web.Services.WebServiceBindingAttribute(Name="EmployeeReviews_SubmitReview_SubmitReviewPort", Namespace="http://Ellavio.EmployeeReviews/")]
+    [System.Web.Services.WebServiceAttribute(Name="EmployeeReviews_SubmitReview_SubmitReviewPort", Namespace="http://Ellavio.EmployeeReviews/", Description="BizTalk assembly \"EmployeeReviews, Version=1.0.0.0, Culture=neutral, PublicKeyToken" +
+        "=ff741913caceba2a\" published web service.")]
+    public sealed class EmployeeReviews_SubmitReview_SubmitReviewPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_SubmitReview_SubmitReviewPort/" +
+            "SubmitReview", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.WebMethodAttribute()]
+        [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="reviewConfirmation")]
+        public EmployeeReviews.XsdTypes3.reviewConfirmation SubmitReview([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.submitReview", ElementName="submitReview")] EmployeeReviews.XsdTypes1.submitReview part) {
+            string userid = "";
+            string password = "";
+            if (RequestSoapContext.Current.Security.Tokens != null) {
+                foreach (UsernameToken utoken in RequestSoapContext.Current.Security.Tokens) {
+                    Int32 id = Int32.Parse(utoken.Username, CultureInfo.InvariantCulture);
+                    userid = id.ToString();
+                    password = utoken.Password;
+                }
+            }
+            
+            string cookieValue = string.Format("{0},{1}", userid, password);
+            System.Collections.ArrayList inHeaders = null;
+            System.Collections.ArrayList inoutHeaders = null;
+            System.Collections.ArrayList inoutHeaderResponses = null;
+            System.Collections.ArrayList outHeaderResponses = null;
+            System.Web.Services.Protocols.SoapUnknownHeader[] unknownHeaderResponses = null;
+            object[] results = this.Invoke("SubmitReview", new object[] {part}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
+                new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes1.submitReview), "part")}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
+                new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes3.reviewConfirmation), "part")}, 0, "EmployeeReviews.submitReview, EmployeeReviews, Version=1.0.0.0, Culture=neutral, P" +
+                    "ublicKeyToken=ff741913caceba2a", inHeaders, inoutHeaders, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, cookieValue);
+            return ((EmployeeReviews.XsdTypes3.reviewConfirmation)(results[0]));
+        }    
+    }
+}

@@ -1,0 +1,24 @@
+using System.Xml.Serialization;
+
+namespace VerifyRatingSchema
+{
+    /// <summary>
+    /// The root.
+    /// </summary>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://EmployeeReviews.verifyRating")]
+    public class Employee
+    {        
+        
+        /// <summary>
+        /// The ID.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public int ID;
+        
+        /// <summary>
+        /// The Comments.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        public string Comments;
+    }
+}

@@ -1,0 +1,198 @@
+using System;
+using System.Xml;
+using System.ComponentModel;
+using System.Globalization;
+using System.Web;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.IO;
+using System.Xml.Serialization;
+
+
+using Microsoft.Web.Services2;
+using Microsoft.Web.Services2.Security.X509;
+using Microsoft.Web.Services2.Security.Tokens;
+using Microsoft.Win32;
+using Microsoft.XLANGs.BaseTypes;
+using Utility.AddTask;
+
+
+namespace EllaVio.EmployeeReviews.Utility
+{
+	[Serializable]
+	public class WSHelper
+	{	
+		/*---------------------------------
+		 *	DeleteTask
+		 *---------------------------------*/
+		public XmlDocument DeleteTask(string authToken, XLANGMessage inputMsg)
+		{
+			return null;
+		}
+		/*---------------------------------
+		 *	UpdateTask
+		 *---------------------------------*/
+		public XmlDocument UpdateTask(string authToken, XLANGMessage inputMsg)
+		{
+			return null;
+		}
+		/*---------------------------------
+		 *	AddTask
+		 *---------------------------------*/
+		public int AddTask(string authToken, XLANGMessage inputMsg)
+		{
+			return AddTask(authToken, inputMsg, 0);
+		}
+		public int AddTask(string authToken, XLANGMessage inputMsg, int managerId)
+		{
+			string token = GetTokenInfo(authToken);
+			string[] info = token.Split(new char[] {','});
+			string userName = info[0].Trim();
+			string password = info[1].Trim();
+
+			int newTaskId = 0;
+			XmlDocument inputDoc = ConvertXLANGMessage(inputMsg);
+			if (inputDoc != null)
+			{
+				// call addTask web service to add review task
+				AddTaskServiceWse addTaskService = new AddTaskServiceWse();
+
+				XmlNamespaceManager nsm = new XmlNamespaceManager(new NameTable());
+				nsm.AddNamespace("ns0", "http://EllaVio.com/TaskSystem/AddTaskService");
+
+				string empId = inputDoc.SelectSingleNode("//ns0:Id",nsm).InnerText;
+				string taskSujbect = inputDoc.SelectSingleNode("//ns0:Subject",nsm).InnerText;
+				XmlNode node;
+				node = inputDoc.SelectSingleNode("//ns0:DueDate",nsm);
+				string taskDueDate = (node == null ? null : node.InnerText);
+				node = inputDoc.SelectSingleNode("//ns0:Type",nsm);
+				string taskType = (node == null ? null : node.InnerText);
+				node = inputDoc.SelectSingleNode("//ns0:Description",nsm);
+				string taskDescription = (node == null ? null : node.InnerText);
+
+				AddTaskRequest request = new AddTaskRequest();
+				request.Employee = new AddTaskRequestEmployee();
+				request.Employee.Id = (managerId > 0 ? managerId : int.Parse(empId, NumberFormatInfo.InvariantInfo));
+				request.Task = new AddTaskRequestTask();
+				request.Task.Subject = taskSujbect;
+				if (taskDueDate==null)
+					request.Task.DueDateSpecified = false;
+				else 
+				{
+					request.Task.DueDateSpecified = true;
+					request.Task.DueDate = DateTime.Parse(taskDueDate, DateTimeFormatInfo.InvariantInfo);
+				}
+				request.Task.Type = (taskType == null ? AddTaskRequestTaskType.ExpenseReport : (AddTaskRequestTaskType)Enum.Parse(typeof(AddTaskRequestTaskType), taskType));
+				request.Task.Status = AddTaskRequestTaskStatus.NotStarted;
+				request.Task.Description = taskDescription;
+
+
+				UsernameToken qToken = new UsernameToken(userName, password, PasswordOption.SendPlainText);
+				addTaskService.RequestSoapContext.Security.Tokens.Add(qToken);
+
+				AddTaskResponse response = addTaskService.AddTask(request);
+				AddTaskResponseHelper responseHelper = new AddTaskResponseHelper();
+				responseHelper.Response = response;
+				StringWriter sw = new StringWriter();
+				responseHelper.OutputXml(sw);
+
+				newTaskId = response.Task.Id;
+			}
+			return newTaskId;
+		}
+		/*---------------------------------
+		 *	GetBonusPaidURL
+		 *---------------------------------*/
+		public string GetBonusPaidURL()
+		{
+			string regKeyValue = GetRegistryKeyValue("BonusPaidURL");
+			return regKeyValue;
+		}
+		/*---------------------------------
+		 *	GetSalaryUpdatedURL
+		 *---------------------------------*/
+		public string GetSalaryUpdatedURL()
+		{
+			string regKeyValue = GetRegistryKeyValue("SalaryUpdatedURL");
+			return regKeyValue;
+		}
+		/*---------------------------------
+		 *	ConvertXLANGMessage
+		 *---------------------------------*/
+		private XmlDocument ConvertXLANGMessage(XLANGMessage message)
+		{
+			XmlDocument xDoc = null;
+			// XLANGMessage already has the .ToXmlDoc() method to perform this,
+			// but the method is marked 'internal' instead of 'public',
+			// so perform the conversion manually
+			int length = message.Count;
+			if (length > 0)
+			{
+				XLANGPart part = message[0];
+				XmlDocument xdoc = (XmlDocument) part.RetrieveAs(typeof(XmlDocument));
+				xDoc = xdoc;
+			} 
+			return xDoc;
+		}
+
+		private string GetTokenInfo(string token)
+		{
+			XmlDocument doc = new XmlDocument();
+			doc.XmlResolver = null;
+			doc.LoadXml(token.ToLower());
+			string outToken = doc.SelectSingleNode("//string").InnerXml;
+			
+			return outToken;
+		}
+		/*---------------------------------
+		 *	GetRegistryKeyValue
+		 *---------------------------------*/
+		public string GetRegistryKeyValue(string valueName)
+		{
+			RegistryKey regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\ELLAVIO");
+			
+			if (regKey == null)
+			{
+				throw (new ApplicationException(String.Format("Registry key HKEY_LOCAL_MACHINE\\SOFTWARE\\ELLAVIO[{0}] not found.", valueName)));
+			}
+
+			return regKey.GetValue(valueName).ToString();
+		}
+		public class AddTaskResponseHelper : IXmlSerializationHelper
+		{
+			private AddTaskResponse _response;
+
+			// Serializes a AddTaskResponse object to an xml string
+			// Return the string as output
+			public string OutputXml(TextWriter writer) 
+			{
+				XmlSerializer serializer = new XmlSerializer( typeof( AddTaskResponse ) );
+				serializer.Serialize( writer, _response );
+				string xml = writer.ToString();
+				writer.Close();
+
+				return xml;
+			}
+
+			// Deserializes a AddTaskResponse object from an xml string
+			public void ReadFromXml(TextReader reader) 
+			{
+				XmlSerializer serializer = new XmlSerializer( typeof( AddTaskResponse ) );
+				Response = (AddTaskResponse)serializer.Deserialize( reader );
+				reader.Close();
+			}
+
+			public AddTaskResponse Response
+			{
+				get{return _response;}
+				set{_response = value;}
+			}
+		}
+
+		public interface IXmlSerializationHelper
+		{
+			string OutputXml(TextWriter writer);
+			void ReadFromXml(TextReader reader);
+		}
+	}
+}

@@ -1,0 +1,4 @@
+namespace AuthorizeReportSchema
+{
+    using System.Xml.Serialization;
+}

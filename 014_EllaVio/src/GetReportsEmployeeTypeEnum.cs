@@ -1,0 +1,13 @@
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://EllaVio.HRSystem")]
+public enum GetReportsEmployeeTypeEnum {
+
+    /// <remarks/>
+    Employee,
+
+    /// <remarks/>
+    Manager,
+
+    /// <remarks/>
+    Accountant,
+}

@@ -1,0 +1,22 @@
+namespace EllaVio.SecuritySystem.BusinessLayer.UpdateEmployeeProxy {
+    using System.Xml.Serialization;
+    using System.Web.Services.Protocols;
+    using System.Web.Services;
+    using Microsoft.Web.Services2;
+    using System.Web.Services.Description;
+    
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeService")]
+    public enum EmployeeDetailsOperation {
+        
+        /// <remarks/>
+        Added,
+        
+        /// <remarks/>
+        Updated,
+        
+        /// <remarks/>
+        Deleted,
+    }
+}

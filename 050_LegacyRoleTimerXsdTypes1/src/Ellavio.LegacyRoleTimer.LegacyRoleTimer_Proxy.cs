@@ -1,0 +1,62 @@
+namespace LegacyRoleTimer.XsdTypes1 {
+    
+    
+    /// <summary>
+    /// Request message for StartTimer. The XML namespace here must match the one on the StartTimer
+    /// parameter, or the body element will not bind to this type.
+    /// </summary>
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://LegacyRoleTimer.startRolesTimer")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://LegacyRoleTimer.startRolesTimer", IsNullable=false)]
+    public class startRolesTimerRequest {
+        /// <summary>
+        /// Unqualified form means the child elements carry no namespace prefix, so senders must
+        /// emit plain SystemID and Duration elements.
+        /// </summary>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int SystemID;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public int Duration;
+    }
+}
+
+
+namespace LegacyRoleTimer {
+    
+    
+    /// <summary>
+    ///Server process proxy.
+    ///</summary>
+    [System.Web.Services.WebServiceBindingAttribute(Name="LegacyRoleTimer_Timer_LegacyRoleTimerPort", Namespace=@"http://Ellavio.LegacyRoleTimer/")]
+    [System.Web.Services.WebServiceAttribute(Name="LegacyRoleTimer_Timer_LegacyRoleTimerPort", Namespace=@"http://Ellavio.LegacyRoleTimer/", Description=@"BizTalk assembly ""LegacyRoleTimer, Version=1.0.0.0, Culture=neutral, PublicKeyToken=ff741913caceba2a"" published web service.")]
+    public sealed class LegacyRoleTimer_Timer_LegacyRoleTimerPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
+        
+        /// <summary>
+        /// OneWay means the caller receives no response, so failures inside the orchestration are
+        /// not reported back to the sender.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.LegacyRoleTimer/LegacyRoleTimer_Timer_LegacyRoleTimerPort/StartTim" +
+            "er", OneWay=true, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.WebMethodAttribute()]
+        public void StartTimer([System.Xml.Serialization.XmlElementAttribute(Namespace="http://LegacyRoleTimer.startRolesTimer", ElementName="startRolesTimerRequest")] LegacyRoleTimer.XsdTypes1.startRolesTimerRequest part) {
+            // Null pipeline lists are passed on to Invoke unchanged for both send and return.
+            System.Collections.ArrayList preSendPipelines = null;
+            System.Collections.ArrayList postSendPipelines = null;
+            object[] paramValues = new object[1];
+            paramValues[0] = part;
+            Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] paramInfos = new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[1];
+            paramInfos[0] = new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(LegacyRoleTimer.XsdTypes1.startRolesTimerRequest), "part");
+            // Null result info fits the one-way contract, since there is no reply message to
+            // describe.
+            Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] resultInfos = null;
+            // This type name and assembly identity are passed to Invoke with the message, so they
+            // must stay in step with the deployed assembly version and key.
+            string schemaTypeName = "LegacyRoleTimer.startRolesTimer, LegacyRoleTimer, Version=1.0.0.0, Culture=neutral, " +
+                "PublicKeyToken=ff741913caceba2a";
+            System.Collections.ArrayList retPreSendPipelines = null;
+            System.Collections.ArrayList retPostSendPipelines = null;
+            System.Web.Services.Protocols.SoapUnknownHeader[] soapUnknownHeaders = null;
+            base.Invoke("StartTimer", paramValues, paramInfos, resultInfos, 0, schemaTypeName, preSendPipelines, postSendPipelines, ref retPreSendPipelines, ref retPostSendPipelines, null, null, null, ref soapUnknownHeaders, true, false);
+        }
+    }
+}

@@ -1,0 +1,57 @@
+namespace MessageBroker_Proxy {
+    using System;
+    using System.ComponentModel;
+    using System.Security.Principal;
+    using System.Web;
+    using System.Web.Services;
+    using System.Xml.Serialization;
+    using Microsoft.BizTalk.WebServices.ServerProxy;
+
+    public class Global : System.Web.HttpApplication {
+        public Global() {
+            InitializeComponent();
+        }
+        
+        protected void Application_Start(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Session_Start(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Application_BeginRequest(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Application_EndRequest(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Application_AuthenticateRequest(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Application_Error(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Session_End(Object sender, EventArgs e) {
+
+        }
+        
+        protected void Application_End(Object sender, EventArgs e) {
+            TransportProxySingleton.Shutdown();
+        }
+        
+        #region Web Form Designer generated code
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {    
+            
+        }
+        #endregion
+    }
+}
