@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.SupplyChainSystem.ServiceLayer.GetInventoryService, EllaVio.SupplyChainSystem.ServiceLayer" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="EllaVio.SupplyChainSystem.ServiceLayer.Global" %>

@@ -1,0 +1,13 @@
+#!/bin/bash
+# Stops what ./start.sh started, by pid: nginx, each site's fastcgi-mono-server4, the databases.
+cd "$(dirname "$0")"
+RUN=$(pwd)/.run
+if [ -f "$RUN/nginx/nginx.pid" ]; then
+	kill "$(cat "$RUN/nginx/nginx.pid")" 2>/dev/null
+fi
+for pid in "$RUN"/site-*.pid; do
+	[ -f "$pid" ] || continue
+	kill "$(cat "$pid")" 2>/dev/null
+	rm -f "$pid"
+done
+db/stop.sh
