@@ -1,6 +1,8 @@
 #!/bin/bash
-# Starts EllaVio on this machine: the databases (db/start.sh), then each site below under
-# fastcgi-mono-server4 behind one nginx, whose config is written here into .run/. Prints each
+# Starts EllaVio on this machine: the databases (db/start.sh) and the directory
+# (stubs/Directory/start.sh); deploys each site below into .run/sites/<port> and runs the
+# installers there (install.sh); fills an empty directory with the directory tool; then runs each
+# site under fastcgi-mono-server4 behind one nginx, whose config is written into .run/. Prints each
 # site's address once it answers. ./stop.sh stops it all.
 set -e
 cd "$(dirname "$0")"
@@ -14,6 +16,22 @@ SITES="
 "
 
 db/start.sh
+stubs/Directory/start.sh
+mkdir -p "$RUN/sites" "$RUN/install"
+echo "$SITES" | while read -r port site page; do
+	[ -n "$port" ] || continue
+	if ! { [ -f "$RUN/site-$port.pid" ] && kill -0 "$(cat "$RUN/site-$port.pid")" 2>/dev/null; }; then
+		rm -rf "$RUN/sites/$port"
+		cp -a "$site" "$RUN/sites/$port"
+	fi
+done
+./install.sh
+SUFFIX=$(sed -n 's/^suffix "\(.*\)"$/\1/p' "$RUN/directory/slapd.conf")
+if ! ldapsearch -x -H ldap://127.0.0.1:10389 -D "cn=admin,$SUFFIX" -y "$RUN/directory/admin.pw" \
+	-b "ou=EllaVio,$SUFFIX" -s base >/dev/null 2>&1; then
+	(cd "$RUN/directory/tool" && mono EllaVio.SecuritySystem.ADObjectGenerator.exe > ../tool.log)
+	echo "directory filled by the directory tool (.run/directory/tool.log)"
+fi
 mkdir -p "$RUN/nginx"
 CONF=$RUN/nginx/nginx.conf
 cat > "$CONF" <<NGINX
@@ -34,7 +52,7 @@ echo "$SITES" | while read -r port site page; do
 	cat >> "$CONF" <<NGINX
 	server {
 		listen 127.0.0.1:$port;
-		root $ROOT/$site;
+		root $RUN/sites/$port;
 		location / {
 			include /etc/nginx/fastcgi_params;
 			fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
@@ -44,7 +62,7 @@ echo "$SITES" | while read -r port site page; do
 	}
 NGINX
 	if ! { [ -f "$RUN/site-$port.pid" ] && kill -0 "$(cat "$RUN/site-$port.pid")" 2>/dev/null; }; then
-		nohup fastcgi-mono-server4 --applications=/:"$ROOT/$site" --socket=tcp:127.0.0.1:$((port + 10000)) \
+		nohup fastcgi-mono-server4 --applications=/:"$RUN/sites/$port" --socket=tcp:127.0.0.1:$((port + 10000)) \
 			> "$RUN/site-$port.log" 2>&1 &
 		echo $! > "$RUN/site-$port.pid"
 	fi

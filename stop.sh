@@ -1,5 +1,6 @@
 #!/bin/bash
-# Stops what ./start.sh started, by pid: nginx, each site's fastcgi-mono-server4, the databases.
+# Stops what ./start.sh started, by pid: nginx, each site's fastcgi-mono-server4, the directory,
+# the databases.
 cd "$(dirname "$0")"
 RUN=$(pwd)/.run
 if [ -f "$RUN/nginx/nginx.pid" ]; then
@@ -10,4 +11,7 @@ for pid in "$RUN"/site-*.pid; do
 	kill "$(cat "$pid")" 2>/dev/null
 	rm -f "$pid"
 done
+if [ -f "$RUN/directory/slapd.pid" ]; then
+	kill "$(cat "$RUN/directory/slapd.pid")" 2>/dev/null
+fi
 db/stop.sh

@@ -55,9 +55,10 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			string roleObjectName = string.Format("role_{0}", roleID);
 			// The CN comes from the ID, so two roles with the same roleID collide on create.
 			DirectoryEntry newChild = EllaVioRoleOU.Children.Add("CN=" + roleObjectName, "EllaVioRole");
-			newChild.Properties["RoleID"].Value = roleID;
-			newChild.Properties["SystemID"].Value = systemID;
-			newChild.Properties["SystemRoleID"].Value = roleID;
+			newChild.Properties["objectClass"].Value = "EllaVioRole";
+			newChild.Properties["RoleID"].Value = roleID.ToString();
+			newChild.Properties["SystemID"].Value = systemID.ToString();
+			newChild.Properties["SystemRoleID"].Value = roleID.ToString();
 			newChild.Properties["sAMAccountName"].Value = roleObjectName;
 			newChild.Properties["description"].Value = description;
 			newChild.Properties["name"].Value = roleObjectName;
@@ -66,8 +67,8 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			// Security-enabled domain-local group, so users can be added to its member attribute
 			// later.
 			newChild.Properties["groupType"].Value = 
-				ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED
-				| ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+				((int)(ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED
+				| ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP)).ToString();
 			
 			// Nothing is written to the directory until this commit; the properties set above are
 			// only staged.

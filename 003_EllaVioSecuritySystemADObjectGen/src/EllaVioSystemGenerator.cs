@@ -50,13 +50,14 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			// The CN is the display name, so two systems with the same name collide even with
 			// different IDs.
 			DirectoryEntry newChild = EllaVioSystemOU.Children.Add("CN=" + name, "EllaVioSystem");
-			newChild.Properties["SystemID"].Value = systemID;
+			newChild.Properties["objectClass"].Value = "EllaVioSystem";
+			newChild.Properties["SystemID"].Value = systemID.ToString();
 			newChild.Properties["name"].Value = name;
 			newChild.Properties["description"].Value = description;
-			newChild.Properties["UseAdaptor"].Value = false;
+			newChild.Properties["UseAdaptor"].Value = false.ToString();
 			// -1 marks the date fields as not yet set.
-			newChild.Properties["SubscriptionDate"].Value = -1;
-			newChild.Properties["LastRefreshRoles"].Value = -1;
+			newChild.Properties["SubscriptionDate"].Value = (-1).ToString();
+			newChild.Properties["LastRefreshRoles"].Value = (-1).ToString();
 			// The literal string "null" is stored as the placeholder value for the adaptor URLs
 			// and key.
 			newChild.Properties["APGetPossibleRoles"].Value = consts.NULL_URL;

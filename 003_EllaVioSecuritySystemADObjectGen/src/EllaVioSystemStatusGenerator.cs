@@ -48,9 +48,10 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 		{			
 			// Named by the status name, so a repeated name collides on create.
 			DirectoryEntry newChild = EllaVioSystemStatusOU.Children.Add("CN=" + name, "EllaVioSystemStatus");
+			newChild.Properties["objectClass"].Value = "EllaVioSystemStatus";
 			// The ID written here is what the system-user and user-role entries refer to by
 			// StatusID.
-			newChild.Properties["StatusID"].Value = systemStatusID;
+			newChild.Properties["StatusID"].Value = systemStatusID.ToString();
 			newChild.Properties["name"].Value = name;
 			newChild.Properties["description"].Value = description;
 			newChild.CommitChanges();

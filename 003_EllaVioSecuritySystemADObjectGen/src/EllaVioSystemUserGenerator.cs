@@ -46,9 +46,10 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			string systemUserName = string.Format("SystemUser{0}_{1}", userID, systemID); 
 
 			DirectoryEntry newChild = EllaVioSystemUserOU.Children.Add("CN=" + systemUserName, "EllaVioSystemUser");
-			newChild.Properties["UserID"].Value = userID;
-			newChild.Properties["SystemID"].Value = systemID;
-			newChild.Properties["StatusID"].Value = systemStatusID;
+			newChild.Properties["objectClass"].Value = "EllaVioSystemUser";
+			newChild.Properties["UserID"].Value = userID.ToString();
+			newChild.Properties["SystemID"].Value = systemID.ToString();
+			newChild.Properties["StatusID"].Value = systemStatusID.ToString();
 			// Each assignment starts with a default user name and the message for systems that
 			// have no legacy adaptor.
 			newChild.Properties["SystemUserName"].Value = consts.DEFAULT_SYSTEMUSERNAME;

@@ -52,23 +52,24 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			string userPrincipalName = string.Format("{0}@{1}", userName, domainName);
 			
 			DirectoryEntry newChild = EllaVioUserOU.Children.Add("CN=" + userObjectName, "EllaVioUser");
+			newChild.Properties["objectClass"].Value = "EllaVioUser";
 			newChild.Properties["givenName"].Value = firstName;
 			newChild.Properties["sn"].Value = lastName;
 			newChild.Properties["UserName"].Value = userName;
-			newChild.Properties["UserID"].Value = ID;
+			newChild.Properties["UserID"].Value = ID.ToString();
 			newChild.Properties["mail"].Value = userPrincipalName;
-			newChild.Properties["employeeID"].Value = ID;
+			newChild.Properties["employeeID"].Value = ID.ToString();
 			newChild.Properties["PasswordQuestion"].Value = "default";
 			newChild.Properties["PasswordAnswer"].Value = "default";
-			newChild.Properties["ExpirePassword"].Value = false;
-			newChild.Properties["ExpiryDate"].Value = -1;
+			newChild.Properties["ExpirePassword"].Value = false.ToString();
+			newChild.Properties["ExpiryDate"].Value = (-1).ToString();
 			newChild.Properties["sAMAccountName"].Value = userName; //easier
 			newChild.Properties["userPrincipalName"].Value = userPrincipalName; //easier
-			// The object must be committed before SetPassword can be invoked on it.
+			// The object must be committed before its password is set.
 			newChild.CommitChanges();
-			newChild.Invoke("SetPassword", new object[]{"INITIAL_PASSWORD_PLACEHOLDER_1"});
+			newChild.Properties["userPassword"].Value = "INITIAL_PASSWORD_PLACEHOLDER_1";
 			// 512 is a normal account; this is set after the password, then committed again.
-			newChild.Properties["userAccountControl"].Value = 512;
+			newChild.Properties["userAccountControl"].Value = 512.ToString();
 			newChild.CommitChanges();
 		}
 		 

@@ -46,10 +46,11 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			string userRoleName = string.Format("UserRole{0}_{1}_{2}", employeeID, roleID, sysID); 
 
 			DirectoryEntry newChild = EllaVioUserRoleOU.Children.Add("CN=" + userRoleName, "EllaVioUserRole");
-			newChild.Properties["UserID"].Value = employeeID;
-			newChild.Properties["RoleID"].Value = roleID;
-			newChild.Properties["SystemID"].Value = sysID;
-			newChild.Properties["StatusID"].Value = statusID;
+			newChild.Properties["objectClass"].Value = "EllaVioUserRole";
+			newChild.Properties["UserID"].Value = employeeID.ToString();
+			newChild.Properties["RoleID"].Value = roleID.ToString();
+			newChild.Properties["SystemID"].Value = sysID.ToString();
+			newChild.Properties["StatusID"].Value = statusID.ToString();
 			newChild.CommitChanges();
 
 			// The role and the user must already exist, or the lookups throw. The user-role entry
@@ -57,6 +58,7 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			DirectoryEntry roleDirEntry = GetRole(dirEntry, roleID);
 			DirectoryEntry userDirEntry = GetUser(dirEntry, employeeID);
 			// if the user is not in the group already, then add the user to the group
+			userDirEntry.RefreshCache(new string[] {"distinguishedName"});
 			if(!roleDirEntry.Properties["member"].Contains(userDirEntry.Properties["distinguishedName"].Value))
 			{
 				roleDirEntry.Properties["member"].Add(userDirEntry.Properties["distinguishedName"].Value);

@@ -18,40 +18,49 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 			// delete it if already existing - otherwise you get an exception
 			foreach(DirectoryEntry child in dirEntry.Children)
 			{
-				// Only a direct child of the root named exactly "OU=EllaVio" is deleted.
-				if (child.Name == "OU=EllaVio")
+				// Only a direct child of the root named "OU=EllaVio", in any case, is deleted, with the OUs
+				// under it and their entries.
+				if (string.Compare(child.Name, "OU=EllaVio", true) == 0)
 				{
+					foreach (DirectoryEntry ou in child.Children) ou.DeleteTree();
 					child.DeleteTree();
 				}
 			}
 
 			System.Console.Out.WriteLine("Creating the EllaVio OUs");
 			DirectoryEntry ellaVioOU = dirEntry.Children.Add("OU=EllaVio", "organizationalUnit");
+			ellaVioOU.Properties["objectClass"].Value = "organizationalUnit";
 			// The parent must be committed before children can be added under it.
 			ellaVioOU.CommitChanges();
 			
 			// under EllaVio OU, add Users OU
 			DirectoryEntry ellaVioUserOU = ellaVioOU.Children.Add("OU=USER", "organizationalUnit");
+			ellaVioUserOU.Properties["objectClass"].Value = "organizationalUnit";
 			ellaVioUserOU.CommitChanges();
 
 			// under EllaVio OU, add Roles OU
 			DirectoryEntry ellaVioRoleOU = ellaVioOU.Children.Add("OU=ROLE", "organizationalUnit");
+			ellaVioRoleOU.Properties["objectClass"].Value = "organizationalUnit";
 			ellaVioRoleOU.CommitChanges();
 
 			// under EllaVio OU, add Systems OU
 			DirectoryEntry ellaVioSystemOU = ellaVioOU.Children.Add("OU=SYSTEM", "organizationalUnit");
+			ellaVioSystemOU.Properties["objectClass"].Value = "organizationalUnit";
 			ellaVioSystemOU.CommitChanges();
 
 			// under EllaVio OU, add SystemStatus OU
 			DirectoryEntry ellaVioSystemStatusOU = ellaVioOU.Children.Add("OU=SYSTEMSTATUS", "organizationalUnit");
+			ellaVioSystemStatusOU.Properties["objectClass"].Value = "organizationalUnit";
 			ellaVioSystemStatusOU.CommitChanges();
 
 			// under EllaVio OU, add SystemUser OU
 			DirectoryEntry ellaVioSystemUserOU = ellaVioOU.Children.Add("OU=SYSTEMUSER", "organizationalUnit");
+			ellaVioSystemUserOU.Properties["objectClass"].Value = "organizationalUnit";
 			ellaVioSystemUserOU.CommitChanges();
 
 			// under EllaVio OU, add UserRole OU
 			DirectoryEntry ellaVioUserRoleOU = ellaVioOU.Children.Add("OU=USERROLE", "organizationalUnit");
+			ellaVioUserRoleOU.Properties["objectClass"].Value = "organizationalUnit";
 			ellaVioUserRoleOU.CommitChanges();
 
 			
