@@ -9,9 +9,12 @@ cd "$(dirname "$0")"
 ROOT=$(pwd)
 RUN=$ROOT/.run
 export MONO_IOMAP=all
+# Event logs (System.Diagnostics.EventLog) go to files under .run/eventlog.
+export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
 
 # port  site root (a web part's src/)              page that answers when the site is up
 SITES="
+10003 040_EllaVioSecuritySystemServiceLaye/src CheckAuthenticatedService.asmx
 10015 043_EllaVioSupplyChainSystemServiceL/src GetInventoryService.asmx
 "
 

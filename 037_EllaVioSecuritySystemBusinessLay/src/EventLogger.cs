@@ -45,7 +45,7 @@ namespace EllaVio.SecuritySystem.BusinessLayer
 						employeeDetailsConfirmation.SystemID);
 					break;
 				case EmployeeConfirmationOperation.Deleted:
-					message = string.Format("Employee {0} was removed from Legacy System {1}", 
+					message = string.Format("Employee {0} was not removed from Legacy System {1}", 
 						employeeDetailsConfirmation.EmployeeID,
 						employeeDetailsConfirmation.SystemID);
 					break;

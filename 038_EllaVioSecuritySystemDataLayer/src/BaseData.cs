@@ -1,6 +1,7 @@
 using System;
 using System.DirectoryServices;
 using System.Configuration;
+using EllaVio.SecuritySystem.SetupActions;
 
 namespace EllaVio.SecuritySystem.DataLayer
 {
@@ -9,6 +10,10 @@ namespace EllaVio.SecuritySystem.DataLayer
 	/// </summary>
 	public abstract class BaseData
 	{
+		/// <summary>Schema class names of the users and of their systems in the directory.</summary>
+		protected const string EllaVioUser = "EllaVioUser";
+		protected const string EllaVioSystemUser = "EllaVioSystemUser";
+
 		/// <summary>
 		/// Each field caches one value and null means it has not been read yet. A missing
 		/// configuration key leaves the field null, so the setting is read again on every access.

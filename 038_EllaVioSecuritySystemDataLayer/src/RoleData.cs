@@ -67,7 +67,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 						// of the lookup methods it is wrapped as ApplicationException.
 						throw new NullReferenceException("the EllavioRole OU was not created");
 					}                    
-					ellaVioRoleOU = result.GetDirectoryEntry();
+					ellaVioRoleOU = new DirectoryEntry(result.Path, AdminUserName, AdminPassword);
 				}
 				return ellaVioRoleOU;
 			}
@@ -104,6 +104,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				// The membership test keeps the grant idempotent. Granting an existing member adds
 				// nothing and skips the directory write.
+				userEntry.RefreshCache(new string[] {"distinguishedName"});
 				if(!roleEntry.Properties["member"].Contains(userEntry.Properties["distinguishedName"].Value))
 				{
 					roleEntry.Properties["member"].Add(userEntry.Properties["distinguishedName"].Value);
@@ -141,6 +142,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			try
 			{
 				// Revoking a role the user does not hold is a no-op with no commit.
+				userEntry.RefreshCache(new string[] {"distinguishedName"});
 				if(roleEntry.Properties["member"].Contains(userEntry.Properties["distinguishedName"].Value))
 				{
 					roleEntry.Properties["member"].Remove(userEntry.Properties["distinguishedName"].Value);
@@ -186,6 +188,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 				// Children.Add only builds the entry in memory. Nothing exists in the directory
 				// until SetRole commits.
 				DirectoryEntry newRoleEntry = EllaVioRoleOU.Children.Add ("CN=" + roleNamePrefix, "EllaVioRole");
+				newRoleEntry.Properties["objectClass"].Value = "EllaVioRole";
 				SetRole(newRoleEntry,randomRoleID,sysID,systemRoleID,roleName,description,true);
 			}
 			catch (Exception e)
@@ -311,6 +314,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			try
 			{
 				// Is the user assigned to the role??
+				userEntry.RefreshCache(new string[] {"distinguishedName"});
 				if (roleEntry.Properties["member"].Contains(userEntry.Properties["distinguishedName"].Value))
 				{
 					return true;
@@ -472,8 +476,8 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				// All attributes are staged in memory and written together by the single
 				// CommitChanges below.
-				roleEntry.Properties["RoleID"].Value = roleID;
-				roleEntry.Properties["SystemID"].Value = sysID;
+				roleEntry.Properties["RoleID"].Value = roleID.ToString();
+				roleEntry.Properties["SystemID"].Value = sysID.ToString();
 				roleEntry.Properties["SystemRoleID"].Value=systemRoleID;
 				roleEntry.Properties["description"].Value = description;
 				roleEntry.Properties["RoleName"].Value = roleName;
@@ -486,8 +490,8 @@ namespace EllaVio.SecuritySystem.DataLayer
 					roleEntry.Properties["sAMAccountName"].Value = roleNamePrefix;
                     // The flags combine into a domain-local, security-enabled group, which lets
                     // the role hold members through its member attribute.
-                    roleEntry.Properties["groupType"].Value = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP
-                        | ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED;
+                    roleEntry.Properties["groupType"].Value = ((int)(ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP
+                        | ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED)).ToString();
 				}
 				roleEntry.CommitChanges();
 			}

@@ -59,7 +59,7 @@ namespace EllaVio.SecuritySystem.DataLayer
                     {
                         throw new NullReferenceException("the EllaVioSystem OU was not created");
                     }
-                    ellaVioSystemOU = result.GetDirectoryEntry();
+                    ellaVioSystemOU = new DirectoryEntry(result.Path, AdminUserName, AdminPassword);
                 }
                 return ellaVioSystemOU;
             }
@@ -102,6 +102,7 @@ namespace EllaVio.SecuritySystem.DataLayer
                 // The CN is the system name as given, so names must be unique under the system OU.
                 // A duplicate name fails at commit and is reported as ApplicationException.
                 DirectoryEntry newSystemEntry = EllaVioSystemOU.Children.Add("CN=" + sysName, "EllaVioSystem");
+                newSystemEntry.Properties["objectClass"].Value = "EllaVioSystem";
                 SetSystem(newSystemEntry, system, randomSysID);
                 return randomSysID;
             }
@@ -283,13 +284,13 @@ namespace EllaVio.SecuritySystem.DataLayer
             }
             try
             {
-                systemEntry.Properties["SystemID"].Value = systemId;
+                systemEntry.Properties["SystemID"].Value = systemId.ToString();
                 systemEntry.Properties["name"].Value = system.Name;
                 systemEntry.Properties["description"].Value = system.Description;
-                systemEntry.Properties["UseAdaptor"].Value = system.UseAdaptor;
+                systemEntry.Properties["UseAdaptor"].Value = system.UseAdaptor.ToString();
                 // Both attributes get 1 whenever SetSystem runs, whatever they held before.
-                systemEntry.Properties["SubscriptionDate"].Value = 1;
-                systemEntry.Properties["LastRefreshRoles"].Value = 1;
+                systemEntry.Properties["SubscriptionDate"].Value = 1.ToString();
+                systemEntry.Properties["LastRefreshRoles"].Value = 1.ToString();
                 if (system.UseAdaptor)
                 {
                     systemEntry.Properties["APGetPossibleRoles"].Value = system.GetPossibleRolesAP;

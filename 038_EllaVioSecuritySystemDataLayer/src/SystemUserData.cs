@@ -44,7 +44,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 					if (result == null) 
 						throw new NullReferenceException("the EllaVioSystemUser OU was not created");//if fail to find the OU throw new NullReferenceException
 					//avoid multiple DirectoryEntry constructor invocations, the resource is not released until the application ends
-					ellaVioSystemUserOU = result.GetDirectoryEntry();
+					ellaVioSystemUserOU = new DirectoryEntry(result.Path, AdminUserName, AdminPassword);
 				}
 				return ellaVioSystemUserOU;
 			}
@@ -81,6 +81,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				// add a systemuser node in the Directory
 				DirectoryEntry newSystemUser = EllaVioSystemUserOU.Children.Add("CN=" + systemUserID, EllaVioSystemUser);
+				newSystemUser.Properties["objectClass"].Value = EllaVioSystemUser;
 				//if the system uses an adaptor then defaultSystemUserName, message and statusID are used
 				if(SysData.Instance.SystemUsesAdaptor(sysID))
 					SetSystemUser(newSystemUser, userID, sysID, consts.DEFAULT_SYSTEMUSERNAME, 1, consts.DEFAULT_PENDINGMESSAGE);
@@ -115,6 +116,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				// add a systemuser node in the Directory
 				DirectoryEntry newSystemUser = EllaVioSystemUserOU.Children.Add("CN=" + systemUserID, EllaVioSystemUser);
+				newSystemUser.Properties["objectClass"].Value = EllaVioSystemUser;
 				//if the system uses an adaptor then the update unsuccessful message and statusID are used
 				if(SysData.Instance.SystemUsesAdaptor(sysID))
 					SetSystemUser(newSystemUser, userID, sysID, systemUsername, 4, consts.DEFAULT_UPDATEUNSUCCESSFULMESSAGE);
@@ -302,9 +304,9 @@ namespace EllaVio.SecuritySystem.DataLayer
 			// set the user's properties
 			try
 			{
-				systemUserEntry.Properties[PropertyName.SYSTEMUSER_USERID].Value = userID;
-				systemUserEntry.Properties[PropertyName.SYSTEMUSER_SYSID].Value = sysID;
-				systemUserEntry.Properties[PropertyName.SYSTEMUSER_STATUSID].Value = statusID;
+				systemUserEntry.Properties[PropertyName.SYSTEMUSER_USERID].Value = userID.ToString();
+				systemUserEntry.Properties[PropertyName.SYSTEMUSER_SYSID].Value = sysID.ToString();
+				systemUserEntry.Properties[PropertyName.SYSTEMUSER_STATUSID].Value = statusID.ToString();
 				systemUserEntry.Properties[PropertyName.SYSTEMUSER_SYSTEMUSERNAME].Value = systemUserName;
 				systemUserEntry.Properties[PropertyName.SYSTEMUSER_MESSAGE].Value = message;
 				systemUserEntry.CommitChanges();

@@ -2,7 +2,6 @@ using System;
 using System.DirectoryServices;
 using EllaVio.SecuritySystem.ModelLayer;
 using EllaVio.SecuritySystem.ModelLayer.EmployeeChange;
-using EllaVio.SecuritySystem.ModelLayer.Exceptions;
 
 namespace EllaVio.SecuritySystem.DataLayer
 {
@@ -39,7 +38,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 					if (result == null)
 						throw new Exception("the Ellavio User OU was not created");//if fail to find the OU throw new Exception
 					//avoid multiple DirectoryEntry constructor invocations, the resource is not released until the application ends
-					ellaVioUserOU = result.GetDirectoryEntry();
+					ellaVioUserOU = new DirectoryEntry(result.Path, AdminUserName, AdminPassword);
 				}
 				return ellaVioUserOU;
 			}
@@ -71,6 +70,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 				// Children.Add only stages the node; SetUser's first CommitChanges creates it, and
 				// the password is set in a second commit after that.
 				DirectoryEntry newUser = EllaVioUserOU.Children.Add("CN=" + userName, EllaVioUser);
+				newUser.Properties["objectClass"].Value = EllaVioUser;
 				SetUser(newUser, user, EmployeeOperation.Add);
 			}
 			catch(Exception ex) {throw new ApplicationException(consts.ADD_ERROR_MESSAGE,ex);}
@@ -117,9 +117,12 @@ namespace EllaVio.SecuritySystem.DataLayer
 			try
 			{
 				DirectoryEntry d = Instance.GetUserEntryByUserID(userID);
-				// ChangePassword checks the old password against the directory, so a wrong old
+				// The user, bound with the old password, writes the new one, so a wrong old
 				// password makes this call throw and nothing else is changed.
-				d.Invoke("ChangePassword", new object[] {oldPassword, newPassword});
+				d.RefreshCache(new string[] {"distinguishedName"});
+				DirectoryEntry self = new DirectoryEntry(d.Path, (string)d.Properties["distinguishedName"].Value, oldPassword);
+				self.Properties["userPassword"].Value = newPassword;
+				self.CommitChanges();
 				d.CommitChanges();
 				// The question and the answer are committed separately after the password, so a
 				// failure here leaves the new password in force.
@@ -202,9 +205,9 @@ namespace EllaVio.SecuritySystem.DataLayer
 				throw new ApplicationException("Cannot get the user: the user does not exist");
 			try
 			{
-				// The cast needs the stored value to come back as an Int32 boxed value, or it
-				// fails and is wrapped in ApplicationException.
-				return (int)entry.Properties[PropertyName.USER_USERID].Value;
+				// The stored value comes back as text; one that is not a number fails and is
+				// wrapped in ApplicationException.
+				return int.Parse(entry.Properties[PropertyName.USER_USERID].Value.ToString());
 			}
 			catch(Exception ex){throw new ApplicationException(consts.GET_ERROR_MESSAGE,ex);}
 		}
@@ -230,14 +233,14 @@ namespace EllaVio.SecuritySystem.DataLayer
 				userEntry.Properties[PropertyName.USER_FIRSTNAME].Value = user.FirstName;
 				userEntry.Properties[PropertyName.USER_LASTNAME].Value = user.LastName;
 				userEntry.Properties[PropertyName.USER_USERNAME].Value = userName;
-				userEntry.Properties[PropertyName.USER_USERID].Value = user.ID;
+				userEntry.Properties[PropertyName.USER_USERID].Value = user.ID.ToString();
 				// Every update puts the password question and answer back to "default",
 				// overwriting values set by ChangeUserPassword.
 				userEntry.Properties[PropertyName.USER_PASSWORDQUESTION].Value = "default";
 				userEntry.Properties[PropertyName.USER_PASSWORDANSWER].Value = "default";
-				userEntry.Properties[PropertyName.USER_EXPIREPASSWORD].Value =	false;
-				userEntry.Properties[PropertyName.USER_EXPIRYDATE].Value =		-1;
-				userEntry.Properties[PropertyName.EMPLOYEE_ID].Value =          user.ID;
+				userEntry.Properties[PropertyName.USER_EXPIREPASSWORD].Value =	false.ToString();
+				userEntry.Properties[PropertyName.USER_EXPIRYDATE].Value =		(-1).ToString();
+				userEntry.Properties[PropertyName.EMPLOYEE_ID].Value =          user.ID.ToString();
                 // A single space is stored when there is no email, because an empty string cannot
                 // be assigned as a directory value.
                 if ((user.Contact_Info == null) || 
@@ -262,10 +265,10 @@ namespace EllaVio.SecuritySystem.DataLayer
 				// set the user's properties
 				try
 				{
-                    // SetPassword needs the object to exist, so it runs only after the first
+                    // The password needs the object to exist, so it is set only after the first
                     // commit; on Add, 512 enables the account after that.
-                    userEntry.Invoke("SetPassword", new object[1] { consts.DEFAULT_PASSWORD });
-					userEntry.Properties[PropertyName.USER_USERACCOUNTCONTROL].Value =	512;//normal user
+                    userEntry.Properties["userPassword"].Value = consts.DEFAULT_PASSWORD;
+					userEntry.Properties[PropertyName.USER_USERACCOUNTCONTROL].Value =	512.ToString();//normal user
 					userEntry.CommitChanges();
 				}
 				catch(Exception ex){throw new ApplicationException(consts.SET_ERROR_MESSAGE + "the password supplied does not meet the AD requirements",ex);}

@@ -86,7 +86,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 					}
 					else
 					{	
-						ellaVioUserRoleOU = result.GetDirectoryEntry();
+						ellaVioUserRoleOU = new DirectoryEntry(result.Path, AdminUserName, AdminPassword);
 					}
 				}
 				return ellaVioUserRoleOU;
@@ -134,6 +134,7 @@ namespace EllaVio.SecuritySystem.DataLayer
                 DirectoryEntry userRoleEntry = 
 					EllaVioUserRoleOU.Children.Add("CN=" + userRoleId, //RDN
 					"EllaVioUserRole");												  //SchemaClassName	             			
+                userRoleEntry.Properties["objectClass"].Value = "EllaVioUserRole";
 
 				// Add new attributes to the UserRole object and persist changes 
 				if(SysData.Instance.SystemUsesAdaptor(sysID))
@@ -502,12 +503,12 @@ namespace EllaVio.SecuritySystem.DataLayer
 			try
 			{ 
 				// set attributes on DirectoryEntry 
-				userRoleEntry.Properties["UserID"].Value = userID;
-				userRoleEntry.Properties["RoleID"].Value = roleID;
-                userRoleEntry.Properties["SystemID"].Value = sysID;
+				userRoleEntry.Properties["UserID"].Value = userID.ToString();
+				userRoleEntry.Properties["RoleID"].Value = roleID.ToString();
+                userRoleEntry.Properties["SystemID"].Value = sysID.ToString();
 				// The attributes are set in memory first and reach the directory only on the
 				// commit that follows. Either all of them are saved or none are.
-				userRoleEntry.Properties["StatusID"].Value = statusID;	
+				userRoleEntry.Properties["StatusID"].Value = statusID.ToString();	
 		
 				// persist the changes back to Active Directory
 				userRoleEntry.CommitChanges();

@@ -61,7 +61,7 @@ namespace EllaVio.SecuritySystem.ServiceLayer
                         {
                             roles.AddRole(
                                 role.ID,
-                                role.Operation == RoleChangeRequestSystemRoleOperation.Add ? RoleOperation.Add : RoleOperation.Remove);
+                                role.Operation == RoleChangeRequestSystemRoleOperation.Granted ? RoleOperation.Granted : RoleOperation.Revoked);
                         }
                     }
 

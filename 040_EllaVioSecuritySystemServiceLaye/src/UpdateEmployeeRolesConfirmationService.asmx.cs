@@ -90,7 +90,7 @@ namespace EllaVio.SecuritySystem.ServiceLayer
                 cr.FailureMessage = cer.FailureMessage;
                 // Only Granted maps to Grant; every other operation value becomes Revoke, so a new
                 // wire operation would be read as a revoke.
-                cr.Op = ( cer.Operation == UpdateEmployeeRolesConfirmationRequestRoleOperation.Granted ) ? EmployeeRolesConfirmationOperation.Grant : EmployeeRolesConfirmationOperation.Revoke;
+                cr.Op = ( cer.Operation == UpdateEmployeeRolesConfirmationRequestRoleOperation.Granted ) ? EmployeeRolesConfirmationOperation.Granted : EmployeeRolesConfirmationOperation.Revoked;
                 ecr.RolesList.Add( cr );
             }
             // done

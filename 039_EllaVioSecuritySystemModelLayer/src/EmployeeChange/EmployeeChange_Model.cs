@@ -12,7 +12,12 @@ namespace EllaVio.SecuritySystem.ModelLayer.EmployeeChange
         /// </summary>
         Added,
         Updated,
-        Deleted
+        Deleted,
+        // The names the business and service layers use for the same operations.
+        Add = Added,
+        Update = Updated,
+        Remove = Deleted,
+        Delete = Deleted
     }
 
     //Class EmployeeDetails

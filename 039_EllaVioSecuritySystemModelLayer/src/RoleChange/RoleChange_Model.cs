@@ -8,7 +8,10 @@ namespace EllaVio.SecuritySystem.ModelLayer.RoleChange
     public enum RoleOperation
     {
         Granted,
-        Revoked
+        Revoked,
+        // The names the business layer uses for the same operations.
+        Grant = Granted,
+        Revoke = Revoked
     }
 
     //Class RolesDetails

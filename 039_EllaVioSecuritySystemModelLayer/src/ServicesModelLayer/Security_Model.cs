@@ -395,7 +395,12 @@ namespace EllaVio.SecuritySystem.ModelLayer.ServicesModelLayer
     {
         Added,
         Updated,
-        Deleted
+        Deleted,
+        // The names the business and service layers use for the same operations.
+        Add = Added,
+        Update = Updated,
+        Remove = Deleted,
+        Delete = Deleted
     }
 
     //Class EmployeeRolesDetailsConfirmation

@@ -1,0 +1,1 @@
+<%@ Application Inherits="EllaVio.SecuritySystem.ServiceLayer.Global" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.SecuritySystem.ServiceLayer.RoleChangeService, EllaVio.SecuritySystem.ServiceLayer" %>

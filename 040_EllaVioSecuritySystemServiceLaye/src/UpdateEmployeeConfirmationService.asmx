@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.SecuritySystem.ServiceLayer.UpdateEmployeeConfirmationService, EllaVio.SecuritySystem.ServiceLayer" %>
