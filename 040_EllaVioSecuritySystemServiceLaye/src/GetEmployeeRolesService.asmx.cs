@@ -18,6 +18,7 @@ namespace EllaVio.SecuritySystem.ServiceLayer
 	public class GetEmployeeRolesService : System.Web.Services.WebService
 	{
 		[WebMethod(EnableSession=false, Description="Gets the roles for an employee.")]
+		[SoapDocumentMethod(ParameterStyle = SoapParameterStyle.Bare)]
         [return: XmlElement("EmployeeRolesDetail")]
         public GetEmployeeRolesResponse GetEmployeeRoles([XmlElement("Employee")] GetEmployeeRolesRequest request)
         {

@@ -18,6 +18,7 @@ namespace EllaVio.SecuritySystem.ServiceLayer
 	public class GetEmployeeSystemsService : System.Web.Services.WebService
 	{
 		[WebMethod(EnableSession=false, Description="Gets the systems for an employee.")]
+		[SoapDocumentMethod(ParameterStyle = SoapParameterStyle.Bare)]
         [return: XmlElement("EmployeeSystemsDetail")]
         public GetEmployeeSystemsResponse GetEmployeeSystems([XmlElement("Employee")] GetEmployeeSystemsRequest request)
         {

@@ -18,6 +18,7 @@ namespace EllaVio.SecuritySystem.ServiceLayer
 	public class GetPossibleRolesService : System.Web.Services.WebService
 	{
 		[WebMethod(EnableSession=false, Description="Returns the roles that can be assigned to a user.")]
+		[SoapDocumentMethod(ParameterStyle = SoapParameterStyle.Bare)]
         [return: XmlElement("PossibleRolesDetail")]
         public GetPossibleRolesResponse GetPossibleRoles([XmlElement("Employee")] GetPossibleRolesRequest request)
         {

@@ -18,6 +18,7 @@ namespace EllaVio.SecuritySystem.ServiceLayer
 	public class GetPossibleSystemsService : System.Web.Services.WebService
 	{
         [WebMethod(EnableSession = false, Description = "Returns all systems subscribed to the security system.")]
+        [SoapDocumentMethod(ParameterStyle = SoapParameterStyle.Bare)]
         [return: XmlElement("PossibleSystemsDetail")]
         public GetPossibleSystemsResponse GetPossibleSystems()
         {

@@ -22,11 +22,13 @@ namespace EllaVio.SecuritySystem.ServiceLayer
         /// <param name="request">The request identifying the legacy system.</param>
         /// <exception cref="ArgumentNullException">Thrown when <paramref name="request"/> is null.</exception>
         [WebMethod( Description = "Updates roles for subscribed legacy applications." )]
-        [SoapDocumentMethod( OneWay = true )]
+        // Not one-way: ASP.NET on Mono never runs a one-way web method. A one-way caller still
+        // gets its call through and reads no answer.
+        [SoapDocumentMethod( OneWay = false )]
         public void UpdatePossibleLegacyRoles( [XmlElement( "LegacySystem" )] UpdatePossibleLegacyRolesRequest request )
         {
-            // This method is one-way, so the caller gets no response and sees no fault. The error
-            // log written in the catch is the only record of a failure.
+            // The caller gets an empty response, or a fault; the error log written in the catch
+            // is the record of a failure.
             try
             {
                 // args check

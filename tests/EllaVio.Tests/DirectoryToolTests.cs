@@ -52,7 +52,7 @@ namespace EllaVio.Tests
 		}
 
 		/// <summary>The tool's own connection, in a domain that reads the tool's config.</summary>
-		private static DirectoryProbe OpenDirectory()
+		internal static DirectoryProbe OpenDirectory()
 		{
 			AppDomainSetup setup = new AppDomainSetup();
 			setup.ApplicationBase = toolFolder;
@@ -91,6 +91,13 @@ namespace EllaVio.Tests
 				}
 			}
 			return false;
+		}
+
+		/// <summary>The name and status of a user's record in a system.</summary>
+		public string SystemUser(int userID, int systemID)
+		{
+			SearchResult systemUser = Find(string.Format("(&(objectClass=EllaVioSystemUser)(UserID={0})(SystemID={1}))", userID, systemID))[0];
+			return systemUser.Properties["SystemUserName"][0] + " " + systemUser.Properties["StatusID"][0];
 		}
 
 		private static SearchResultCollection Find(string filter)

@@ -31,12 +31,12 @@ namespace EmployeeReviews_Proxy.CheckAuthenticationProxy {
         }
         
         /// <summary>
-        /// Literal, Bare style makes the request object itself the SOAP body element. The reply
-        /// body is read as AuthenticationDetails, so renaming either side breaks the wire contract
-        /// with the service.
+        /// Literal, Wrapped style puts the request object, as AuthenticationInfo, inside a
+        /// CheckAuthenticated element, as the service reads it. The reply is read as
+        /// AuthenticationDetails, so renaming either side breaks the wire contract with the service.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/SecuritySystem/CheckAuthenticatedService/CheckAuthenticated" +
-            "", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("AuthenticationDetails")]
         public CheckAuthenticatedResponse CheckAuthenticated(CheckAuthenticatedRequest AuthenticationInfo) {
             // Invoke blocks until the reply arrives, or throws on a SOAP fault or transport error.
@@ -85,7 +85,7 @@ namespace EmployeeReviews_Proxy.CheckAuthenticationProxy {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/SecuritySystem/CheckAuthenticatedService/CheckAuthenticated" +
-            "", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("AuthenticationDetails")]
         public CheckAuthenticatedResponse CheckAuthenticated(CheckAuthenticatedRequest AuthenticationInfo) {
             object[] results = this.Invoke("CheckAuthenticated", new object[] {

@@ -22,11 +22,11 @@ namespace ExpenseReportOrchestration_Proxy.CheckAuthenticationProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/SecuritySystem/CheckAuthenticatedService/CheckAuthenticated", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/SecuritySystem/CheckAuthenticatedService/CheckAuthenticated", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("AuthenticationDetails")]
         public CheckAuthenticatedResponse CheckAuthenticated(CheckAuthenticatedRequest AuthenticationInfo) {
-            // Invoke returns the response parts in order; with bare parameter style there is a
-            // single part, the AuthenticationDetails element.
+            // Invoke returns the response parts in order; there is a single part, the
+            // AuthenticationDetails element.
             object[] results = this.Invoke("CheckAuthenticated", new object[] {
                         AuthenticationInfo});
             // The cast assumes the one returned part deserialized as CheckAuthenticatedResponse.
@@ -70,7 +70,7 @@ namespace ExpenseReportOrchestration_Proxy.CheckAuthenticationProxy {
         }
         
         /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/SecuritySystem/CheckAuthenticatedService/CheckAuthenticated", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/SecuritySystem/CheckAuthenticatedService/CheckAuthenticated", RequestNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", ResponseNamespace="http://EllaVio.com/SecuritySystem/CheckAuthenticatedService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("AuthenticationDetails")]
         public CheckAuthenticatedResponse CheckAuthenticated(CheckAuthenticatedRequest AuthenticationInfo) {
             object[] results = this.Invoke("CheckAuthenticated", new object[] {
