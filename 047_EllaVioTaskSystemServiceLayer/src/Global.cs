@@ -107,7 +107,7 @@ namespace EllaVio.TaskSystem.ServiceLayer {
 				throw new ApplicationException("Missing security token");
 			}
 			
-			foreach(Microsoft.Web.Services2.Security.SecurityToken securityToken in requestContext.Security.Tokens) {
+			foreach(Microsoft.Web.Services2.Security.Tokens.SecurityToken securityToken in requestContext.Security.Tokens) {
 				UsernameToken wseUserNameToken = (UsernameToken) securityToken;
                 return wseUserNameToken;
             }

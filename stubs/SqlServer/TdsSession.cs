@@ -28,6 +28,8 @@ namespace SqlServerStandIn
         readonly NetworkStream net;
         readonly TdsWriter w;
         readonly string baseConnectionString;
+        /// <summary>The table columns declared tinyint (a domain over smallint): they go out as SQL Server's tinyint.</summary>
+        readonly HashSet<(uint Table, short Column)> tinyintColumns = new HashSet<(uint, short)>();
         readonly Dictionary<string, List<PgFunction>> functions = new Dictionary<string, List<PgFunction>>(StringComparer.OrdinalIgnoreCase);
         readonly List<string> notices = new List<string>();
         NpgsqlConnection pg;
@@ -127,6 +129,9 @@ namespace SqlServerStandIn
                 pg = new NpgsqlConnection(b.ConnectionString);
                 pg.Notice += (s, e) => notices.Add(e.Notice.MessageText);
                 pg.Open();
+                using (var cmd = new NpgsqlCommand("SELECT attrelid::oid, attnum FROM pg_attribute WHERE format_type(atttypid, NULL) = 'tinyint'", pg))
+                using (var rdr = cmd.ExecuteReader())
+                    while (rdr.Read()) tinyintColumns.Add((rdr.GetFieldValue<uint>(0), rdr.GetInt16(1)));
             }
             catch (Exception e)
             {
@@ -188,14 +193,14 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Sends each result set of the command; returns the rows inserted, updated or deleted (-1 if none).</summary>
-        long RunReader(NpgsqlCommand cmd, byte doneToken)
+        long RunReader(NpgsqlCommand cmd, byte doneToken, string[] declaredTypes = null)
         {
             statement = cmd.CommandText;
             using var rdr = cmd.ExecuteReader();
             do
             {
                 if (rdr.FieldCount == 0) continue;
-                long rows = TypeMap.WriteResultSet(w, rdr);
+                long rows = TypeMap.WriteResultSet(w, rdr, declaredTypes, tinyintColumns);
                 resultSets++;
                 w.DoneToken(doneToken, More | Count, CmdSelect, rows);
             } while (rdr.NextResult());
@@ -312,7 +317,7 @@ namespace SqlServerStandIn
             {
                 if (f != null && f.Kind == "p") { statement = cmd.CommandText = "CALL " + call; cmd.ExecuteNonQuery(); }
                 else if (f != null && f.ReturnsVoid) { statement = cmd.CommandText = "SELECT " + call; cmd.ExecuteNonQuery(); }
-                else { cmd.CommandText = "SELECT * FROM " + call; RunReader(cmd, TdsWriter.DoneInProc); }
+                else { cmd.CommandText = "SELECT * FROM " + call; RunReader(cmd, TdsWriter.DoneInProc, f?.OutTypes); }
             }
             catch { functions.Remove(name); throw; }                          // look the function up again next time
         }
@@ -412,12 +417,12 @@ namespace SqlServerStandIn
         }
     }
 
-    /// <summary>A PostgreSQL function's input arguments, from pg_proc.</summary>
+    /// <summary>A PostgreSQL function's input arguments and result columns, from pg_proc.</summary>
     sealed class PgFunction
     {
         public string Name, Kind;
         public bool ReturnsVoid;
-        public string[] InNames, InTypes;
+        public string[] InNames, InTypes, OutTypes;
 
         public string ArgName(string name) => InNames.FirstOrDefault(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
 
@@ -431,8 +436,12 @@ namespace SqlServerStandIn
         public static List<PgFunction> Load(NpgsqlConnection pg, NpgsqlTransaction tx, string name)
         {
             const string sql = @"SELECT p.proname, p.prokind::text, p.prorettype = 'void'::regtype,
-                                        p.proargnames, p.proargmodes::text[], p.proargtypes::regtype[]::text[]
-                                 FROM pg_proc p
+                                        p.proargnames, p.proargmodes::text[], p.proargtypes::regtype[]::text[],
+                                        coalesce((SELECT array_agg(format_type(a.atttypid, NULL) ORDER BY a.attnum) FROM pg_attribute a
+                                                  WHERE a.attrelid = r.typrelid AND a.attnum > 0 AND NOT a.attisdropped),
+                                                 (SELECT array_agg(format_type(x.t, NULL) ORDER BY x.n)
+                                                  FROM unnest(p.proallargtypes, p.proargmodes) WITH ORDINALITY x(t, m, n) WHERE x.m = 't'))
+                                 FROM pg_proc p JOIN pg_type r ON r.oid = p.prorettype
                                  WHERE lower(p.proname) = lower($1) AND pg_function_is_visible(p.oid)
                                  ORDER BY (p.proname = $1) DESC, p.oid";
             using var cmd = new NpgsqlCommand(sql, pg, tx);
@@ -448,6 +457,7 @@ namespace SqlServerStandIn
                 list.Add(new PgFunction
                 {
                     Name = rdr.GetString(0), Kind = rdr.GetString(1), ReturnsVoid = rdr.GetBoolean(2), InTypes = types,
+                    OutTypes = rdr.IsDBNull(6) ? null : rdr.GetFieldValue<string[]>(6),
                     InNames = inNames.Concat(Enumerable.Repeat("", Math.Max(0, types.Length - inNames.Length))).ToArray(),
                 });
             }

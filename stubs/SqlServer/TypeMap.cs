@@ -173,7 +173,7 @@ namespace SqlServerStandIn
 
         // ---------------------------------------------------------------- result columns
 
-        enum Kind { Int2, Int4, Int8, Bit, Decimal, Money, Real, Float, DateTime, Guid, Binary, Text }
+        enum Kind { Int1, Int2, Int4, Int8, Bit, Decimal, Money, Real, Float, DateTime, Guid, Binary, Text }
 
         /// <summary>A result column: the TDS type chosen for a PostgreSQL column, from its type and buffered values.</summary>
         sealed class Column
@@ -181,12 +181,22 @@ namespace SqlServerStandIn
             public int Index; public string Name; public Kind Kind; public byte Scale; public bool Max;
         }
 
-        /// <summary>Reads the current result set whole, then writes COLMETADATA and the ROW tokens. Returns the row count.</summary>
-        public static long WriteResultSet(TdsWriter w, NpgsqlDataReader rdr)
+        /// <summary>Reads the current result set whole, then writes COLMETADATA and the ROW tokens. Returns the row count.
+        /// A smallint column declared with the domain tinyint (SQL Server's tinyint) goes out as tinyint;
+        /// the declared types are the function's result columns, or else the table columns' own.</summary>
+        public static long WriteResultSet(TdsWriter w, NpgsqlDataReader rdr, string[] declaredTypes, HashSet<(uint, short)> tinyintColumns)
         {
             int n = rdr.FieldCount;
             var cols = new Column[n];
-            for (int i = 0; i < n; i++) cols[i] = new Column { Index = i, Name = rdr.GetName(i), Kind = KindOf(rdr.GetFieldType(i), rdr.GetDataTypeName(i)) };
+            System.Collections.ObjectModel.ReadOnlyCollection<Npgsql.Schema.NpgsqlDbColumn> schema = null;
+            for (int i = 0; i < n; i++)
+            {
+                cols[i] = new Column { Index = i, Name = rdr.GetName(i), Kind = KindOf(rdr.GetFieldType(i), rdr.GetDataTypeName(i)) };
+                if (cols[i].Kind != Kind.Int2) continue;
+                if (declaredTypes != null ? i < declaredTypes.Length && declaredTypes[i] == "tinyint"
+                    : tinyintColumns.Count > 0 && tinyintColumns.Contains(((schema ??= rdr.GetColumnSchema())[i].TableOID, (short)(schema[i].ColumnAttributeNumber ?? 0))))
+                    cols[i].Kind = Kind.Int1;
+            }
             var rows = new List<object[]>();
             while (rdr.Read())
             {
@@ -260,6 +270,7 @@ namespace SqlServerStandIn
         {
             switch (c.Kind)
             {
+                case Kind.Int1: w.U8(0x26); w.U8(1); break;
                 case Kind.Int2: w.U8(0x26); w.U8(2); break;
                 case Kind.Int4: w.U8(0x26); w.U8(4); break;
                 case Kind.Int8: w.U8(0x26); w.U8(8); break;
@@ -291,6 +302,7 @@ namespace SqlServerStandIn
             if (isNull) { w.U8(0); return; }
             switch (c.Kind)
             {
+                case Kind.Int1: w.U8(1); w.U8((byte)(short)v); break;
                 case Kind.Int2: w.U8(2); w.U16((short)v); break;
                 case Kind.Int4: w.U8(4); w.I32((int)v); break;
                 case Kind.Int8: w.U8(8); w.I64((long)v); break;

@@ -49,10 +49,9 @@ namespace EmployeeReviews.DeleteTask {
     }
     
     /// <summary>
-    /// These types use a different namespace from the service's own. The XML element namespaces
-    /// sent depend on it.
+    /// These types use the service's own namespace, which the XML elements sent carry.
     /// </summary>
-    [XmlTypeAttribute(Namespace="http://tempuri.org/DeleteTask.xsd")]
+    [XmlTypeAttribute(Namespace="http://EllaVio.com/TaskSystem/DeleteTaskService")]
     public class DeleteTaskRequest {
         /// <summary>
         /// XmlSerializer omits a null Employee or Task from the request rather than sending an
@@ -62,7 +61,7 @@ namespace EmployeeReviews.DeleteTask {
         public DeleteTaskRequestTask Task;
     }
     
-    [XmlTypeAttribute(Namespace="http://tempuri.org/DeleteTask.xsd")]
+    [XmlTypeAttribute(Namespace="http://EllaVio.com/TaskSystem/DeleteTaskService")]
     public class DeleteTaskRequestEmployee {
         /// <summary>
         /// Being an int, Id is always sent. An unset Id is sent as 0.
@@ -71,7 +70,7 @@ namespace EmployeeReviews.DeleteTask {
         public int Id;
     }
     
-    [XmlTypeAttribute(Namespace="http://tempuri.org/DeleteTask.xsd")]
+    [XmlTypeAttribute(Namespace="http://EllaVio.com/TaskSystem/DeleteTaskService")]
     public class DeleteTaskRequestTask {
         [DistinguishedFieldAttribute()]
         public int Id;

@@ -221,7 +221,7 @@ namespace ExpenseReportOrchestration.DeleteTask {
     /// A null Employee or Task is omitted, as minOccurs 0 allows. The element is "Id", not "ID" as
     /// in the check schema, and element names are case-sensitive.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=@"http://tempuri.org/DeleteTask.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace=@"http://EllaVio.com/TaskSystem/DeleteTaskService")]
     public class DeleteTaskRequest {
         
         public DeleteTaskRequestEmployee Employee;
@@ -229,7 +229,7 @@ namespace ExpenseReportOrchestration.DeleteTask {
         public DeleteTaskRequestTask Task;
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=@"http://tempuri.org/DeleteTask.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace=@"http://EllaVio.com/TaskSystem/DeleteTaskService")]
     public class DeleteTaskRequestEmployee {
         
         /// <summary>
@@ -239,7 +239,7 @@ namespace ExpenseReportOrchestration.DeleteTask {
         public int Id;
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=@"http://tempuri.org/DeleteTask.xsd")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace=@"http://EllaVio.com/TaskSystem/DeleteTaskService")]
     public class DeleteTaskRequestTask {
         
         [Microsoft.XLANGs.BaseTypes.DistinguishedFieldAttribute()]

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.TaskSystem.ServiceLayer.GetTaskService, EllaVio.TaskSystem.ServiceLayer" %>
