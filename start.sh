@@ -16,6 +16,7 @@ export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
 SITES="
 10003 040_EllaVioSecuritySystemServiceLaye/src CheckAuthenticatedService.asmx
 10005 047_EllaVioTaskSystemServiceLayer/src GetTasksService.asmx
+10006 024_EllaVioHRSystemServiceLayer/src Title%20Services/GetAllTitlesService.asmx
 10015 043_EllaVioSupplyChainSystemServiceL/src GetInventoryService.asmx
 "
 
@@ -51,6 +52,17 @@ http {
 	uwsgi_temp_path $RUN/nginx/uwsgi;
 	scgi_temp_path $RUN/nginx/scgi;
 NGINX
+# The host runs from a copy whose config keeps the old unhandled-exception policy: Mono's directory
+# client ends a reader thread with an exception when a connection closes under it, and under the
+# default policy that ends the whole site.
+mkdir -p "$RUN/host"
+cp /usr/lib/mono/4.5/fastcgi-mono-server4.exe "$RUN/host/"
+cat > "$RUN/host/fastcgi-mono-server4.exe.config" <<CONFIG
+<configuration>
+	<dllmap dll="fpm_helper" target="libfpm_helper.so"/>
+	<runtime><legacyUnhandledExceptionPolicy enabled="true"/></runtime>
+</configuration>
+CONFIG
 echo "$SITES" | while read -r port site page; do
 	[ -n "$port" ] || continue
 	cat >> "$CONF" <<NGINX
@@ -66,7 +78,7 @@ echo "$SITES" | while read -r port site page; do
 	}
 NGINX
 	if ! { [ -f "$RUN/site-$port.pid" ] && kill -0 "$(cat "$RUN/site-$port.pid")" 2>/dev/null; }; then
-		nohup fastcgi-mono-server4 --applications=/:"$RUN/sites/$port" --socket=tcp:127.0.0.1:$((port + 10000)) \
+		nohup mono "$RUN/host/fastcgi-mono-server4.exe" --applications=/:"$RUN/sites/$port" --socket=tcp:127.0.0.1:$((port + 10000)) \
 			> "$RUN/site-$port.log" 2>&1 &
 		echo $! > "$RUN/site-$port.pid"
 	fi

@@ -52,7 +52,7 @@ namespace EllaVio.HRSystem.BusinessLayer
                                     Role r = (Role)roleSystems[cnt].Roles[cnt2];
                                     hrChangeRole.Systems[cnt].SystemRoles[cnt2] = new MessageBrokerPublishProxy.EmployeeRole();
                                     hrChangeRole.Systems[cnt].SystemRoles[cnt2].ID = r.RoleID;
-                                    hrChangeRole.Systems[cnt].SystemRoles[cnt2].Operation = (RoleOperation) r.OP == RoleOperation.Grant?RoleOperationEnum.Granted : RoleOperationEnum.Revoked;
+                                    hrChangeRole.Systems[cnt].SystemRoles[cnt2].Operation = (RoleOperation) r.OP == RoleOperation.Granted?RoleOperationEnum.Granted : RoleOperationEnum.Revoked;
                               }
                         }
                   }
@@ -114,7 +114,7 @@ namespace EllaVio.HRSystem.BusinessLayer
                              
                               break;
 
-                        case EmployeeOperation.Delete:
+                        case EmployeeOperation.Remove:
                               empDetails.Operation = OperationEnum.Deleted;
                               break;
 

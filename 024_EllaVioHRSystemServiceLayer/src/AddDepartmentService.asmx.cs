@@ -18,7 +18,7 @@ namespace EllaVio.HRSystem.ServiceLayer
     /// the the auto-generated class (proxy) to use this service.
     /// </summary>
     // ================================================================
-    [System.Web.Services.WebService(Namespace = "http://EllaVio.example/HRSystem/AddDepartmentService")]
+    [System.Web.Services.WebService(Namespace = "http://EllaVio.com/HRSystem/AddDepartmentService")]
     public class AddDepartmentService : System.Web.Services.WebService
     {
         // ----------------------------------------------------------------

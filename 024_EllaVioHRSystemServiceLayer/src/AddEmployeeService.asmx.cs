@@ -21,7 +21,7 @@ namespace EllaVio.HRSystem.ServiceLayer
     /// the the auto-generated class (proxy) to use this service.
     /// </summary>
     // ================================================================
-    [System.Web.Services.WebService(Namespace="http://EllaVio.example/HRSystem/AddEmployeeService")]
+    [System.Web.Services.WebService(Namespace="http://EllaVio.com/HRSystem/AddEmployeeService")]
     public class AddEmployeeService : System.Web.Services.WebService
     {
         // ----------------------------------------------------------------
@@ -153,7 +153,7 @@ namespace EllaVio.HRSystem.ServiceLayer
                 //
                 // Call the message broker to send the new employee info to the web beans
                 // 
-                HRChangeLogic.Instance.InvokeMessageBroker(emp, EmployeeOperation.NewEmployee,
+                HRChangeLogic.Instance.InvokeMessageBroker(emp, EmployeeOperation.Add,
                     securityEmployeeID, securityPassword);
 
 

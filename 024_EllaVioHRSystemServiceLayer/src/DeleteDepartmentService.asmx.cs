@@ -19,7 +19,7 @@ namespace EllaVio.HRSystem.ServiceLayer
     /// the the auto-generated class (proxy) to use this service.
     /// </summary>
     // ================================================================
-    [System.Web.Services.WebService(Namespace="http://EllaVio.example/HRSystem/DeleteDepartmentService")]
+    [System.Web.Services.WebService(Namespace="http://EllaVio.com/HRSystem/DeleteDepartmentService")]
     public class DeleteDepartmentService : System.Web.Services.WebService
     {
         // ----------------------------------------------------------------

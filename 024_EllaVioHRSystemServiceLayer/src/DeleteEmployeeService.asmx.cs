@@ -21,7 +21,7 @@ namespace EllaVio.HRSystem.ServiceLayer
     /// the the auto-generated class (proxy) to use this service.
     /// </summary>
     // ================================================================
-    [System.Web.Services.WebService(Namespace="http://EllaVio.example/HRSystem/DeleteEmployeeService")]
+    [System.Web.Services.WebService(Namespace="http://EllaVio.com/HRSystem/DeleteEmployeeService")]
     public class DeleteEmployeeService : System.Web.Services.WebService
     {
         // ----------------------------------------------------------------
@@ -77,7 +77,7 @@ namespace EllaVio.HRSystem.ServiceLayer
                 if (success)
                 {
                     Employee emp = new Employee(request.Employee.ID);
-                    HRChangeLogic.Instance.InvokeMessageBroker(emp, EmployeeOperation.DeleteEmployee,
+                    HRChangeLogic.Instance.InvokeMessageBroker(emp, EmployeeOperation.Remove,
                         securityEmployeeID, securityPassword);
                 }
 

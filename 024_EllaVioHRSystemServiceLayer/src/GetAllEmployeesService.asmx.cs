@@ -19,7 +19,7 @@ namespace EllaVio.HRSystem.ServiceLayer
     /// the the auto-generated class (proxy) to use this service.
     /// </summary>
     // ================================================================
-    [System.Web.Services.WebService(Namespace="http://EllaVio.example/HRSystem/GetAllEmployeesService")]
+    [System.Web.Services.WebService(Namespace="http://EllaVio.com/HRSystem/GetAllEmployeesService")]
     public class GetAllEmployeesService : System.Web.Services.WebService
     {
         // ----------------------------------------------------------------

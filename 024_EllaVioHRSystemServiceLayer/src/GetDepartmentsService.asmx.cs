@@ -19,7 +19,7 @@ namespace EllaVio.HRSystem.ServiceLayer
     /// the the auto-generated class (proxy) to use this service.
     /// </summary>
     // ================================================================
-    [System.Web.Services.WebService(Namespace="http://EllaVio.example/HRSystem/GetDepartmentsService")]
+    [System.Web.Services.WebService(Namespace="http://EllaVio.com/HRSystem/GetDepartmentsService")]
     public class GetDepartmentsService : System.Web.Services.WebService
     {
         // ----------------------------------------------------------------
@@ -62,6 +62,7 @@ namespace EllaVio.HRSystem.ServiceLayer
         /// </SOAP-ENV:Header> 
         /// </remarks>
         [WebMethod(Description="Returns a list of departments based on search criteria.")]
+        [System.Web.Services.Protocols.SoapDocumentMethod(ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: XmlElement("DepartmentDetails")]
         public GetDepartmentsResponse GetDepartments([XmlElement("ListOfDepartments")] GetDepartmentsRequest request)
         {

@@ -13,6 +13,7 @@ namespace EllaVio.HRSystem.ServiceLayer
         #region Public Methods
 
         [WebMethod(Description = "Returns details for an employee.")]
+        [System.Web.Services.Protocols.SoapDocumentMethod(ParameterStyle = System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: XmlElement("EmployeeDetails")]
         public GetEmployeeResponse GetEmployee(
             [XmlElement("Employee")] GetEmployeeRequest request)

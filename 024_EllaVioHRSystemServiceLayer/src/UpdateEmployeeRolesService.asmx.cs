@@ -69,7 +69,7 @@ namespace EllaVio.HRSystem.ServiceLayer
                 foreach (UpdateEmployeeRolesRequestRoleSystemsRoles sr in rs.Roles)
                     roleSystem.AddRole(sr.ID, sr.Operation ==
                         UpdateEmployeeRolesRequestRoleSystemsRolesOperation.Granted ?
-                        RoleOperation.Grant : RoleOperation.Revoke);
+                        RoleOperation.Granted : RoleOperation.Revoked);
 
                 roleSystems.Add(roleSystem);
             }

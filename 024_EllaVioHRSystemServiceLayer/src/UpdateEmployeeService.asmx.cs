@@ -40,7 +40,7 @@ namespace EllaVio.HRSystem.ServiceLayer
 
                 //invoke change broker for employee system assignments and roles
                 HRChangeLogic.Instance.InvokeMessageBroker(
-                    employee, EmployeeOperation.Modify, securityUserID, password);
+                    employee, EmployeeOperation.Update, securityUserID, password);
             }
             catch (Exception ex)
             {

@@ -26,7 +26,7 @@ namespace EllaVio.Tests
 	/// </summary>
 	public class SecuritySystemTests
 	{
-		private const string InitialPassword = "INITIAL_PASSWORD_PLACEHOLDER_1";
+		internal const string InitialPassword = "INITIAL_PASSWORD_PLACEHOLDER_1";
 		private const string Site = "http://localhost:10003/";
 
 		[Fact]
@@ -164,7 +164,7 @@ namespace EllaVio.Tests
 			Assert.Equal("eearl 2", DirectoryToolTests.OpenDirectory().SystemUser(12, 1));
 		}
 
-		private static Authenticate.AuthenticateResponse Login(string userName, string password)
+		internal static Authenticate.AuthenticateResponse Login(string userName, string password)
 		{
 			Authenticate.AuthenticateServiceWse service = new Authenticate.AuthenticateServiceWse();
 			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken(userName, password, PasswordOption.SendPlainText));
@@ -247,15 +247,29 @@ namespace EllaVio.Tests
 		/// </summary>
 		private static void Post(string service, string method, int userID, string token, string body)
 		{
-			string ns = "http://EllaVio.com/SecuritySystem/" + service;
+			Assert.DoesNotContain("soap:Fault", Post(Site + service + ".asmx", "http://EllaVio.com/SecuritySystem/" + service, method, userID, token, body));
+		}
+
+		/// <summary>
+		/// A wrapped SOAP call signed with a UsernameToken; the response text, a fault's included.
+		/// </summary>
+		internal static string Post(string url, string ns, string method, int userID, string token, string body)
+		{
 			WebClient client = new WebClient();
 			client.Headers.Add("Content-Type", "text/xml; charset=utf-8");
 			client.Headers.Add("SOAPAction", "\"" + ns + "/" + method + "\"");
-			client.UploadString(Site + service + ".asmx",
-				"<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Header>" +
-				"<wsse:Security xmlns:wsse=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd\">" +
-				"<wsse:UsernameToken><wsse:Username>" + userID + "</wsse:Username><wsse:Password>" + token + "</wsse:Password></wsse:UsernameToken>" +
-				"</wsse:Security></soap:Header><soap:Body><" + method + " xmlns=\"" + ns + "\">" + body + "</" + method + "></soap:Body></soap:Envelope>");
+			try
+			{
+				return client.UploadString(url,
+					"<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Header>" +
+					"<wsse:Security xmlns:wsse=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd\">" +
+					"<wsse:UsernameToken><wsse:Username>" + userID + "</wsse:Username><wsse:Password>" + token + "</wsse:Password></wsse:UsernameToken>" +
+					"</wsse:Security></soap:Header><soap:Body><" + method + " xmlns=\"" + ns + "\">" + body + "</" + method + "></soap:Body></soap:Envelope>");
+			}
+			catch (WebException ex)
+			{
+				return new System.IO.StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+			}
 		}
 	}
 }

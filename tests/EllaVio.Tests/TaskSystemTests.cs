@@ -3,7 +3,6 @@ using System.Web.Services.Protocols;
 using Microsoft.Web.Services2;
 using Microsoft.Web.Services2.Security.Tokens;
 using Xunit;
-using Authenticate = EllaVio.EmployeePortal.BusinessLayer.AuthenticateService;
 using AddTask = EllaVio.EmployeePortal.BusinessLayer.AddTaskService;
 using DeleteTask = EllaVio.EmployeePortal.BusinessLayer.DeleteTaskService;
 using GetTask = EllaVio.EmployeePortal.BusinessLayer.GetTaskService;
@@ -22,12 +21,7 @@ namespace EllaVio.Tests
 
 		public TaskSystemTests()
 		{
-			Authenticate.AuthenticateServiceWse service = new Authenticate.AuthenticateServiceWse();
-			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken("Earl12", "INITIAL_PASSWORD_PLACEHOLDER_1", PasswordOption.SendPlainText));
-			Authenticate.AuthenticateRequest request = new Authenticate.AuthenticateRequest();
-			request.UserName = "Earl12";
-			request.Password = "INITIAL_PASSWORD_PLACEHOLDER_1";
-			token = service.Authenticate(request).AuthToken;
+			token = SecuritySystemTests.Login("Earl12", SecuritySystemTests.InitialPassword).AuthToken;
 		}
 
 		[Fact]

@@ -656,4 +656,29 @@ namespace EllaVio.HRSystem.ServiceLayer.DataTransferObjects {
         public int MinBonus;
         public int MaxBonus;
     }
+
+    // The operation enums, as Reference.cs (the other, older copy of these types, not built) holds them.
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/AddEmployeeService")]
+    public enum AddEmployeeRequestEmployeeEmployeeSystemOperation {
+        
+        Add,
+        
+        Remove,
+    }
+    
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/UpdateEmployeeService")]
+    public enum UpdateEmployeeRequestEmployeeEmployeeSystemOperation {
+        
+        Add,
+        
+        Remove,
+    }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/UpdateEmployeeRolesService")]
+    public enum UpdateEmployeeRolesRequestRoleSystemsRolesOperation {
+        
+        Granted,
+        
+        Revoked,
+    }
 }

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.HRSystem.ServiceLayer.DeleteDepartmentService, EllaVio.HRSystem.ServiceLayer" %>
