@@ -18,13 +18,16 @@ SUFFIX=dc=$(echo "$DOMAIN" | sed 's/\./,dc=/g')
 SECURITY_SITE=$RUN/sites/10003
 SECURITY_APP=$RUN/install/security
 [ -d "$SECURITY_SITE" ] || cp -a 040_EllaVioSecuritySystemServiceLaye/src "$SECURITY_SITE"
-rm -rf "$SECURITY_APP"; mkdir -p "$SECURITY_APP"; cp -a 041_EllaVioSecuritySystemSetupAction/Setup "$SECURITY_APP/"
-mono $INSTALLUTIL \
-	/ApplicationFolder="$SECURITY_APP/" /WebSiteFolder="$SECURITY_SITE/" /WebSitePort=10003 \
-	/LegacySystemUrl=http://localhost:10002/ /LegacyRoleTimerUrl=http://localhost:10011/ \
-	/ADConnectionString="$(setting ConnectionString $TOOL_CONFIG)" /ADDomain="$DOMAIN" \
-	/ADUserName="cn=admin,$SUFFIX" /ADPassword="$(cat "$RUN/directory/admin.pw")" /InstallationType=Production \
-	041_EllaVioSecuritySystemSetupAction/bin/Debug/net48/EllaVio.SecuritySystem.SetupActions.dll > "$RUN/install/security.out"
+# A running site was installed when it was deployed; installing again would restart it.
+if ! { [ -f "$RUN/site-10003.pid" ] && kill -0 "$(cat "$RUN/site-10003.pid")" 2>/dev/null; }; then
+	rm -rf "$SECURITY_APP"; mkdir -p "$SECURITY_APP"; cp -a 041_EllaVioSecuritySystemSetupAction/Setup "$SECURITY_APP/"
+	mono $INSTALLUTIL \
+		/ApplicationFolder="$SECURITY_APP/" /WebSiteFolder="$SECURITY_SITE/" /WebSitePort=10003 \
+		/LegacySystemUrl=http://localhost:10002/ /LegacyRoleTimerUrl=http://localhost:10011/ \
+		/ADConnectionString="$(setting ConnectionString $TOOL_CONFIG)" /ADDomain="$DOMAIN" \
+		/ADUserName="cn=admin,$SUFFIX" /ADPassword="$(cat "$RUN/directory/admin.pw")" /InstallationType=Production \
+		041_EllaVioSecuritySystemSetupAction/bin/Debug/net48/EllaVio.SecuritySystem.SetupActions.dll > "$RUN/install/security.out"
+fi
 
 # The directory tool, with the credentials as the Security System's installer encrypted them.
 TOOL=$RUN/directory/tool

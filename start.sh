@@ -14,6 +14,7 @@ export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
 
 # port  site root (a web part's src/)              page that answers when the site is up
 SITES="
+10002 028_EllaVioLegacySystemServiceLayer/src GetPossibleRolesService.asmx
 10003 040_EllaVioSecuritySystemServiceLaye/src CheckAuthenticatedService.asmx
 10005 047_EllaVioTaskSystemServiceLayer/src GetTasksService.asmx
 10006 024_EllaVioHRSystemServiceLayer/src Title%20Services/GetAllTitlesService.asmx

@@ -74,7 +74,7 @@ namespace EllaVio.LegacySystem.BusinessLayer {
 				// An operation value with no matching case does nothing and is still confirmed as
 				// success.
 				switch (details.Operation) {
-					case EmployeeDetailsOperation.add:
+					case EmployeeDetailsOperation.Added:
 						// Add new user to legacy system
 
 						details.SystemUserName =
@@ -100,7 +100,7 @@ namespace EllaVio.LegacySystem.BusinessLayer {
 						break;
 					// If the lookup fails or returns null, the cast or property set throws. The
 					// error is then reported as a failure.
-					case EmployeeDetailsOperation.update:
+					case EmployeeDetailsOperation.Updated:
 						// Update existing user in legacy system
 
 						CUser userForUpdate = (CUser)
@@ -124,7 +124,7 @@ namespace EllaVio.LegacySystem.BusinessLayer {
 						((IUserLogic) ComLogic).UpdateUser(userForUpdate);
 
 						break;
-					case EmployeeDetailsOperation.delete:
+					case EmployeeDetailsOperation.Deleted:
 						// Delete existing user from legacy system
 
 						CUser userForDelete = (CUser)
@@ -177,12 +177,12 @@ namespace EllaVio.LegacySystem.BusinessLayer {
 					roles.Add(details.Roles[i], roleForDetails);
 
 					switch (details.Roles[i].Operation) {
-						case RolesDetailsRoleOperation.add:
+						case RolesDetailsRoleOperation.Granted:
 							((IUserLogic) ComLogic).AddUserRole(
 								userForRoles, roleForDetails);
 
 							break;
-						case RolesDetailsRoleOperation.delete:
+						case RolesDetailsRoleOperation.Revoked:
 							((IUserLogic) ComLogic).DeleteUserRole(
 								userForRoles, roleForDetails);
 

@@ -3,6 +3,8 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Configuration;
 using EllaVio.LegacySystem.BusinessLayer.UnsubscribeProxy;
+using Microsoft.Web.Services2;
+using Microsoft.Web.Services2.Security.Tokens;
 
 namespace EllaVio.LegacySystem.BusinessLayer
 {
@@ -24,6 +26,7 @@ namespace EllaVio.LegacySystem.BusinessLayer
 			request.System.Description = ConfigurationSettings.AppSettings["SystemDescription"];
 
 			SubscribeProxy.SubscribeServiceWse service = new SubscribeProxy.SubscribeServiceWse();
+			HandOnTokens(service);
 
 			SubscribeProxy.SubscribeResponse response = service.Subscribe(request);
 
@@ -50,7 +53,16 @@ namespace EllaVio.LegacySystem.BusinessLayer
 			request.System.Name = ConfigurationSettings.AppSettings["SystemName"];
 
 			UnsubscribeServiceWse service = new UnsubscribeServiceWse();
+			HandOnTokens(service);
 			service.Unsubscribe(request);
+		}
+
+		// The Security System takes a subscription only from a user it authenticated: the caller's
+		// tokens go on with the call.
+		static void HandOnTokens(WebServicesClientProtocol service)
+		{
+			foreach (SecurityToken token in RequestSoapContext.Current.Security.Tokens)
+				service.RequestSoapContext.Security.Tokens.Add(token);
 		}
 
 		static readonly string configFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;

@@ -5,8 +5,8 @@ namespace EllaVio.LegacySystem.ModelLayer {
     /// The namespace must match incoming messages exactly, or the root element will not
     /// deserialize.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeService")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeService", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeService")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeService", IsNullable=false)]
     public class EmployeeDetails {
         
         /// <summary>
@@ -42,7 +42,7 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public EmployeeDetailsContactInfo ContactInfo;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeService")]
     public class EmployeeDetailsAddress {
         
         public string StreetAddress;
@@ -54,7 +54,7 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public string Zip;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeService")]
     public class EmployeeDetailsContactInfo {
         
         public string Email;
@@ -66,7 +66,7 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public string MobilePhone;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeService")]
     public enum EmployeeDetailsOperation {
         
         Added,
@@ -80,8 +80,8 @@ namespace EllaVio.LegacySystem.ModelLayer {
     /// PossibleRoles uses a different namespace from EmployeeDetails, so the two document types
     /// cannot share element names across messages.
     /// </summary>
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/GetPossibleRolesService")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://EllaVio.example/LegacySystem/GetPossibleRolesService", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/GetPossibleRolesService")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://EllaVio.com/LegacySystem/GetPossibleRolesService", IsNullable=false)]
     public class PossibleRoles {
         
         public PossibleRolesSystem System;
@@ -94,13 +94,13 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public PossibleRolesRole[] Roles;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/GetPossibleRolesService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/GetPossibleRolesService")]
     public class PossibleRolesSystem {
         
         public string Id;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/GetPossibleRolesService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/GetPossibleRolesService")]
     public class PossibleRolesRole {
         
         public int Id;
@@ -110,8 +110,8 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public string Description;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeRolesService")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeRolesService", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeRolesService")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeRolesService", IsNullable=false)]
     public class RolesDetails {
         
         public RolesDetailsEmployee Employee;
@@ -120,7 +120,7 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public RolesDetailsRole[] Roles;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeRolesService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeRolesService")]
     public class RolesDetailsEmployee {
         
         public int Id;
@@ -128,7 +128,7 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public string SystemUserName;
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeRolesService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeRolesService")]
     public class RolesDetailsRole {
         
         public int Id;
@@ -138,7 +138,7 @@ namespace EllaVio.LegacySystem.ModelLayer {
         public RolesDetailsRoleOperation Operation;
         }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/LegacySystem/UpdateEmployeeRolesService")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/LegacySystem/UpdateEmployeeRolesService")]
     public enum RolesDetailsRoleOperation {
         /// <summary>
         /// Members are serialized by name, so renaming Granted or Revoked breaks existing messages,

@@ -6,7 +6,7 @@ using System.Web.Services;
 namespace EllaVio.LegacySystem.ServiceLayer
 {
 
-  [WebService(Namespace = "http://EllaVio.example/LegacySystem/GetPossibleRolesService")]
+  [WebService(Namespace = "http://EllaVio.com/LegacySystem/GetPossibleRolesService")]
 
   public class GetPossibleRolesService : WebService
   {

@@ -5,7 +5,7 @@ using System.Web.Services;
 namespace EllaVio.LegacySystem.ServiceLayer
 {
 
-  [WebService(Namespace = "http://EllaVio.example/LegacySystem/SubscribeService")]
+  [WebService(Namespace = "http://EllaVio.com/LegacySystem/SubscribeService")]
 
   public class SubscribeService : WebService
   {

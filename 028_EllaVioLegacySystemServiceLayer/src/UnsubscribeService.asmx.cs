@@ -5,7 +5,7 @@ using System.Web.Services;
 namespace EllaVio.LegacySystem.ServiceLayer
 {
 
-  [WebService(Namespace="http://EllaVio.example/LegacySystem/UnsubscribeService")]
+  [WebService(Namespace="http://EllaVio.com/LegacySystem/UnsubscribeService")]
 
   public class UnsubscribeService : WebService
   {

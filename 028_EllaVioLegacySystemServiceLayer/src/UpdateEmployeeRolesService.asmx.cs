@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace EllaVio.LegacySystem.ServiceLayer
 {
-  [WebService(Namespace = "http://EllaVio.example/LegacySystem/UpdateEmployeeRolesService")]
+  [WebService(Namespace = "http://EllaVio.com/LegacySystem/UpdateEmployeeRolesService")]
   public class UpdateEmployeeRolesService : WebService
   {
     /// <summary>

@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 
 namespace EllaVio.LegacySystem.ServiceLayer
 {
-  [WebService(Namespace = "http://EllaVio.example/LegacySystem/UpdateEmployeeService")]
+  [WebService(Namespace = "http://EllaVio.com/LegacySystem/UpdateEmployeeService")]
   public class UpdateEmployeeService : WebService
   {
     /// <summary>

@@ -53,8 +53,10 @@ namespace Microsoft.Practices.EnterpriseLibrary.Logging
 			lock (writeLock)
 			{
 				Directory.CreateDirectory(Path.GetDirectoryName(logFile));
-				File.AppendAllText(logFile, String.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} {3}: {4}{5}",
-					DateTime.Now, entry.Category, entry.Severity, entry.EventId, entry.Message, Environment.NewLine));
+				// Shared: while a site restarts, its old and new application both write.
+				using (StreamWriter writer = new StreamWriter(new FileStream(logFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite)))
+					writer.Write(String.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} {3}: {4}{5}",
+						DateTime.Now, entry.Category, entry.Severity, entry.EventId, entry.Message, Environment.NewLine));
 			}
 		}
 	}

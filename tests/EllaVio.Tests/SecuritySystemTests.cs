@@ -135,7 +135,7 @@ namespace EllaVio.Tests
 			subscription.AccessPoints.GetPossibleRoles = "http://localhost:10002/GetPossibleRolesService.asmx";
 			subscription.AccessPoints.UpdateEmployee = "http://localhost:10002/UpdateEmployeeService.asmx";
 			subscription.AccessPoints.UpdateEmployeeRoles = "http://localhost:10002/UpdateEmployeeRolesService.asmx";
-			// The Legacy System is not running: the system is stored, then asking it for its roles fails.
+			// The system and the Legacy System's roles are stored, then starting the legacy role timer fails: it is not running.
 			Assert.ThrowsAny<SoapException>(delegate { subscribe.Subscribe(subscription); });
 			int systemID = SystemID(token, "Old Payroll");
 			Assert.NotEqual(0, systemID);
@@ -220,7 +220,7 @@ namespace EllaVio.Tests
 		}
 
 		/// <summary>The id of the subscribed system of that name, or 0.</summary>
-		private static int SystemID(string token, string name)
+		internal static int SystemID(string token, string name)
 		{
 			PossibleSystems.GetPossibleSystemsServiceWse service = new PossibleSystems.GetPossibleSystemsServiceWse();
 			Sign(service.RequestSoapContext, 10, token);

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.LegacySystem.ServiceLayer.SubscribeService, EllaVio.LegacySystem.ServiceLayer" %>
