@@ -16,6 +16,7 @@ export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
 SITES="
 10002 028_EllaVioLegacySystemServiceLayer/src GetPossibleRolesService.asmx
 10003 040_EllaVioSecuritySystemServiceLaye/src CheckAuthenticatedService.asmx
+10004 054_EllaVioPayrollSystemServiceLayer/src GetTransactionsService.asmx
 10005 047_EllaVioTaskSystemServiceLayer/src GetTasksService.asmx
 10006 024_EllaVioHRSystemServiceLayer/src Title%20Services/GetAllTitlesService.asmx
 10015 043_EllaVioSupplyChainSystemServiceL/src GetInventoryService.asmx
@@ -79,8 +80,9 @@ echo "$SITES" | while read -r port site page; do
 	}
 NGINX
 	if ! { [ -f "$RUN/site-$port.pid" ] && kill -0 "$(cat "$RUN/site-$port.pid")" 2>/dev/null; }; then
-		nohup mono "$RUN/host/fastcgi-mono-server4.exe" --applications=/:"$RUN/sites/$port" --socket=tcp:127.0.0.1:$((port + 10000)) \
-			> "$RUN/site-$port.log" 2>&1 &
+		# As IIS starts a new worker process when one ends, a site whose host ends is started again.
+		setsid nohup bash -c "while :; do mono '$RUN/host/fastcgi-mono-server4.exe' --applications=/:'$RUN/sites/$port' \
+			--socket=tcp:127.0.0.1:$((port + 10000)); sleep 1; done" > "$RUN/site-$port.log" 2>&1 &
 		echo $! > "$RUN/site-$port.pid"
 	fi
 done

@@ -1,5 +1,5 @@
 #!/bin/bash
-# Stops what ./start.sh started, by pid: nginx, each site's fastcgi-mono-server4, the directory,
+# Stops what ./start.sh started, by pid: nginx, each site's fastcgi-mono-server4 (its process group), the directory,
 # the databases.
 cd "$(dirname "$0")"
 RUN=$(pwd)/.run
@@ -8,7 +8,7 @@ if [ -f "$RUN/nginx/nginx.pid" ]; then
 fi
 for pid in "$RUN"/site-*.pid; do
 	[ -f "$pid" ] || continue
-	kill "$(cat "$pid")" 2>/dev/null
+	kill -- -"$(cat "$pid")" 2>/dev/null
 	rm -f "$pid"
 done
 if [ -f "$RUN/directory/slapd.pid" ]; then

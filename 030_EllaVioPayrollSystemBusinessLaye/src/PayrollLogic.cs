@@ -57,7 +57,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer
 			checkCutRequest.Report.ID = checkDetails.ReportID;
 			checkCutRequest.Payment = new CheckCutRequestPayment( );
 			checkCutRequest.Payment.Amount = checkDetails.CheckAmount;
-			checkCutRequest.Payment.RefrenceNumber = new Guid( ).ToString( );
+			checkCutRequest.Payment.RefrenceNumber = Guid.NewGuid( ).ToString( );
 			
 			//call the web service
 			ExpenseReportOrchestration_CheckCut_WSCutCheckPortWse checkCut = new ExpenseReportOrchestration_CheckCut_WSCutCheckPortWse();

@@ -297,7 +297,7 @@ namespace EllaVio.PayrollSystem.ModelLayer
 
 			set
 			{
-				if ( checkAmount < 0 )
+				if ( value < 0 )
 				{
 					throw new ArgumentOutOfRangeException ("checkAmount");
 				}
@@ -559,7 +559,7 @@ namespace EllaVio.PayrollSystem.ModelLayer
 
 			set
 			{
-				if ( amount < 0 )
+				if ( value < 0 )
 				{
 					throw new ArgumentOutOfRangeException ("amount");
 				}

@@ -23,7 +23,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.BonusPaidProxy {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_BonusPaid_WSBonusPaidPort/Bon" +
-            "usPaid", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare, OneWay=true)]
+            "usPaid", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped, OneWay=true)]
         public void BonusPaid([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.BonusPaidMessage")] BonusNotification BonusNotification) {
             this.Invoke("BonusPaid", new object[] {
                         BonusNotification});
@@ -57,7 +57,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.BonusPaidProxy {
         }
 
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_BonusPaid_WSBonusPaidPort/Bon" +
-            "usPaid", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare, OneWay=true)]
+            "usPaid", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped, OneWay=true)]
         public void BonusPaid([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.BonusPaidMessage")] BonusNotification BonusNotification) {
             this.Invoke("BonusPaid", new object[] {
                         BonusNotification});

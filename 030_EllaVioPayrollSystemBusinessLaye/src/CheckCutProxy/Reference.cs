@@ -24,7 +24,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.CheckCutProxy {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.ExpenseReports/ExpenseReportOrchestration_CheckCut_WSCutCheckPort" +
-            "/CutCheck", RequestNamespace="http://Ellavio.ExpenseReports/", ResponseNamespace="http://Ellavio.ExpenseReports/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "/CutCheck", RequestNamespace="http://Ellavio.ExpenseReports/", ResponseNamespace="http://Ellavio.ExpenseReports/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("reportConfirmation", Namespace="http://EllaVio.HRSystem")]
         public reportConfirmation CutCheck([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.com/HRSystem")] CheckCutRequest CheckCutRequest) {
             object[] results = this.Invoke("CutCheck", new object[] {
@@ -62,7 +62,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.CheckCutProxy {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.ExpenseReports/ExpenseReportOrchestration_CheckCut_WSCutCheckPort" +
-            "/CutCheck", RequestNamespace="http://Ellavio.ExpenseReports/", ResponseNamespace="http://Ellavio.ExpenseReports/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "/CutCheck", RequestNamespace="http://Ellavio.ExpenseReports/", ResponseNamespace="http://Ellavio.ExpenseReports/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute("reportConfirmation", Namespace="http://EllaVio.HRSystem")]
         public reportConfirmation CutCheck([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.com/HRSystem")] CheckCutRequest CheckCutRequest) {
             object[] results = this.Invoke("CutCheck", new object[] {

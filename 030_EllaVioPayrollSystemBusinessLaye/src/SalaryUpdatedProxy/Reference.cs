@@ -24,7 +24,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.SalaryUpdatedProxy {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedP" +
-            "ort/SalaryUpdated", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare, OneWay=true)]
+            "ort/SalaryUpdated", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped, OneWay=true)]
         public void SalaryUpdated([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.SalaryUpdated")] UpdateNotification UpdateNotification) {
             this.Invoke("SalaryUpdated", new object[] {
                         UpdateNotification});
@@ -58,7 +58,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.SalaryUpdatedProxy {
         }
         
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedP" +
-            "ort/SalaryUpdated", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare, OneWay=true)]
+            "ort/SalaryUpdated", RequestNamespace="http://Ellavio.EmployeeReviews/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped, OneWay=true)]
         public void SalaryUpdated([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.SalaryUpdated")] UpdateNotification UpdateNotification) {
             this.Invoke("SalaryUpdated", new object[] {
                         UpdateNotification});

@@ -49,36 +49,58 @@ namespace Microsoft.Web.Services2.Security.Tokens
 			GetDirectory(out server, out suffix);
 
 			string dn = null;
+			DirectoryEntry root = new DirectoryEntry(server + "/" + suffix);
+			DirectorySearcher searcher = new DirectorySearcher(root, "(userPrincipalName=" + EscapeFilterValue(token.Username) + ")", new string[] { "userPrincipalName" }, SearchScope.Subtree);
 			try
 			{
-				using (DirectoryEntry root = new DirectoryEntry(server + "/" + suffix))
-				using (DirectorySearcher searcher = new DirectorySearcher(root, "(userPrincipalName=" + EscapeFilterValue(token.Username) + ")", new string[] { "userPrincipalName" }, SearchScope.Subtree))
-				{
-					SearchResult result = searcher.FindOne();
-					if (result != null)
-						dn = DnOfPath(result.Path);
-				}
+				SearchResult result = searcher.FindOne();
+				if (result != null)
+					dn = DnOfPath(result.Path);
 			}
 			catch (Exception e)
 			{
 				throw new SecurityFault(FailedMessage + ": the directory could not be searched (" + e.Message + ").", SecurityFault.FailedAuthenticationCode, e);
 			}
+			finally
+			{
+				Close(searcher, root);
+			}
 			if (dn == null || dn.Length == 0)
 				throw new SecurityFault(FailedMessage + ": unknown user " + token.Username + ".", SecurityFault.FailedAuthenticationCode);
 
+			// The bind happens when the entry first talks to the server: a base search of the
+			// user's own entry, as the user.
+			DirectoryEntry entry = new DirectoryEntry(server + "/" + dn, dn, password);
+			DirectorySearcher self = new DirectorySearcher(entry, "(objectClass=*)", new string[] { "cn" }, SearchScope.Base);
 			try
 			{
-				// The bind happens when the entry first talks to the server: a base search of the
-				// user's own entry, as the user.
-				using (DirectoryEntry entry = new DirectoryEntry(server + "/" + dn, dn, password))
-				using (DirectorySearcher searcher = new DirectorySearcher(entry, "(objectClass=*)", new string[] { "cn" }, SearchScope.Base))
-					searcher.FindOne();
+				self.FindOne();
 			}
 			catch (Exception e)
 			{
 				throw new SecurityFault(FailedMessage + ": the logon of " + token.Username + " failed (" + e.Message + ").", SecurityFault.FailedAuthenticationCode, e);
 			}
+			finally
+			{
+				Close(self, entry);
+			}
 			return password;
+		}
+
+		/// <summary>
+		/// Closes the searcher's and the entry's connections. Mono's LDAP client can throw while a
+		/// connection closes under its reader thread; the answer is already had, so that is let go.
+		/// </summary>
+		static void Close(DirectorySearcher searcher, DirectoryEntry entry)
+		{
+			try
+			{
+				searcher.Dispose();
+				entry.Dispose();
+			}
+			catch (Exception)
+			{
+			}
 		}
 
 		/// <summary>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.PayrollSystem.ServiceLayer.CutCheckService, EllaVio.PayrollSystem.ServiceLayer" %>
