@@ -19,6 +19,7 @@ SITES="
 10004 054_EllaVioPayrollSystemServiceLayer/src GetTransactionsService.asmx
 10005 047_EllaVioTaskSystemServiceLayer/src GetTasksService.asmx
 10006 024_EllaVioHRSystemServiceLayer/src Title%20Services/GetAllTitlesService.asmx
+10014 035_EllaVioProductSystemServiceLayer/src GetCategoriesService.asmx
 10015 043_EllaVioSupplyChainSystemServiceL/src GetInventoryService.asmx
 "
 

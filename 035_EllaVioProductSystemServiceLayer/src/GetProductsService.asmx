@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EllaVio.ProductSystem.ServiceLayer.GetProductsService, EllaVio.ProductSystem.ServiceLayer" %>

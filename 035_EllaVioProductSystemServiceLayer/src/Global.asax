@@ -1,0 +1,1 @@
+<%@ Application Inherits="EllaVio.ProductSystem.ServiceLayer.Global" %>
