@@ -19,6 +19,10 @@ SITES="
 10004 054_EllaVioPayrollSystemServiceLayer/src GetTransactionsService.asmx
 10005 047_EllaVioTaskSystemServiceLayer/src GetTasksService.asmx
 10006 024_EllaVioHRSystemServiceLayer/src Title%20Services/GetAllTitlesService.asmx
+10009 005_EmployeeReviews/src EmployeeReviews_GetReview_GetReviewPort.asmx
+10010 007_ExpenseReportOrchestration/src ExpenseReportOrchestration_GetReports_WSGetReportsPort.asmx
+10011 050_LegacyRoleTimerXsdTypes1/src LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx
+10012 052_MessageBroker/src MessageBroker_Publish_WSHRChangePublishPort.asmx
 10014 035_EllaVioProductSystemServiceLayer/src GetCategoriesService.asmx
 10015 043_EllaVioSupplyChainSystemServiceL/src GetInventoryService.asmx
 "
@@ -82,7 +86,7 @@ echo "$SITES" | while read -r port site page; do
 NGINX
 	if ! { [ -f "$RUN/site-$port.pid" ] && kill -0 "$(cat "$RUN/site-$port.pid")" 2>/dev/null; }; then
 		# As IIS starts a new worker process when one ends, a site whose host ends is started again.
-		setsid nohup bash -c "while :; do mono '$RUN/host/fastcgi-mono-server4.exe' --applications=/:'$RUN/sites/$port' \
+		setsid nohup bash -c "while :; do MONO_GC_PARAMS=nursery-size=64m mono '$RUN/host/fastcgi-mono-server4.exe' --applications=/:'$RUN/sites/$port' \
 			--socket=tcp:127.0.0.1:$((port + 10000)); sleep 1; done" > "$RUN/site-$port.log" 2>&1 &
 		echo $! > "$RUN/site-$port.pid"
 	fi

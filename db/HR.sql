@@ -267,3 +267,289 @@ UPDATE Department SET DeptHeadID = 11, DeptContactID = 12 WHERE DeptID = 4;
 SELECT setval(pg_get_serial_sequence('department', 'deptid'), (SELECT max(DeptID) FROM Department));
 SELECT setval(pg_get_serial_sequence('title', 'titleid'), (SELECT max(TitleID) FROM Title));
 SELECT setval(pg_get_serial_sequence('employee', 'employeeid'), (SELECT max(EmployeeID) FROM Employee));
+
+-- Employee reviews (011 DAO)
+--
+-- The review workflow of 011 EllaVio.EmployeeReviews.DAL.DAO: a manager saves (status 2) or submits
+-- (3) a review of one of his staff with its goal items, the employee confirms (5) or disputes (4) the
+-- criteria, the HR representative agrees to them (6), the manager rates the items (7), the employee
+-- confirms (9) or disputes (8) the ratings, and HR processes the review (10) until it is completed (11).
+-- A review's HR representative (HRRepID) may be unassigned (NULL): GetReviewHRRepID then has no row
+-- (the DAO's -1), and every HR representative sees the review once it reaches HR (status 5 on).
+-- TaskID is the Task catalog's task for the review (no foreign key across catalogs).
+-- Deleting an employee deletes the reviews of that employee and leaves the reviews he manages or
+-- handles as HR representative without manager or HR representative, so DeleteEmployee keeps the
+-- rules above.
+-- Parameters that the DAO may send as a null value (SqlClient sends them as "default") have the
+-- default NULL, and a NULL keeps the stored value on an update. Ids of 0 mean "none", as above.
+
+-- The DAO's status constants (STATUS_SAVED ...); the texts are the ones the Employee Portal compares.
+CREATE TABLE ReviewStatus (
+	StatusID int PRIMARY KEY,
+	StatusText varchar(50) NOT NULL
+);
+
+CREATE TABLE EmployeeReview (
+	ReviewID serial PRIMARY KEY,
+	EmployeeID int NOT NULL REFERENCES Employee (EmployeeID) ON DELETE CASCADE,
+	ManagerID int NULL REFERENCES Employee (EmployeeID) ON DELETE SET NULL,
+	HRRepID int NULL REFERENCES Employee (EmployeeID) ON DELETE SET NULL,
+	StatusID int NOT NULL REFERENCES ReviewStatus (StatusID),
+	StartDate timestamp NOT NULL,
+	CompletedDate timestamp NULL,
+	BonusReview boolean NOT NULL DEFAULT false,
+	ManagerComments varchar(4000) NULL,
+	EmployeeComments varchar(4000) NULL,
+	TaskID int NULL
+);
+
+-- A review's goal items. Rating is the manager's rating (NULL until rated); Weighting is the item's
+-- share of the overall rating.
+CREATE TABLE ReviewItem (
+	ItemID serial PRIMARY KEY,
+	ReviewID int NOT NULL REFERENCES EmployeeReview (ReviewID) ON DELETE CASCADE,
+	Description varchar(1000) NOT NULL,
+	Goals varchar(4000) NULL,
+	ManagerComments varchar(4000) NULL,
+	EmployeeComments varchar(4000) NULL,
+	Rating int NULL,
+	Weighting int NOT NULL DEFAULT 0,
+	BonusItem boolean NOT NULL DEFAULT false
+);
+
+-- One review per row in the columns GetReviewsForEmployee/ForManager/ForHR return (the DAO reads 0-3
+-- and 7-9).
+CREATE VIEW ReviewSummary AS
+	SELECT r.ReviewID, r.EmployeeID, e.FirstName, e.LastName, r.ManagerID, r.HRRepID, r.StatusID, s.StatusText,
+		r.StartDate, r.BonusReview
+	FROM EmployeeReview r
+	JOIN Employee e ON e.EmployeeID = r.EmployeeID
+	JOIN ReviewStatus s ON s.StatusID = r.StatusID;
+
+-- One review per row in the columns GetReviewForEmployee returns (the DAO reads 0-3, 6 and 8-13).
+-- OverallRating is the weighted average of the rated items, to two places; NULL before any rating.
+CREATE VIEW ReviewDetail AS
+	SELECT r.ReviewID, r.EmployeeID, e.FirstName, e.LastName, r.ManagerID, r.HRRepID, r.StartDate, r.CompletedDate,
+		r.ManagerComments, r.EmployeeComments,
+		(SELECT round(sum(i.Rating * i.Weighting)::numeric / NULLIF(sum(i.Weighting), 0), 2)
+			FROM ReviewItem i WHERE i.ReviewID = r.ReviewID AND i.Rating IS NOT NULL) AS OverallRating,
+		r.StatusID, s.StatusText, r.BonusReview
+	FROM EmployeeReview r
+	JOIN Employee e ON e.EmployeeID = r.EmployeeID
+	JOIN ReviewStatus s ON s.StatusID = r.StatusID;
+
+-- GetReviewsForEmployee @ID: the employee's own reviews once submitted (status 3 STATUS_CONFIRM_CRITERIA
+-- on; the manager's drafts are left out): ReviewID, EmployeeID, FirstName, LastName, ManagerID, HRRepID,
+-- StatusID, StatusText, StartDate, BonusReview; by start date and id.
+CREATE FUNCTION GetReviewsForEmployee(ID int) RETURNS SETOF ReviewSummary LANGUAGE sql AS $$
+	SELECT * FROM ReviewSummary s
+	WHERE s.EmployeeID = GetReviewsForEmployee.ID AND s.StatusID >= 3
+	ORDER BY s.StartDate, s.ReviewID;
+$$;
+
+-- GetReviewsForManager @ID: the manager's own submitted reviews and every review he manages, drafts
+-- included; columns as GetReviewsForEmployee, by start date and id.
+CREATE FUNCTION GetReviewsForManager(ID int) RETURNS SETOF ReviewSummary LANGUAGE sql AS $$
+	SELECT * FROM ReviewSummary s
+	WHERE (s.EmployeeID = GetReviewsForManager.ID AND s.StatusID >= 3) OR s.ManagerID = GetReviewsForManager.ID
+	ORDER BY s.StartDate, s.ReviewID;
+$$;
+
+-- GetReviewsForHR @ID: the HR representative's own submitted reviews and, once the employee has confirmed
+-- the criteria (status 5 STATUS_CRITERIA_CONFIRMED on), the reviews assigned to him and the unassigned
+-- reviews of others; columns as GetReviewsForEmployee, by start date and id.
+CREATE FUNCTION GetReviewsForHR(ID int) RETURNS SETOF ReviewSummary LANGUAGE sql AS $$
+	SELECT * FROM ReviewSummary s
+	WHERE (s.EmployeeID = GetReviewsForHR.ID AND s.StatusID >= 3)
+		OR (s.StatusID >= 5 AND (s.HRRepID = GetReviewsForHR.ID
+			OR (s.HRRepID IS NULL AND s.EmployeeID <> GetReviewsForHR.ID)))
+	ORDER BY s.StartDate, s.ReviewID;
+$$;
+
+-- GetReviewForEmployee @ReviewID: the review of that id: ReviewID, EmployeeID, FirstName, LastName,
+-- ManagerID, HRRepID, StartDate, CompletedDate, ManagerComments, EmployeeComments, OverallRating, StatusID,
+-- StatusText, BonusReview; no row for an unknown id.
+CREATE FUNCTION GetReviewForEmployee(ReviewID int) RETURNS SETOF ReviewDetail LANGUAGE sql AS $$
+	SELECT * FROM ReviewDetail d WHERE d.ReviewID = GetReviewForEmployee.ReviewID;
+$$;
+
+-- GetReviewItems @ReviewID: the review's items: ReviewID, ItemID, Description, Goals, ManagerComments,
+-- EmployeeComments, Rating (NULL until rated), Weighting, BonusItem; by item id.
+CREATE FUNCTION GetReviewItems(ReviewID int) RETURNS TABLE (ReviewID int, ItemID int, Description varchar,
+	Goals varchar, ManagerComments varchar, EmployeeComments varchar, Rating int, Weighting int, BonusItem boolean)
+	LANGUAGE sql AS $$
+	SELECT i.ReviewID, i.ItemID, i.Description, i.Goals, i.ManagerComments, i.EmployeeComments, i.Rating,
+		i.Weighting, i.BonusItem
+	FROM ReviewItem i WHERE i.ReviewID = GetReviewItems.ReviewID
+	ORDER BY i.ItemID;
+$$;
+
+-- SaveEmployeeReview @ReviewID (only when updating), @EmployeeID, @ManagerID, @StartDate, @BonusReview,
+-- @StatusID (2 SaveReview, 3 SubmitReview): without a review id a new review (start date today when
+-- none is given), otherwise the review of that id is updated; one row ReviewID, ManagerID (0 for none),
+-- no row for an unknown review id.
+CREATE FUNCTION SaveEmployeeReview(ReviewID int DEFAULT NULL, EmployeeID int DEFAULT NULL, ManagerID int DEFAULT NULL,
+	StartDate timestamp DEFAULT NULL, BonusReview boolean DEFAULT NULL, StatusID int DEFAULT NULL)
+	RETURNS TABLE (ReviewID int, ManagerID int) LANGUAGE sql AS $$
+	WITH updated AS (
+		UPDATE EmployeeReview SET
+			EmployeeID = coalesce(NULLIF(SaveEmployeeReview.EmployeeID, 0), EmployeeReview.EmployeeID),
+			ManagerID = coalesce(NULLIF(SaveEmployeeReview.ManagerID, 0), EmployeeReview.ManagerID),
+			StartDate = coalesce(SaveEmployeeReview.StartDate, EmployeeReview.StartDate),
+			BonusReview = coalesce(SaveEmployeeReview.BonusReview, EmployeeReview.BonusReview),
+			StatusID = coalesce(SaveEmployeeReview.StatusID, EmployeeReview.StatusID)
+		WHERE EmployeeReview.ReviewID = NULLIF(SaveEmployeeReview.ReviewID, 0)
+		RETURNING EmployeeReview.ReviewID, EmployeeReview.ManagerID
+	), inserted AS (
+		INSERT INTO EmployeeReview (EmployeeID, ManagerID, StatusID, StartDate, BonusReview)
+		SELECT SaveEmployeeReview.EmployeeID, NULLIF(SaveEmployeeReview.ManagerID, 0),
+			coalesce(SaveEmployeeReview.StatusID, 2), coalesce(SaveEmployeeReview.StartDate, date_trunc('day', localtimestamp)),
+			coalesce(SaveEmployeeReview.BonusReview, false)
+		WHERE NULLIF(SaveEmployeeReview.ReviewID, 0) IS NULL
+		RETURNING EmployeeReview.ReviewID, EmployeeReview.ManagerID
+	)
+	SELECT u.ReviewID, coalesce(u.ManagerID, 0) FROM updated u
+	UNION ALL
+	SELECT n.ReviewID, coalesce(n.ManagerID, 0) FROM inserted n;
+$$;
+
+-- SaveReviewItem @UpdateOperation and @ItemID (only when updating), @ReviewID, @Description, @Weighting,
+-- @BonusItem, @Goals: on an update the review's item of that id is updated; otherwise, or when the review
+-- has no item of that id (a new item of an updated review), a new item. The item's id.
+CREATE FUNCTION SaveReviewItem(UpdateOperation boolean DEFAULT false, ItemID int DEFAULT NULL,
+	ReviewID int DEFAULT NULL, Description varchar DEFAULT NULL, Weighting int DEFAULT NULL,
+	BonusItem boolean DEFAULT NULL, Goals varchar DEFAULT NULL) RETURNS int LANGUAGE sql AS $$
+	WITH updated AS (
+		UPDATE ReviewItem SET
+			Description = coalesce(SaveReviewItem.Description, ReviewItem.Description),
+			Weighting = coalesce(SaveReviewItem.Weighting, ReviewItem.Weighting),
+			BonusItem = coalesce(SaveReviewItem.BonusItem, ReviewItem.BonusItem),
+			Goals = coalesce(SaveReviewItem.Goals, ReviewItem.Goals)
+		WHERE coalesce(SaveReviewItem.UpdateOperation, false)
+			AND ReviewItem.ItemID = SaveReviewItem.ItemID AND ReviewItem.ReviewID = SaveReviewItem.ReviewID
+		RETURNING ReviewItem.ItemID
+	), inserted AS (
+		INSERT INTO ReviewItem (ReviewID, Description, Goals, Weighting, BonusItem)
+		SELECT SaveReviewItem.ReviewID, coalesce(SaveReviewItem.Description, ''), SaveReviewItem.Goals,
+			coalesce(SaveReviewItem.Weighting, 0), coalesce(SaveReviewItem.BonusItem, false)
+		WHERE NOT EXISTS (SELECT FROM updated)
+		RETURNING ReviewItem.ItemID
+	)
+	SELECT u.ItemID FROM updated u
+	UNION ALL
+	SELECT n.ItemID FROM inserted n;
+$$;
+
+-- GetReviewHRRepID @ReviewID: the review's HR representative, HRRepID; no row for an unknown review or
+-- one without HR representative.
+CREATE FUNCTION GetReviewHRRepID(ReviewID int) RETURNS TABLE (HRRepID int) LANGUAGE sql AS $$
+	SELECT r.HRRepID FROM EmployeeReview r
+	WHERE r.ReviewID = GetReviewHRRepID.ReviewID AND r.HRRepID IS NOT NULL;
+$$;
+
+-- GetReviewTask @ReviewID: the review's task id in the Task catalog, TaskID; no row for an unknown
+-- review or one without task.
+CREATE FUNCTION GetReviewTask(ReviewID int) RETURNS TABLE (TaskID int) LANGUAGE sql AS $$
+	SELECT r.TaskID FROM EmployeeReview r
+	WHERE r.ReviewID = GetReviewTask.ReviewID AND r.TaskID IS NOT NULL;
+$$;
+
+-- UpdateReviewTask @ReviewID, @TaskID: the review's task (0: none).
+CREATE FUNCTION UpdateReviewTask(ReviewID int, TaskID int) RETURNS void LANGUAGE sql AS $$
+	UPDATE EmployeeReview SET TaskID = NULLIF(UpdateReviewTask.TaskID, 0)
+	WHERE EmployeeReview.ReviewID = UpdateReviewTask.ReviewID;
+$$;
+
+-- UpdateReviewStatus @ReviewID, @StatusID [, @EmployeeComments]: the review's status (VerifyCriteria
+-- 4/5/6, VerifyRating 8/9, ProcessReview 10; 11 also sets the completed date) and, when given, the
+-- employee's comments on the whole review. One row ManagerID, the review's manager (0 for none), which
+-- VerifyCriteria reads as a scalar; no row for an unknown review. @StatusID may come as a string.
+CREATE FUNCTION UpdateReviewStatus(ReviewID int, StatusID int, EmployeeComments varchar DEFAULT NULL)
+	RETURNS TABLE (ManagerID int) LANGUAGE sql AS $$
+	UPDATE EmployeeReview SET StatusID = UpdateReviewStatus.StatusID,
+		EmployeeComments = coalesce(UpdateReviewStatus.EmployeeComments, EmployeeReview.EmployeeComments),
+		CompletedDate = CASE WHEN UpdateReviewStatus.StatusID = 11
+			THEN coalesce(EmployeeReview.CompletedDate, localtimestamp) ELSE EmployeeReview.CompletedDate END
+	WHERE EmployeeReview.ReviewID = UpdateReviewStatus.ReviewID
+	RETURNING coalesce(EmployeeReview.ManagerID, 0);
+$$;
+
+-- UpdateManagerComment @ReviewID, @StatusID (7 RateReview), @ManagerComments: the review's status and,
+-- when given, the manager's comments on the whole review.
+CREATE FUNCTION UpdateManagerComment(ReviewID int, StatusID int, ManagerComments varchar DEFAULT NULL)
+	RETURNS void LANGUAGE sql AS $$
+	UPDATE EmployeeReview SET StatusID = UpdateManagerComment.StatusID,
+		ManagerComments = coalesce(UpdateManagerComment.ManagerComments, EmployeeReview.ManagerComments)
+	WHERE EmployeeReview.ReviewID = UpdateManagerComment.ReviewID;
+$$;
+
+-- UpdateReviewItemRatingComments @ItemID, @Rating, @Comments, @CommentType: CommentType 1 (RateReview)
+-- stores the manager's rating (rounded to a whole number) and comments; CommentType 0 (VerifyRating)
+-- stores the employee's comments and leaves the manager's rating as it is. A NULL rating or comment
+-- keeps the stored one. @Rating may come as a decimal or a string. The item's id; NULL for an unknown item.
+CREATE FUNCTION UpdateReviewItemRatingComments(ItemID int, Rating numeric, Comments varchar DEFAULT NULL,
+	CommentType boolean DEFAULT true) RETURNS int LANGUAGE sql AS $$
+	UPDATE ReviewItem SET
+		Rating = CASE WHEN coalesce(UpdateReviewItemRatingComments.CommentType, true)
+			THEN coalesce(round(UpdateReviewItemRatingComments.Rating)::int, ReviewItem.Rating) ELSE ReviewItem.Rating END,
+		ManagerComments = CASE WHEN coalesce(UpdateReviewItemRatingComments.CommentType, true)
+			THEN coalesce(UpdateReviewItemRatingComments.Comments, ReviewItem.ManagerComments) ELSE ReviewItem.ManagerComments END,
+		EmployeeComments = CASE WHEN NOT coalesce(UpdateReviewItemRatingComments.CommentType, true)
+			THEN coalesce(UpdateReviewItemRatingComments.Comments, ReviewItem.EmployeeComments) ELSE ReviewItem.EmployeeComments END
+	WHERE ReviewItem.ItemID = UpdateReviewItemRatingComments.ItemID
+	RETURNING ReviewItem.ItemID;
+$$;
+
+INSERT INTO ReviewStatus (StatusID, StatusText) VALUES
+	(2, 'Saved'),
+	(3, 'ConfirmCriteria'),
+	(4, 'CriteriaDisputed'),
+	(5, 'CriteriaConfirmed'),
+	(6, 'CriteriaAgreed'),
+	(7, 'Rated'),
+	(8, 'RatingsDisputed'),
+	(9, 'RatingsConfirmed'),
+	(10, 'Processing'),
+	(11, 'Completed');
+
+-- Eric Earl (12) and Henry Holmez (10) are reviewed by their manager Mort Michelson (11). Henry, the
+-- Employee Portal's HR representative, handles Eric's reviews (his task 2 "Review Eric Earl" in the Task
+-- catalog is review 2); Harry Howard (13, HR Manager) handles Henry's.
+INSERT INTO EmployeeReview (ReviewID, EmployeeID, ManagerID, HRRepID, StatusID, StartDate, CompletedDate, BonusReview,
+	ManagerComments, EmployeeComments, TaskID) VALUES
+	(1, 12, 11, 10, 11, '2005-10-01', '2005-12-16', false,
+		'Eric met most of his goals and shipped the portal release on time.',
+		'I would like more time for training next quarter.', NULL),
+	(2, 12, 11, 10, 9, '2006-01-01', NULL, true,
+		'A strong half year: both bonus goals were met.', 'I agree with the ratings.', 2),
+	(3, 12, 11, NULL, 3, '2006-04-01', NULL, false, NULL, NULL, NULL),
+	(4, 10, 11, 13, 5, '2006-04-01', NULL, false, NULL, NULL, NULL),
+	(5, 12, 11, NULL, 2, '2006-07-01', NULL, false, NULL, NULL, NULL);
+
+INSERT INTO ReviewItem (ItemID, ReviewID, Description, Goals, ManagerComments, EmployeeComments, Rating, Weighting,
+	BonusItem) VALUES
+	(1, 1, 'Deliver the portal release', 'Ship release 2.0 by December 1 with no priority-one defects',
+		'Shipped on November 28 with two minor defects.', 'The test environment came a week late.', 4, 50, false),
+	(2, 1, 'Reduce support tickets', 'Close 90% of assigned tickets within three days',
+		'Closed 93% within three days.', NULL, 5, 30, false),
+	(3, 1, 'Training', 'Complete the database design course',
+		'The course was postponed to next quarter.', 'The vendor cancelled the course.', 2, 20, false),
+	(4, 2, 'Migrate the payroll interface', 'Move the payroll feed to the new server by March 31',
+		'Done two weeks early.', 'Thanks to the data center team.', 5, 40, true),
+	(5, 2, 'Mentor new engineers', 'Mentor two new engineers through their first quarter',
+		'Both new engineers are productive.', NULL, 4, 40, true),
+	(6, 2, 'Documentation', 'Document the deployment process',
+		'Partly done.', 'The process changed twice this quarter.', 3, 20, false),
+	(7, 3, 'Automate the nightly build', 'The nightly build and smoke test run without manual steps',
+		NULL, NULL, NULL, 60, false),
+	(8, 3, 'Code reviews', 'Review every change of the team within one working day', NULL, NULL, NULL, 40, false),
+	(9, 4, 'Review cycle', 'Process every review of the IT staff within five working days of the ratings',
+		NULL, NULL, NULL, 70, false),
+	(10, 4, 'Employee records', 'Bring all employee records up to date for the June audit',
+		NULL, 'Agreed; the audit date is fixed.', NULL, 30, false),
+	(11, 5, 'Security patching', 'Apply security patches to all servers within a week of their release',
+		NULL, NULL, NULL, 100, false);
+
+-- New reviews and items continue after the seeds.
+SELECT setval(pg_get_serial_sequence('employeereview', 'reviewid'), (SELECT max(ReviewID) FROM EmployeeReview));
+SELECT setval(pg_get_serial_sequence('reviewitem', 'itemid'), (SELECT max(ItemID) FROM ReviewItem));

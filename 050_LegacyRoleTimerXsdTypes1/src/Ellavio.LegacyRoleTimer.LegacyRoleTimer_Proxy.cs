@@ -32,11 +32,12 @@ namespace LegacyRoleTimer {
     public sealed class LegacyRoleTimer_Timer_LegacyRoleTimerPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
         
         /// <summary>
-        /// OneWay means the caller receives no response, so failures inside the orchestration are
-        /// not reported back to the sender.
+        /// The orchestration runs one-way: Invoke answers at once with nothing, so failures inside
+        /// the orchestration are not reported back to the sender. The method itself is not marked
+        /// one-way, because ASP.NET on Mono never runs a one-way web method.
         /// </summary>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.LegacyRoleTimer/LegacyRoleTimer_Timer_LegacyRoleTimerPort/StartTim" +
-            "er", OneWay=true, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "er", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         public void StartTimer([System.Xml.Serialization.XmlElementAttribute(Namespace="http://LegacyRoleTimer.startRolesTimer", ElementName="startRolesTimerRequest")] LegacyRoleTimer.XsdTypes1.startRolesTimerRequest part) {
             // Null pipeline lists are passed on to Invoke unchanged for both send and return.

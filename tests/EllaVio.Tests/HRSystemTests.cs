@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Web.Services.Protocols;
 using Microsoft.Web.Services2;
 using Microsoft.Web.Services2.Security.Tokens;
@@ -22,14 +21,12 @@ namespace EllaVio.Tests
 {
 	/// <summary>
 	/// The HR System's services on the running site, through the HR Application's and the Employee
-	/// Portal's proxies, with a token from the Security System's Authenticate. The message broker
-	/// is not running, so every employee and role change ends in a fault after the database work.
+	/// Portal's proxies, with a token from the Security System's Authenticate. Employee and role
+	/// changes go through the message broker to the Security System.
 	/// </summary>
 	public class HRSystemTests
 	{
 		private const string Site = "http://localhost:10006/";
-		private static readonly string ErrorLog = Path.GetFullPath(Path.Combine(
-			AppDomain.CurrentDomain.BaseDirectory, "../../../../../.run/sites/10006/log/error.log"));
 		private string token;
 
 		public HRSystemTests()
@@ -122,18 +119,15 @@ namespace EllaVio.Tests
 		}
 
 		[Fact]
-		public void AnAddedEmployeeKeepsEveryFieldAndItsPublishFailsAfterTheInsert()
+		public void AnAddedEmployeeKeepsEveryFieldAndIsPublishedToTheSecuritySystem()
 		{
-			long logged = File.Exists(ErrorLog) ? new FileInfo(ErrorLog).Length : 0;
-			string response = Post("Employee Services", "AddEmployee", "<EmployeeDetails><Employee><FirstName>Tess</FirstName><MiddleName>Q</MiddleName>" +
+			Assert.DoesNotContain("soap:Fault", Post("Employee Services", "AddEmployee", "<EmployeeDetails><Employee><FirstName>Tess</FirstName><MiddleName>Q</MiddleName>" +
 				"<LastName>Addington</LastName><SSN>123-45-6789</SSN><StreetAddress1>1 Main St</StreetAddress1><StreetAddress2>Apt 2</StreetAddress2>" +
 				"<City>Seattle</City><State>WA</State><Zip>98101</Zip><Country>USA</Country><Email>tess@ellavio.example</Email>" +
 				"<BusinessPhone>555-0100</BusinessPhone><MobilePhone>555-0101</MobilePhone><HomePhone>555-0102</HomePhone>" +
 				"<DateOfBirth>1980-01-02</DateOfBirth><DateOfJoining>2020-03-04</DateOfJoining><Department><ID>3</ID></Department>" +
 				"<Title><ID>4</ID></Title><Manager><ID>11</ID></Manager><EmployeeSystems><EmployeeSystem><id>1</id><Operation>Add</Operation>" +
-				"</EmployeeSystem></EmployeeSystems></Employee></EmployeeDetails>");
-			Assert.Contains("Connection refused", response);
-			Assert.Contains("Connection refused", File.ReadAllText(ErrorLog).Substring((int)logged));
+				"</EmployeeSystem></EmployeeSystems></Employee></EmployeeDetails>"));
 
 			int id = Find("Addington").Employee.ID;
 			try
@@ -147,6 +141,8 @@ namespace EllaVio.Tests
 				Assert.Equal(new DateTime(1980, 1, 2), employee.DateOfBirth);
 				Assert.Equal(new DateTime(2020, 3, 4), employee.DateOfJoining);
 				Assert.Equal(11, employee.Manager.ID);
+				DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
+				Assert.True(Eventually(delegate { return directory.UserName(id) == "Addington" + id; }));
 			}
 			finally
 			{
@@ -162,11 +158,8 @@ namespace EllaVio.Tests
 				new System.Collections.Generic.HashSet<int>(new int[] { 10, 11, 12, 13 }));
 			Assert.Equal("Earl", Find("12").Employee.LastName);
 
-			Post("Employee Services", "AddEmployee", "<EmployeeDetails><Employee><FirstName>Uma</FirstName><LastName>Updike</LastName>" +
-				"<DateOfBirth>1985-05-05</DateOfBirth><DateOfJoining>2021-01-01</DateOfJoining><Department><ID>2</ID></Department>" +
-				"<Title><ID>2</ID></Title><Manager><ID>10</ID></Manager></Employee></EmployeeDetails>");
-			int id = Find("Updike").Employee.ID;
-			Assert.Contains("Connection refused", Post("Employee Services", "UpdateEmployee", "<EmployeeDetails><Employee><ID>" + id + "</ID>" +
+			int id = Added("Updike");
+			Assert.DoesNotContain("soap:Fault", Post("Employee Services", "UpdateEmployee", "<EmployeeDetails><Employee><ID>" + id + "</ID>" +
 				"<FirstName>Uma</FirstName><LastName>Upton</LastName><City>Tacoma</City><DateOfBirth>1985-05-05</DateOfBirth>" +
 				"<DateOfJoining>2021-01-01</DateOfJoining><Department><ID>3</ID></Department><Title><ID>4</ID></Title><Manager><ID>11</ID></Manager>" +
 				"</Employee></EmployeeDetails>"));
@@ -174,17 +167,27 @@ namespace EllaVio.Tests
 			Assert.Equal("Tacoma", Employee(id).City);
 			Assert.Equal(3, Employee(id).Department.ID);
 
-			SoapException fault = Assert.ThrowsAny<SoapException>(delegate { Delete(id); });
-			Assert.Contains("Connection refused", fault.Message);
+			Delete(id);
 			Assert.Null(Find(id.ToString()).Employee);
 		}
 
 		[Fact]
-		public void UpdateEmployeeRolesTakesARoleChangeAndPublishesIt()
+		public void UpdateEmployeeRolesPublishesTheRoleChangeToTheSecuritySystem()
 		{
-			Assert.Contains("Connection refused", Post("Role Services", "UpdateEmployeeRoles", "<request><Employee><ID>12</ID></Employee>" +
-				"<RoleSystems><ID>1</ID><Roles><ID>3</ID><Operation>Granted</Operation></Roles><Roles><ID>4</ID><Operation>Revoked</Operation></Roles></RoleSystems></request>"));
-			Assert.DoesNotContain("Fault", Post("Role Services", "UpdateEmployeeRoles", "<request><Employee><ID>12</ID></Employee></request>"));
+			int id = Added("Rolland");
+			try
+			{
+				DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
+				Assert.True(Eventually(delegate { return directory.UserName(id) == "Rolland" + id; }));
+				Assert.DoesNotContain("soap:Fault", Post("Role Services", "UpdateEmployeeRoles", "<request><Employee><ID>" + id + "</ID></Employee>" +
+					"<RoleSystems><ID>1</ID><Roles><ID>3</ID><Operation>Granted</Operation></Roles></RoleSystems></request>"));
+				Assert.True(Eventually(delegate { return directory.IsMember(3, id); }));
+				Assert.DoesNotContain("soap:Fault", Post("Role Services", "UpdateEmployeeRoles", "<request><Employee><ID>" + id + "</ID></Employee></request>"));
+			}
+			finally
+			{
+				Delete(id);
+			}
 		}
 
 		[Fact]
@@ -205,6 +208,34 @@ namespace EllaVio.Tests
 		{
 			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken("12", token, PasswordOption.SendPlainText));
 			return service;
+		}
+
+		/// <summary>Adds an employee of that last name, to system 1, and returns its id.</summary>
+		private int Added(string lastName)
+		{
+			Assert.DoesNotContain("soap:Fault", Post("Employee Services", "AddEmployee", "<EmployeeDetails><Employee><FirstName>Uma</FirstName><LastName>" + lastName +
+				"</LastName><DateOfBirth>1985-05-05</DateOfBirth><DateOfJoining>2021-01-01</DateOfJoining><Department><ID>2</ID></Department>" +
+				"<Title><ID>2</ID></Title><Manager><ID>10</ID></Manager><EmployeeSystems><EmployeeSystem><id>1</id><Operation>Add</Operation>" +
+				"</EmployeeSystem></EmployeeSystems></Employee></EmployeeDetails>"));
+			return Find(lastName).Employee.ID;
+		}
+
+		/// <summary>Whether the condition comes true within ten seconds: the broker hands changes on one-way.</summary>
+		private static bool Eventually(Func<bool> condition)
+		{
+			for (int i = 0; i < 40; i++)
+			{
+				try
+				{
+					if (condition())
+						return true;
+				}
+				catch (Exception)
+				{
+				}
+				System.Threading.Thread.Sleep(250);
+			}
+			return false;
 		}
 
 		private GetDepartment.GetDepartmentResponseDepartment Department(int id)

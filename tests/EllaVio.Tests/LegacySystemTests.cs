@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Xml;
 using Microsoft.Web.Services2.Security.Tokens;
 using Xunit;
@@ -12,9 +11,9 @@ namespace EllaVio.Tests
 	/// <summary>
 	/// The Legacy System's services on the running site, called as the Security System calls
 	/// them. Each test subscribes the Legacy System through its own Subscribe with an HR
-	/// representative's token; the Security System stores it and its roles, then fails to start
-	/// the legacy role timer, which is not running yet, so the test writes the new SystemId into
-	/// the site's config as Subscribe would. Each test unsubscribes at the end.
+	/// representative's token (the Security System stores it and its roles and starts the legacy
+	/// role timer; Subscribe writes the new SystemId into the site's config, which restarts the
+	/// site), and unsubscribes at the end.
 	/// </summary>
 	public class LegacySystemTests : IDisposable
 	{
@@ -29,27 +28,15 @@ namespace EllaVio.Tests
 		public LegacySystemTests()
 		{
 			token = SecuritySystemTests.Login("Holmez10", SecuritySystemTests.InitialPassword).AuthToken;
-			int left = SecuritySystemTests.SystemID(token, "Legacy System");
-			if (left != 0)
-			{
-				UseSystemId(left);
+			if (SecuritySystemTests.SystemID(token, "Legacy System") != 0)
 				Legacy("Unsubscribe", "", token);
-			}
-			Assert.Contains("Connection refused", Legacy("Subscribe", "", token));
+			string subscribed = Legacy("Subscribe", "", token);
 			systemID = SecuritySystemTests.SystemID(token, "Legacy System");
-			Assert.NotEqual(0, systemID);
-			UseSystemId(systemID);
-		}
-
-		/// <summary>Writes the SystemId as Subscribe does, and waits for the site to restart on it.</summary>
-		private void UseSystemId(int id)
-		{
-			string config = File.ReadAllText(Path.Combine(SiteFolder, "Web.config"));
-			File.WriteAllText(Path.Combine(SiteFolder, "Web.config"),
-				Regex.Replace(config, "<add key=\"SystemId\" value=\".*\" />", "<add key=\"SystemId\" value=\"" + id + "\" />"));
+			Assert.Contains("<SubscribeResult>" + systemID + "</SubscribeResult>", subscribed);
+			Assert.Contains("<add key=\"SystemId\" value=\"" + systemID + "\" />", File.ReadAllText(Path.Combine(SiteFolder, "Web.config")));
 			// A request that comes while the old application unloads waits for the proxy's timeout.
 			System.Threading.Thread.Sleep(3000);
-			for (int i = 0; i < 40 && !Legacy("GetPossibleRoles", "", token).Contains("<Id>" + id + "</Id>"); i++)
+			for (int i = 0; i < 40 && !Legacy("GetPossibleRoles", "", token).Contains("<Id>" + systemID + "</Id>"); i++)
 				System.Threading.Thread.Sleep(250);
 		}
 

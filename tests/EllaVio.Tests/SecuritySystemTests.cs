@@ -135,10 +135,8 @@ namespace EllaVio.Tests
 			subscription.AccessPoints.GetPossibleRoles = "http://localhost:10002/GetPossibleRolesService.asmx";
 			subscription.AccessPoints.UpdateEmployee = "http://localhost:10002/UpdateEmployeeService.asmx";
 			subscription.AccessPoints.UpdateEmployeeRoles = "http://localhost:10002/UpdateEmployeeRolesService.asmx";
-			// The system and the Legacy System's roles are stored, then starting the legacy role timer fails: it is not running.
-			Assert.ThrowsAny<SoapException>(delegate { subscribe.Subscribe(subscription); });
-			int systemID = SystemID(token, "Old Payroll");
-			Assert.NotEqual(0, systemID);
+			int systemID = subscribe.Subscribe(subscription).System.Id;
+			Assert.Equal(systemID, SystemID(token, "Old Payroll"));
 
 			Unsubscribe.UnsubscribeServiceWse unsubscribe = new Unsubscribe.UnsubscribeServiceWse();
 			Sign(unsubscribe.RequestSoapContext, 10, token);

@@ -6,7 +6,7 @@ namespace EmployeeReviews {
         "741913caceba2a\" published web service.", Name="EmployeeReviews_BonusPaid_WSBonusPaidPort")]
     public sealed class EmployeeReviews_BonusPaid_WSBonusPaidPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_BonusPaid_WSBonusPaidPort/BonusPaid" +
-            "", OneWay=true, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+            "", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         public void BonusPaid([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.BonusPaidMessage", ElementName="BonusNotification")] EmployeeReviews.XsdTypes1.BonusNotification part) {
             string username = "";
@@ -138,7 +138,7 @@ namespace EmployeeReviews {
         "741913caceba2a\" published web service.", Name="EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort")]
     public sealed class EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort/" +
-            "SalaryUpdated", OneWay=true, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+            "SalaryUpdated", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         public void SalaryUpdated([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.SalaryUpdated", ElementName="UpdateNotification")] EmployeeReviews.XsdTypes2.UpdateNotification part) {
             string username = "";

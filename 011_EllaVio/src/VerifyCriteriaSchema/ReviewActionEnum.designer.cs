@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace VerifyCriteriaSchema
+namespace EllaVio.EmployeeReviews.DAL.VerifyCriteriaSchema
 {
     /// <summary>
     /// Enumeration for Review Actions.

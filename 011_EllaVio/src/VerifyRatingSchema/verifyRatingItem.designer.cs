@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace VerifyRatingSchema
+namespace EllaVio.EmployeeReviews.DAL.VerifyRatingSchema
 {
     /// <summary>
     /// The root.

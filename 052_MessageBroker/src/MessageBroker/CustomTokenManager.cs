@@ -34,7 +34,7 @@ namespace MessageBroker
             {
                 throw new SecurityFault("The security token could not be authenticated or authorized", SecurityFault.FailedAuthenticationCode);
             }
-            return "";
+            return token.Password;
         }
     }
 }

@@ -18,7 +18,7 @@ namespace MessageBroker {
         }
         
         [WebMethodAttribute()]
-        [SoapDocumentMethodAttribute("http://Ellavio.MessageBroker/MessageBroker_Publish_WSHRChangePublishPort/Publish", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Default, OneWay=true)]
+        [SoapDocumentMethodAttribute("http://Ellavio.MessageBroker/MessageBroker_Publish_WSHRChangePublishPort/Publish", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Default, OneWay=false)]
         public void Publish([System.Xml.Serialization.XmlElementAttribute(Namespace="http://Ellavio.com/SecuritySystem", ElementName="HRChange")] MessageBroker.XsdTypes1.HRChange part) {
             string userName = "";
             string passWord = "";

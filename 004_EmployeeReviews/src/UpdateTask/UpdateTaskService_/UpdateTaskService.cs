@@ -65,14 +65,14 @@ namespace EmployeeReviews.UpdateTask.UpdateTaskService_
                 return _schema;
             }
         }
-        private static EmployeeReviews.UpdateTask.UpdateTaskService_.Reference.UpdateTaskRequest _schema = new EmployeeReviews.UpdateTask.UpdateTaskService_.Reference.UpdateTaskRequest();
+        private static EmployeeReviews.UpdateTask.Reference.UpdateTaskRequest _schema = new EmployeeReviews.UpdateTask.Reference.UpdateTaskRequest();
     }
     
     /// <summary>
     /// The request has one part, TaskDetails, at index 0. The part name, schema type, wrapper type
     /// and index in this attribute must agree with __CreatePartWrappers.
     /// </summary>
-    [MessageType(EXLangSAccess.ePublic, EXLangSMessageInfo.eThirdKind, "EmployeeReviews.UpdateTask.UpdateTaskService.UpdateTask", new System.Type[] { typeof(EmployeeReviews.UpdateTask.UpdateTaskService_.Reference.UpdateTaskRequest) }, new string[] { "TaskDetails" }, new System.Type[] { typeof(EmployeeReviews.UpdateTask.UpdateTaskService_.__EmployeeReviews_UpdateTask_Reference_UpdateTaskRequest__) }, 0, "http://EllaVio.com/TaskSystem/UpdateTaskService#UpdateTaskRequest")]
+    [MessageType(EXLangSAccess.ePublic, EXLangSMessageInfo.eThirdKind, "EmployeeReviews.UpdateTask.UpdateTaskService.UpdateTask", new System.Type[] { typeof(EmployeeReviews.UpdateTask.Reference.UpdateTaskRequest) }, new string[] { "TaskDetails" }, new System.Type[] { typeof(EmployeeReviews.UpdateTask.UpdateTaskService_.__EmployeeReviews_UpdateTask_Reference_UpdateTaskRequest__) }, 0, "http://EllaVio.com/TaskSystem/UpdateTaskService#UpdateTaskRequest")]
     [Serializable]
     public sealed class UpdateTask_request : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage
     {

@@ -168,6 +168,7 @@ namespace EllaVio.EmployeeReviews.DAL
 					review.Comments.EmployeeComments = DataReaderHelper.GetString(dr, 9);
 
 					review.OverallRating = DataReaderHelper.GetDecimal(dr, 10);
+					review.OverallRatingSpecified = !dr.IsDBNull(10);
 
 					review.Status = new EllaVio.EmployeeReviews.DAL.SingleReviewSchema.Status();
 					review.Status.StatusID = DataReaderHelper.GetInt32(dr, 11);
@@ -239,6 +240,7 @@ namespace EllaVio.EmployeeReviews.DAL
 					item.Comments.EmployeeComments = DataReaderHelper.GetString(dr, 5);
 				
 					item.Rating = DataReaderHelper.GetInt32(dr, 6);
+					item.RatingSpecified = !dr.IsDBNull(6);
 
 					item.Weighting = DataReaderHelper.GetInt32(dr, 7);
 

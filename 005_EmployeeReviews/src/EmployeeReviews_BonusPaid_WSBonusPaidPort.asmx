@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EmployeeReviews.EmployeeReviews_BonusPaid_WSBonusPaidPort, EmployeeReviews_Proxy" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EmployeeReviews.EmployeeReviews_GetReview_GetReviewPort, EmployeeReviews_Proxy" %>

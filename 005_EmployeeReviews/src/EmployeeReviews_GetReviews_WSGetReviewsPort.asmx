@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EmployeeReviews.EmployeeReviews_GetReviews_WSGetReviewsPort, EmployeeReviews_Proxy" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EmployeeReviews.EmployeeReviews_ProcessReview_ProcessReviewPort, EmployeeReviews_Proxy" %>

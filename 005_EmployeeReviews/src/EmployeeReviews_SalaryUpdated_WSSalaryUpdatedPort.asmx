@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EmployeeReviews.EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort, EmployeeReviews_Proxy" %>

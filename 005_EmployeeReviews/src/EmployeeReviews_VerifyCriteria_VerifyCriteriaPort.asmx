@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="EmployeeReviews.EmployeeReviews_VerifyCriteria_VerifyCriteriaPort, EmployeeReviews_Proxy" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="EmployeeReviews_Proxy.Global" %>

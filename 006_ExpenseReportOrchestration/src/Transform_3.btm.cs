@@ -1,0 +1,84 @@
+namespace ExpenseReportOrchestration {
+    using Microsoft.XLANGs.BaseTypes;
+    
+    
+    /// <summary>
+    /// Map from the declined report to the employee's task: AuthorizeReport uses it to build the
+    /// TaskDetails part of AssignEmployeeTaskRequestMessage.
+    /// </summary>
+    [SchemaReference("ExpenseReportOrchestration.authorizeReport", typeof(global::ExpenseReportOrchestration.authorizeReport))]
+    [SchemaReference("ExpenseReportOrchestration.UpdateTask.Reference+UpdateTaskRequest", typeof(global::ExpenseReportOrchestration.UpdateTask.Reference.UpdateTaskRequest))]
+    public sealed class Transform_3 : global::Microsoft.XLANGs.BaseTypes.TransformBase {
+        
+        /// <summary>
+        /// The task goes to the report's owner (EmployeeID). The report names no task of its own, so
+        /// the report ID stands in as Task/Id; the declination reason, when given, becomes the
+        /// description.
+        /// </summary>
+        private const string _strMap = @"<?xml version=""1.0"" encoding=""UTF-16""?>
+<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var"" version=""1.0"">
+  <xsl:output omit-xml-declaration=""yes"" version=""1.0"" method=""xml"" />
+  <xsl:template match=""/"">
+    <xsl:apply-templates select=""/*[local-name()='authorizeReport' and namespace-uri()='http://EllaVio.HRSystem']"" />
+  </xsl:template>
+  <xsl:template match=""/*[local-name()='authorizeReport' and namespace-uri()='http://EllaVio.HRSystem']"">
+    <ns0:UpdateTaskRequest xmlns:ns0=""http://EllaVio.com/TaskSystem/UpdateTaskService"">
+      <ns0:Employee>
+        <ns0:Id>
+          <xsl:value-of select=""*[local-name()='EmployeeID' and namespace-uri()='']/text()"" />
+        </ns0:Id>
+      </ns0:Employee>
+      <ns0:Task>
+        <ns0:Id>
+          <xsl:value-of select=""*[local-name()='ID' and namespace-uri()='']/text()"" />
+        </ns0:Id>
+        <ns0:Subject>
+          <xsl:value-of select=""concat('Expense report declined: ', string(*[local-name()='Title' and namespace-uri()='']/text()))"" />
+        </ns0:Subject>
+        <ns0:Status>NotStarted</ns0:Status>
+        <xsl:if test=""*[local-name()='Authorization' and namespace-uri()='']/*[local-name()='DeclinationReason' and namespace-uri()='']"">
+          <ns0:Description>
+            <xsl:value-of select=""*[local-name()='Authorization' and namespace-uri()='']/*[local-name()='DeclinationReason' and namespace-uri()='']/text()"" />
+          </ns0:Description>
+        </xsl:if>
+      </ns0:Task>
+    </ns0:UpdateTaskRequest>
+  </xsl:template>
+</xsl:stylesheet>";
+        
+        private const string _strArgList = @"<ExtensionObjects />
+";
+        
+        private const string _strSrcSchemasList0 = "ExpenseReportOrchestration.authorizeReport";
+        
+        private const string _strTrgSchemasList0 = "ExpenseReportOrchestration.UpdateTask.Reference+UpdateTaskRequest";
+        
+        public override string XmlContent {
+            get {
+                return _strMap;
+            }
+        }
+        
+        public override string XsltArgumentListContent {
+            get {
+                return _strArgList;
+            }
+        }
+        
+        public override string[] SourceSchemas {
+            get {
+                string[] _SrcSchemas = new string[1];
+                _SrcSchemas[0] = @"ExpenseReportOrchestration.authorizeReport";
+                return _SrcSchemas;
+            }
+        }
+        
+        public override string[] TargetSchemas {
+            get {
+                string[] _TrgSchemas = new string[1];
+                _TrgSchemas[0] = @"ExpenseReportOrchestration.UpdateTask.Reference+UpdateTaskRequest";
+                return _TrgSchemas;
+            }
+        }
+    }
+}

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ExpenseReportOrchestration.ExpenseReportOrchestration_AuthorizeReport_WSAuthorizeReportPort, ExpenseReportOrchestration_Proxy" %>

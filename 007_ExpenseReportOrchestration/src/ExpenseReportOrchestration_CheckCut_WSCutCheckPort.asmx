@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ExpenseReportOrchestration.ExpenseReportOrchestration_CheckCut_WSCutCheckPort, ExpenseReportOrchestration_Proxy" %>

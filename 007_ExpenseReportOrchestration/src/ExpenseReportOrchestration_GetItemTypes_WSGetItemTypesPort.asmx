@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ExpenseReportOrchestration.ExpenseReportOrchestration_GetItemTypes_WSGetItemTypesPort, ExpenseReportOrchestration_Proxy" %>

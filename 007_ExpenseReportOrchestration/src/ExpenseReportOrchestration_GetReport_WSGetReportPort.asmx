@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ExpenseReportOrchestration.ExpenseReportOrchestration_GetReport_WSGetReportPort, ExpenseReportOrchestration_Proxy" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ExpenseReportOrchestration.ExpenseReportOrchestration_GetReports_WSGetReportsPort, ExpenseReportOrchestration_Proxy" %>

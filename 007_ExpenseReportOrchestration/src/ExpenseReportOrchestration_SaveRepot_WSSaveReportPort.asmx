@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" Class="ExpenseReportOrchestration.ExpenseReportOrchestration_SaveRepot_WSSaveReportPort, ExpenseReportOrchestration_Proxy" %>

@@ -1,0 +1,1 @@
+<%@ Application Inherits="ExpenseReportOrchestration_Proxy.Global" %>

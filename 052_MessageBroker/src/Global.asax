@@ -1,0 +1,1 @@
+<%@ Application Inherits="MessageBroker_Proxy.Global" %>
