@@ -76,7 +76,13 @@ namespace EllaVio.Tests
 
 		public string UserName(int userID)
 		{
-			return (string)Find(string.Format("(&(objectClass=EllaVioUser)(UserID={0}))", userID))[0].Properties["UserName"][0];
+			return User(userID, "UserName");
+		}
+
+		/// <summary>A directory attribute of the user, such as "sn".</summary>
+		public string User(int userID, string attribute)
+		{
+			return (string)Find(string.Format("(&(objectClass=EllaVioUser)(UserID={0}))", userID))[0].Properties[attribute][0];
 		}
 
 		public bool IsMember(int roleID, int userID)

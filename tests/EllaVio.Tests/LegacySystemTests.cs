@@ -96,6 +96,40 @@ namespace EllaVio.Tests
 			}
 		}
 
+		[Fact]
+		public void AnEmployeeAddedInTheHRSystemReachesTheLegacyProgramThroughTheBroker()
+		{
+			string added = SecuritySystemTests.Post("http://localhost:10006/Employee Services/AddEmployeeService.asmx", "http://EllaVio.com/HRSystem/AddEmployeeService",
+				"AddEmployee", 10, token, "<EmployeeDetails><Employee><FirstName>Lia</FirstName><LastName>Legato</LastName><City>Austin</City>" +
+				"<DateOfBirth>1981-01-01</DateOfBirth><DateOfJoining>2021-01-01</DateOfJoining><Department><ID>3</ID></Department><Title><ID>4</ID></Title>" +
+				"<Manager><ID>11</ID></Manager><EmployeeSystems><EmployeeSystem><id>" + systemID + "</id><Operation>Add</Operation></EmployeeSystem>" +
+				"</EmployeeSystems></Employee></EmployeeDetails>");
+			int id = int.Parse(System.Text.RegularExpressions.Regex.Match(added, "<ID>([0-9]+)</ID>").Groups[1].Value);
+			try
+			{
+				DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
+				string[] systemUser = null;
+				for (int i = 0; i < 60 && (systemUser == null || systemUser[1] != "2"); i++)
+				{
+					System.Threading.Thread.Sleep(250);
+					try
+					{
+						systemUser = directory.SystemUser(id, systemID).Split(' ');
+					}
+					catch (Exception)
+					{
+					}
+				}
+				Assert.Equal("2", systemUser[1]);
+				Assert.Equal("Austin", LegacyUser(systemUser[0]).GetAttribute("City"));
+			}
+			finally
+			{
+				SecuritySystemTests.Post("http://localhost:10006/Employee Services/DeleteEmployeeService.asmx", "http://EllaVio.com/HRSystem/DeleteEmployeeService",
+					"DeleteEmployee", 10, token, "<EmployeeDetails><Employee><ID>" + id + "</ID></Employee></EmployeeDetails>");
+			}
+		}
+
 		/// <summary>A change of the test's employee as the message broker hands it to the Security System.</summary>
 		private void EmployeeChange(string operation, string city)
 		{
