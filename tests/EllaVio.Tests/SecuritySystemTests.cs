@@ -169,7 +169,20 @@ namespace EllaVio.Tests
 			Authenticate.AuthenticateRequest request = new Authenticate.AuthenticateRequest();
 			request.UserName = userName;
 			request.Password = password;
-			return service.Authenticate(request);
+			// A site whose host has ended is started again (start.sh): wait for it as a client would.
+			for (int attempt = 0; ; attempt++)
+			{
+				try
+				{
+					return service.Authenticate(request);
+				}
+				catch (WebException)
+				{
+					if (attempt == 30)
+						throw;
+					System.Threading.Thread.Sleep(1000);
+				}
+			}
 		}
 
 		private static void Sign(Microsoft.Web.Services2.SoapContext context, int userID, string token)
