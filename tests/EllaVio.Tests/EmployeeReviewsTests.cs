@@ -4,6 +4,9 @@ using Microsoft.Web.Services2.Security.Tokens;
 using Xunit;
 using GetReview = EllaVio.EmployeePortal.BusinessLayer.GetReviewService;
 using GetReviews = EllaVio.EmployeePortal.BusinessLayer.GetReviewsService;
+using GetTasks = EllaVio.EmployeePortal.BusinessLayer.GetTasksService;
+using SaveReview = EllaVio.EmployeePortal.BusinessLayer.SaveReviewService;
+using SubmitReview = EllaVio.EmployeePortal.BusinessLayer.SubmitReviewService;
 
 namespace EllaVio.Tests
 {
@@ -40,9 +43,58 @@ namespace EllaVio.Tests
 		[Fact]
 		public void GetReviewsListsWhatEachKindOfUserSees()
 		{
-			Assert.Equal(new int[] { 1, 2, 3 }, Reviews(12, GetReviews.EmployeeTypeEnum.Employee));
-			Assert.Equal(new int[] { 1, 2, 3, 4, 5 }, Reviews(11, GetReviews.EmployeeTypeEnum.Manager));
-			Assert.Equal(new int[] { 1, 2, 4 }, Reviews(10, GetReviews.EmployeeTypeEnum.HR));
+			// The seeded reviews; reviews that other tests add come after them.
+			Assert.Equal(new int[] { 1, 2, 3 }, Array.FindAll(Reviews(12, GetReviews.EmployeeTypeEnum.Employee), delegate(int id) { return id <= 5; }));
+			Assert.Equal(new int[] { 1, 2, 3, 4, 5 }, Array.FindAll(Reviews(11, GetReviews.EmployeeTypeEnum.Manager), delegate(int id) { return id <= 5; }));
+			Assert.Equal(new int[] { 1, 2, 4 }, Array.FindAll(Reviews(10, GetReviews.EmployeeTypeEnum.HR), delegate(int id) { return id <= 5; }));
+		}
+
+		[Fact]
+		public void AManagerSavesADraftThenSubmitsItAndTheEmployeeHasATask()
+		{
+			string managerToken = SecuritySystemTests.Login("Michelson11", SecuritySystemTests.InitialPassword).AuthToken;
+			SaveReview.saveReview draft = new SaveReview.saveReview();
+			draft.Employee = new SaveReview.Employee();
+			draft.Employee.EmployeeID = 12;
+			draft.ManagerID = 11;
+			draft.Dates = new DateTime(2006, 7, 1);
+			SaveReview.ShortItem goal = new SaveReview.ShortItem();
+			goal.Description = "Automate the builds";
+			goal.Goals = "Every part builds from one command";
+			goal.Weighting = 100;
+			draft.Items = new SaveReview.ShortItem[] { goal };
+			SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse save = new SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse();
+			save.RequestSoapContext.Security.Tokens.Add(new UsernameToken("11", managerToken, PasswordOption.SendPlainText));
+			int id = save.SaveReview(draft).ReviewID;
+			Assert.Equal("Saved", Review(id).Status.StatusText);
+			Assert.Equal("Every part builds from one command", Review(id).Items[0].Goals);
+
+			SubmitReview.submitReview submitted = new SubmitReview.submitReview();
+			submitted.ReviewID = id;
+			submitted.ReviewIDSpecified = true;
+			submitted.Employee = new SubmitReview.Employee();
+			submitted.Employee.EmployeeID = 12;
+			submitted.ManagerID = 11;
+			submitted.Dates = new SubmitReview.Dates();
+			submitted.Dates.StartDate = new DateTime(2006, 7, 1);
+			SubmitReview.submitReviewItem item = new SubmitReview.submitReviewItem();
+			item.ItemID = Review(id).Items[0].ItemID;
+			item.Description = "Automate the builds";
+			item.Goals = "Every part builds from one command";
+			item.Weighting = 100;
+			submitted.Items = new SubmitReview.submitReviewItem[] { item };
+			SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse submit = new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse();
+			submit.RequestSoapContext.Security.Tokens.Add(new UsernameToken("11", managerToken, PasswordOption.SendPlainText));
+			Assert.Equal(id, submit.SubmitReview(submitted).ReviewID);
+			Assert.Equal("ConfirmCriteria", Review(id).Status.StatusText);
+
+			GetTasks.GetTasksRequest tasks = new GetTasks.GetTasksRequest();
+			tasks.Employee = new GetTasks.GetTasksRequestEmployee();
+			tasks.Employee.Id = 12;
+			tasks.Employee.Type = "EmployeeReview";
+			tasks.Employee.Status = new string[] { "NotStarted" };
+			GetTasks.GetTasksResponseTask[] open = Signed(new GetTasks.GetTasksServiceWse()).GetTasks(tasks).Tasks;
+			Assert.Contains(open, delegate(GetTasks.GetTasksResponseTask task) { return task.Subject == "Confirm the criteria of your review"; });
 		}
 
 		private T Signed<T>(T service) where T : WebServicesClientProtocol

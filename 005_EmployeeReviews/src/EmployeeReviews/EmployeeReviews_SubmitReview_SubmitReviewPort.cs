@@ -17,7 +17,7 @@ namespace EmployeeReviews {
         "=ff741913caceba2a\" published web service.")]
     public sealed class EmployeeReviews_SubmitReview_SubmitReviewPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_SubmitReview_SubmitReviewPort/" +
-            "SubmitReview", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "SubmitReview", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="reviewConfirmation")]
         public EmployeeReviews.XsdTypes3.reviewConfirmation SubmitReview([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.submitReview", ElementName="submitReview")] EmployeeReviews.XsdTypes1.submitReview part) {

@@ -17,7 +17,7 @@ namespace EmployeeReviews {
     [System.Web.Services.WebServiceBindingAttribute(Name="EmployeeReviews_VerifyCriteria_VerifyCriteriaPort", Namespace="http://Ellavio.EmployeeReviews/")]
     public sealed class EmployeeReviews_VerifyCriteria_VerifyCriteriaPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_VerifyCriteria_VerifyCriteriaPort" +
-            "/VerifyCriteria", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "/VerifyCriteria", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="reviewConfirmation")]
         public EmployeeReviews.XsdTypes3.reviewConfirmation VerifyCriteria([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.verifyCriteria", ElementName="verifyCriteria")] EmployeeReviews.XsdTypes1.verifyCriteria part) {

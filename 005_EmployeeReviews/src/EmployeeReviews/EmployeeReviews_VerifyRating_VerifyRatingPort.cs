@@ -17,7 +17,7 @@ namespace EmployeeReviews {
     [System.Web.Services.WebServiceBindingAttribute(Name="EmployeeReviews_VerifyRating_VerifyRatingPort", Namespace="http://Ellavio.EmployeeReviews/")]
     public sealed class EmployeeReviews_VerifyRating_VerifyRatingPort : Microsoft.BizTalk.WebServices.ServerProxy.ServerProxy {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.EmployeeReviews/EmployeeReviews_VerifyRating_VerifyRatingPort/" +
-            "VerifyRating", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+            "VerifyRating", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="reviewConfirmation")]
         public EmployeeReviews.XsdTypes3.reviewConfirmation VerifyRating([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EmployeeReviews.verifyRating", ElementName="verifyRating")] EmployeeReviews.XsdTypes1.verifyRating part) {

@@ -27,7 +27,37 @@ namespace EllaVio.EmployeeReviews.Utility
 		 *---------------------------------*/
 		public XmlDocument DeleteTask(string authToken, XLANGMessage inputMsg)
 		{
-			return null;
+			string token = GetTokenInfo(authToken);
+			string[] info = token.Split(new char[] {','});
+			string userName = info[0].Trim();
+			string password = info[1].Trim();
+
+			// The Task System's DeleteTask answers nothing.
+			XmlDocument result = null;
+			XmlDocument inputDoc = ConvertXLANGMessage(inputMsg);
+			if (inputDoc != null)
+			{
+				// call deleteTask web service to remove the review task
+				global::Utility.DeleteTask.DeleteTaskServiceWse deleteTaskService = new global::Utility.DeleteTask.DeleteTaskServiceWse();
+
+				// Employee/Id and Task/Id are matched by local name: the orchestration's
+				// DeleteTask schema and the Task System name the same elements in different
+				// namespaces.
+				string empId = inputDoc.SelectSingleNode("//*[local-name()='Employee']/*[local-name()='Id']").InnerText;
+				string taskId = inputDoc.SelectSingleNode("//*[local-name()='Task']/*[local-name()='Id']").InnerText;
+
+				global::Utility.DeleteTask.DeleteTaskRequest request = new global::Utility.DeleteTask.DeleteTaskRequest();
+				request.Employee = new global::Utility.DeleteTask.DeleteTaskRequestEmployee();
+				request.Employee.Id = int.Parse(empId, NumberFormatInfo.InvariantInfo);
+				request.Task = new global::Utility.DeleteTask.DeleteTaskRequestTask();
+				request.Task.Id = int.Parse(taskId, NumberFormatInfo.InvariantInfo);
+
+				UsernameToken qToken = new UsernameToken(userName, password, PasswordOption.SendPlainText);
+				deleteTaskService.RequestSoapContext.Security.Tokens.Add(qToken);
+
+				deleteTaskService.DeleteTask(request);
+			}
+			return result;
 		}
 		/*---------------------------------
 		 *	UpdateTask
