@@ -17,7 +17,7 @@ namespace EllaVio.Tests
 	/// </summary>
 	public class EmployeeReviewsTests
 	{
-		private readonly string token = SecuritySystemTests.Login("Earl12", SecuritySystemTests.InitialPassword).AuthToken;
+		private readonly string token = SecuritySystemTests.Token("Earl12");
 
 		[Fact]
 		public void GetReviewReturnsASeededReviewWithItsItemsAndRatings()
@@ -52,7 +52,7 @@ namespace EllaVio.Tests
 		[Fact]
 		public void AManagerSavesADraftThenSubmitsItAndTheEmployeeHasATask()
 		{
-			string managerToken = SecuritySystemTests.Login("Michelson11", SecuritySystemTests.InitialPassword).AuthToken;
+			string managerToken = SecuritySystemTests.Token("Michelson11");
 			SaveReview.saveReview draft = new SaveReview.saveReview();
 			draft.Employee = new SaveReview.Employee();
 			draft.Employee.EmployeeID = 12;

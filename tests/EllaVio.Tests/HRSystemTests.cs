@@ -31,7 +31,7 @@ namespace EllaVio.Tests
 
 		public HRSystemTests()
 		{
-			token = SecuritySystemTests.Login("Earl12", SecuritySystemTests.InitialPassword).AuthToken;
+			token = SecuritySystemTests.Token("Earl12");
 		}
 
 		[Fact]

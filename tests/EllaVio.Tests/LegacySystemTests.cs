@@ -27,7 +27,7 @@ namespace EllaVio.Tests
 
 		public LegacySystemTests()
 		{
-			token = SecuritySystemTests.Login("Holmez10", SecuritySystemTests.InitialPassword).AuthToken;
+			token = SecuritySystemTests.Token("Holmez10");
 			if (SecuritySystemTests.SystemID(token, "Legacy System") != 0)
 				Legacy("Unsubscribe", "", token);
 			string subscribed = Legacy("Subscribe", "", token);

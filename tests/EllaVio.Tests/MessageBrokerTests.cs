@@ -18,7 +18,7 @@ namespace EllaVio.Tests
 		private const string Broker = "http://localhost:10012/";
 		private static readonly string SecurityTrace = Path.GetFullPath(Path.Combine(
 			AppDomain.CurrentDomain.BaseDirectory, "../../../../../.run/sites/10003/log/trace.log"));
-		private readonly string token = SecuritySystemTests.Login("Holmez10", SecuritySystemTests.InitialPassword).AuthToken;
+		private readonly string token = SecuritySystemTests.Token("Holmez10");
 		private readonly int employeeID = new Random().Next(100000, 1000000);
 
 		[Fact]

@@ -22,7 +22,7 @@ namespace EllaVio.Tests
 	public class PayrollSystemTests
 	{
 		private const string AccessPoint = "http://localhost:10098/";
-		private readonly string token = SecuritySystemTests.Login("Earl12", SecuritySystemTests.InitialPassword).AuthToken;
+		private readonly string token = SecuritySystemTests.Token("Earl12");
 
 		[Fact]
 		public void GetTransactionsReturnsTheEmployeesTransactionsInTheRangeAndRefusesAnIdBelowOne()

@@ -1,5 +1,6 @@
 using System;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Web.Services.Protocols;
 using Microsoft.Web.Services2.Security.Tokens;
 using Xunit;
@@ -160,6 +161,33 @@ namespace EllaVio.Tests
 			new EmployeeConfirmation.UpdateEmployeeConfirmationServiceWse().UpdateEmployeeConfirmation(confirmation);
 
 			Assert.Equal("eearl 2", DirectoryToolTests.OpenDirectory().SystemUser(12, 1));
+		}
+
+		private static readonly System.Collections.Hashtable tokens = new System.Collections.Hashtable();
+
+		/// <summary>
+		/// A token of the user (last name + id, first password) for the tests of the other systems:
+		/// the one already had while the Security System still accepts it, else a new login.
+		/// </summary>
+		internal static string Token(string userName)
+		{
+			int userID = int.Parse(Regex.Match(userName, "[0-9]+$").Value);
+			string token = (string)tokens[userName];
+			bool valid;
+			try
+			{
+				valid = token != null && CheckToken(userID, token) == CheckAuthenticated.CheckAuthenticatedResponseAuthenticationDetails.Success;
+			}
+			catch (WebException)
+			{
+				valid = false;
+			}
+			if (!valid)
+			{
+				token = Login(userName, InitialPassword).AuthToken;
+				tokens[userName] = token;
+			}
+			return token;
 		}
 
 		internal static Authenticate.AuthenticateResponse Login(string userName, string password)

@@ -21,7 +21,7 @@ namespace EllaVio.Tests
 
 		public TaskSystemTests()
 		{
-			token = SecuritySystemTests.Login("Earl12", SecuritySystemTests.InitialPassword).AuthToken;
+			token = SecuritySystemTests.Token("Earl12");
 		}
 
 		[Fact]
