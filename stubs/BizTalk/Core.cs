@@ -529,10 +529,16 @@ namespace Microsoft.XLANGs.Core
 			}
 			if (type == typeof(string))
 				return TypedValue.OuterXml;
-			XmlElement root = TypedValue.DocumentElement;
+			return Deserialize(TypedValue, type);
+		}
+
+		/// <summary>The document as an object of the type, whatever its root element is named.</summary>
+		internal static object Deserialize(XmlDocument document, Type type)
+		{
+			XmlElement root = document.DocumentElement;
 			XmlRootAttribute rootAttribute = new XmlRootAttribute(root.LocalName);
 			rootAttribute.Namespace = root.NamespaceURI;
-			using (XmlNodeReader reader = new XmlNodeReader(TypedValue))
+			using (XmlNodeReader reader = new XmlNodeReader(document))
 				return new XmlSerializer(type, rootAttribute).Deserialize(reader);
 		}
 

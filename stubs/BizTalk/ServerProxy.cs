@@ -94,11 +94,7 @@ namespace Microsoft.BizTalk.WebServices.ServerProxy
 			service.Run(request);
 			if (service.Reply == null)
 				return new object[] { null };
-			XmlElement root = service.Reply.DocumentElement;
-			XmlRootAttribute rootAttribute = new XmlRootAttribute(root.LocalName);
-			rootAttribute.Namespace = root.NamespaceURI;
-			using (XmlNodeReader reader = new XmlNodeReader(service.Reply))
-				return new object[] { new XmlSerializer(outParamInfos[0].Type, rootAttribute).Deserialize(reader) };
+			return new object[] { Part.Deserialize(service.Reply, outParamInfos[0].Type) };
 		}
 
 		static XmlDocument Serialize(object value, Type type, string root, string ns)

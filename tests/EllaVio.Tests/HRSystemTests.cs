@@ -142,7 +142,7 @@ namespace EllaVio.Tests
 				Assert.Equal(new DateTime(2020, 3, 4), employee.DateOfJoining);
 				Assert.Equal(11, employee.Manager.ID);
 				DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
-				Assert.True(Eventually(delegate { return directory.UserName(id) == "Addington" + id; }));
+				Assert.True(SecuritySystemTests.Eventually(delegate { return directory.UserName(id) == "Addington" + id; }));
 			}
 			finally
 			{
@@ -178,10 +178,10 @@ namespace EllaVio.Tests
 			try
 			{
 				DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
-				Assert.True(Eventually(delegate { return directory.UserName(id) == "Rolland" + id; }));
+				Assert.True(SecuritySystemTests.Eventually(delegate { return directory.UserName(id) == "Rolland" + id; }));
 				Assert.DoesNotContain("soap:Fault", Post("Role Services", "UpdateEmployeeRoles", "<request><Employee><ID>" + id + "</ID></Employee>" +
 					"<RoleSystems><ID>1</ID><Roles><ID>3</ID><Operation>Granted</Operation></Roles></RoleSystems></request>"));
-				Assert.True(Eventually(delegate { return directory.IsMember(3, id); }));
+				Assert.True(SecuritySystemTests.Eventually(delegate { return directory.IsMember(3, id); }));
 				Assert.DoesNotContain("soap:Fault", Post("Role Services", "UpdateEmployeeRoles", "<request><Employee><ID>" + id + "</ID></Employee></request>"));
 			}
 			finally
@@ -218,24 +218,6 @@ namespace EllaVio.Tests
 				"<Title><ID>2</ID></Title><Manager><ID>10</ID></Manager><EmployeeSystems><EmployeeSystem><id>1</id><Operation>Add</Operation>" +
 				"</EmployeeSystem></EmployeeSystems></Employee></EmployeeDetails>"));
 			return Find(lastName).Employee.ID;
-		}
-
-		/// <summary>Whether the condition comes true within ten seconds: the broker hands changes on one-way.</summary>
-		private static bool Eventually(Func<bool> condition)
-		{
-			for (int i = 0; i < 40; i++)
-			{
-				try
-				{
-					if (condition())
-						return true;
-				}
-				catch (Exception)
-				{
-				}
-				System.Threading.Thread.Sleep(250);
-			}
-			return false;
 		}
 
 		private GetDepartment.GetDepartmentResponseDepartment Department(int id)

@@ -36,8 +36,7 @@ namespace EllaVio.Tests
 			Assert.Contains("<add key=\"SystemId\" value=\"" + systemID + "\" />", File.ReadAllText(Path.Combine(SiteFolder, "Web.config")));
 			// A request that comes while the old application unloads waits for the proxy's timeout.
 			System.Threading.Thread.Sleep(3000);
-			for (int i = 0; i < 40 && !Legacy("GetPossibleRoles", "", token).Contains("<Id>" + systemID + "</Id>"); i++)
-				System.Threading.Thread.Sleep(250);
+			SecuritySystemTests.Eventually(delegate { return Legacy("GetPossibleRoles", "", token).Contains("<Id>" + systemID + "</Id>"); });
 		}
 
 		public void Dispose()
@@ -109,17 +108,7 @@ namespace EllaVio.Tests
 			{
 				DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
 				string[] systemUser = null;
-				for (int i = 0; i < 60 && (systemUser == null || systemUser[1] != "2"); i++)
-				{
-					System.Threading.Thread.Sleep(250);
-					try
-					{
-						systemUser = directory.SystemUser(id, systemID).Split(' ');
-					}
-					catch (Exception)
-					{
-					}
-				}
+				SecuritySystemTests.Eventually(delegate { systemUser = directory.SystemUser(id, systemID).Split(' '); return systemUser[1] == "2"; }, 15);
 				Assert.Equal("2", systemUser[1]);
 				Assert.Equal("Austin", LegacyUser(systemUser[0]).GetAttribute("City"));
 			}

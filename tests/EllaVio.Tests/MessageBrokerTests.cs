@@ -26,14 +26,14 @@ namespace EllaVio.Tests
 		{
 			DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
 			PublishEmployee(Publish.OperationEnum.Added, "Brokerman");
-			Assert.True(Eventually(delegate { return directory.UserName(employeeID) == "Brokerman" + employeeID; }));
-			Assert.True(Eventually(delegate { return directory.SystemUser(employeeID, 1) != null; }));
+			Assert.True(SecuritySystemTests.Eventually(delegate { return directory.UserName(employeeID) == "Brokerman" + employeeID; }));
+			Assert.True(SecuritySystemTests.Eventually(delegate { return directory.SystemUser(employeeID, 1) != null; }));
 
 			PublishEmployee(Publish.OperationEnum.Updated, "Brokerfrau");
-			Assert.True(Eventually(delegate { return directory.User(employeeID, "sn") == "Brokerfrau"; }));
+			Assert.True(SecuritySystemTests.Eventually(delegate { return directory.User(employeeID, "sn") == "Brokerfrau"; }));
 
 			PublishEmployee(Publish.OperationEnum.Deleted, "Brokerfrau");
-			Assert.True(Eventually(delegate { return !HasUser(directory); }));
+			Assert.True(SecuritySystemTests.Eventually(delegate { return !HasUser(directory); }));
 		}
 
 		[Fact]
@@ -43,11 +43,11 @@ namespace EllaVio.Tests
 			PublishEmployee(Publish.OperationEnum.Added, "Rolemann");
 			try
 			{
-				Assert.True(Eventually(delegate { return directory.UserName(employeeID) == "Rolemann" + employeeID; }));
+				Assert.True(SecuritySystemTests.Eventually(delegate { return directory.UserName(employeeID) == "Rolemann" + employeeID; }));
 				PublishRole(Publish.RoleOperationEnum.Granted);
-				Assert.True(Eventually(delegate { return directory.IsMember(3, employeeID); }));
+				Assert.True(SecuritySystemTests.Eventually(delegate { return directory.IsMember(3, employeeID); }));
 				PublishRole(Publish.RoleOperationEnum.Revoked);
-				Assert.True(Eventually(delegate { return !directory.IsMember(3, employeeID); }));
+				Assert.True(SecuritySystemTests.Eventually(delegate { return !directory.IsMember(3, employeeID); }));
 			}
 			finally
 			{
@@ -94,7 +94,7 @@ namespace EllaVio.Tests
 			timer.StartTimer(request);
 			System.Threading.Thread.Sleep(45000);
 			Assert.Equal(before, Refreshes());
-			Assert.True(Eventually(delegate { return Refreshes() > before; }, 120));
+			Assert.True(SecuritySystemTests.Eventually(delegate { return Refreshes() > before; }, 120));
 		}
 
 		private int Refreshes()
@@ -170,24 +170,6 @@ namespace EllaVio.Tests
 			broker.Url = Broker + "MessageBroker_Publish_WSHRChangePublishPort.asmx";
 			broker.RequestSoapContext.Security.Tokens.Add(new UsernameToken("10", token, PasswordOption.SendPlainText));
 			return broker;
-		}
-
-		/// <summary>Whether the condition comes true within the seconds given (ten by default).</summary>
-		private static bool Eventually(Func<bool> condition, int seconds = 10)
-		{
-			for (int i = 0; i < seconds * 4; i++)
-			{
-				try
-				{
-					if (condition())
-						return true;
-				}
-				catch (Exception)
-				{
-				}
-				System.Threading.Thread.Sleep(250);
-			}
-			return false;
 		}
 	}
 }

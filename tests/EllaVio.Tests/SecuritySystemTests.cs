@@ -190,6 +190,24 @@ namespace EllaVio.Tests
 			return token;
 		}
 
+		/// <summary>Whether the condition comes true within the seconds given (ten by default): what one
+		/// system hands on to another one-way arrives a little later.</summary>
+		internal static bool Eventually(Func<bool> condition, int seconds = 10)
+		{
+			for (int i = 0; i < seconds * 4; i++)
+			{
+				try
+				{
+					if (condition())
+						return true;
+				}
+				catch (Exception)
+				{
+				}
+				System.Threading.Thread.Sleep(250);
+			}
+			return false;
+		}
 		internal static Authenticate.AuthenticateResponse Login(string userName, string password)
 		{
 			Authenticate.AuthenticateServiceWse service = new Authenticate.AuthenticateServiceWse();
