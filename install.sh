@@ -29,6 +29,18 @@ if ! { [ -f "$RUN/site-10003.pid" ] && kill -0 "$(cat "$RUN/site-10003.pid")" 2>
 		041_EllaVioSecuritySystemSetupAction/bin/Debug/net48/EllaVio.SecuritySystem.SetupActions.dll > "$RUN/install/security.out"
 fi
 
+# The registry values of the review orchestrations' helper (HKEY_LOCAL_MACHINE\SOFTWARE\ELLAVIO):
+# the services of this machine that the Payroll System calls back. Mono keeps each key's values in a
+# values.xml under MONO_REGISTRY_PATH.
+export MONO_REGISTRY_PATH=$RUN/registry
+mkdir -p "$MONO_REGISTRY_PATH/LocalMachine/software/ellavio"
+cat > "$MONO_REGISTRY_PATH/LocalMachine/software/ellavio/values.xml" <<VALUES
+<values>
+<value name="BonusPaidURL" type="string">http://localhost:10009/EmployeeReviews_BonusPaid_WSBonusPaidPort.asmx</value>
+<value name="SalaryUpdatedURL" type="string">http://localhost:10009/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort.asmx</value>
+</values>
+VALUES
+
 # The directory tool, with the credentials as the Security System's installer encrypted them.
 TOOL=$RUN/directory/tool
 rm -rf "$TOOL"; cp -a 003_EllaVioSecuritySystemADObjectGen/bin/Debug/net48 "$TOOL"

@@ -11,6 +11,8 @@ RUN=$ROOT/.run
 export MONO_IOMAP=all
 # Event logs (System.Diagnostics.EventLog) go to files under .run/eventlog.
 export MONO_EVENTLOG_TYPE=local:$RUN/eventlog
+# The registry (Microsoft.Win32.Registry) is kept in files under .run/registry; install.sh writes it.
+export MONO_REGISTRY_PATH=$RUN/registry
 
 # port  site root (a web part's src/)              page that answers when the site is up
 SITES="

@@ -670,7 +670,7 @@ namespace EmployeeReviews{
                     sctx.__doc.UnderlyingXmlDocument = new System.Xml.XmlDocument();
                     sctx.__doc.UnderlyingXmlDocument.LoadXml(System.String.Format(System.Globalization.CultureInfo.InvariantCulture,
                         "<ns0:AddTaskRequest xmlns:ns0=\"http://EllaVio.com/TaskSystem/AddTaskService\"><ns0:Employee><ns0:Id>{0}</ns0:Id></ns0:Employee>" +
-                        "<ns0:Task><ns0:Subject>Confirm the criteria of your review</ns0:Subject><ns0:Type>EmployeeReview</ns0:Type><ns0:Status>NotStarted</ns0:Status>" +
+                        "<ns0:Task><ns0:Subject>Confirm the criteria of review {1}</ns0:Subject><ns0:Type>EmployeeReview</ns0:Type><ns0:Status>NotStarted</ns0:Status>" +
                         "<ns0:Description>Your manager has submitted review {1}. Please confirm or dispute its criteria.</ns0:Description></ns0:Task></ns0:AddTaskRequest>",
                         sctx.__employeeID, sctx.__reviewID));
                     ((Microsoft.XLANGs.BaseTypes.XLANGPart)__msg_TaskMessage.TaskDetails).LoadFrom(sctx.__doc.UnderlyingXmlDocument);

@@ -5,8 +5,11 @@ using Xunit;
 using GetReview = EllaVio.EmployeePortal.BusinessLayer.GetReviewService;
 using GetReviews = EllaVio.EmployeePortal.BusinessLayer.GetReviewsService;
 using GetTasks = EllaVio.EmployeePortal.BusinessLayer.GetTasksService;
+using ProcessReview = EllaVio.EmployeePortal.BusinessLayer.ProcessReviewService;
+using RateReview = EllaVio.EmployeePortal.BusinessLayer.RateReviewService;
 using SaveReview = EllaVio.EmployeePortal.BusinessLayer.SaveReviewService;
 using SubmitReview = EllaVio.EmployeePortal.BusinessLayer.SubmitReviewService;
+using SoapException = System.Web.Services.Protocols.SoapException;
 
 namespace EllaVio.Tests
 {
@@ -52,7 +55,6 @@ namespace EllaVio.Tests
 		[Fact]
 		public void AManagerSavesADraftThenSubmitsItAndTheEmployeeHasATask()
 		{
-			string managerToken = SecuritySystemTests.Token("Michelson11");
 			SaveReview.saveReview draft = new SaveReview.saveReview();
 			draft.Employee = new SaveReview.Employee();
 			draft.Employee.EmployeeID = 12;
@@ -63,9 +65,7 @@ namespace EllaVio.Tests
 			goal.Goals = "Every part builds from one command";
 			goal.Weighting = 100;
 			draft.Items = new SaveReview.ShortItem[] { goal };
-			SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse save = new SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse();
-			save.RequestSoapContext.Security.Tokens.Add(new UsernameToken("11", managerToken, PasswordOption.SendPlainText));
-			int id = save.SaveReview(draft).ReviewID;
+			int id = Signed(new SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse(), 11).SaveReview(draft).ReviewID;
 			Assert.Equal("Saved", Review(id).Status.StatusText);
 			Assert.Equal("Every part builds from one command", Review(id).Items[0].Goals);
 
@@ -83,23 +83,205 @@ namespace EllaVio.Tests
 			item.Goals = "Every part builds from one command";
 			item.Weighting = 100;
 			submitted.Items = new SubmitReview.submitReviewItem[] { item };
-			SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse submit = new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse();
-			submit.RequestSoapContext.Security.Tokens.Add(new UsernameToken("11", managerToken, PasswordOption.SendPlainText));
-			Assert.Equal(id, submit.SubmitReview(submitted).ReviewID);
+			Assert.Equal(id, Signed(new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse(), 11).SubmitReview(submitted).ReviewID);
 			Assert.Equal("ConfirmCriteria", Review(id).Status.StatusText);
 
-			GetTasks.GetTasksRequest tasks = new GetTasks.GetTasksRequest();
-			tasks.Employee = new GetTasks.GetTasksRequestEmployee();
-			tasks.Employee.Id = 12;
-			tasks.Employee.Type = "EmployeeReview";
-			tasks.Employee.Status = new string[] { "NotStarted" };
-			GetTasks.GetTasksResponseTask[] open = Signed(new GetTasks.GetTasksServiceWse()).GetTasks(tasks).Tasks;
-			Assert.Contains(open, delegate(GetTasks.GetTasksResponseTask task) { return task.Subject == "Confirm the criteria of your review"; });
+			Assert.Contains("Confirm the criteria of review " + id, Tasks(12, "NotStarted"));
 		}
 
-		private T Signed<T>(T service) where T : WebServicesClientProtocol
+		[Fact]
+		public void TheEmployeeConfirmsTheCriteriaThenHRAgreesAndTheManagerIsToRate()
 		{
-			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken("12", token, PasswordOption.SendPlainText));
+			int id = Submitted();
+			Assert.Contains("<ReviewID xmlns=\"\">" + id + "<", VerifyCriteria(id, 12, "EmployeeID", "Accepted"));
+			Assert.Equal("CriteriaConfirmed", Review(id).Status.StatusText);
+			Assert.Contains("Confirm the criteria of review " + id, Tasks(12, "Completed"));
+			Assert.Contains(id, Reviews(10, GetReviews.EmployeeTypeEnum.HR));
+
+			VerifyCriteria(id, 10, "HRRepID", "Accepted");
+			Assert.Equal("CriteriaAgreed", Review(id).Status.StatusText);
+			Assert.Contains("Rate review " + id, Tasks(11, "NotStarted"));
+		}
+
+		[Fact]
+		public void DisputedCriteriaGoBackToTheManager()
+		{
+			int id = Submitted();
+			VerifyCriteria(id, 12, "EmployeeID", "Disputed");
+			Assert.Equal("CriteriaDisputed", Review(id).Status.StatusText);
+			Assert.Contains("Revise the criteria of review " + id, Tasks(11, "NotStarted"));
+		}
+
+		[Fact]
+		public void TheManagerRatesEachItemAndTheEmployeeIsToVerifyTheRatings()
+		{
+			int id = Rated();
+			GetReview.singleReview review = Review(id);
+			Assert.Equal("Rated", review.Status.StatusText);
+			Assert.Equal(new int[] { 4, 2 }, Array.ConvertAll(review.Items, delegate(GetReview.Item item) { return item.Rating; }));
+			Assert.Equal("Done for every nightly build", review.Items[0].Comments.ManagerComments);
+			Assert.Contains("Rate review " + id, Tasks(11, "Completed"));
+			Assert.Contains("Verify the ratings of review " + id, Tasks(12, "NotStarted"));
+		}
+
+		[Fact]
+		public void TheEmployeeAcceptsOrDisputesTheRatingsWithComments()
+		{
+			int accepted = Rated();
+			VerifyRating(accepted, "Accepted", "Agreed");
+			Assert.Equal("RatingsConfirmed", Review(accepted).Status.StatusText);
+			Assert.Contains("Verify the ratings of review " + accepted, Tasks(12, "Completed"));
+
+			int disputed = Rated();
+			VerifyRating(disputed, "Disputed", "The reviews were late");
+			GetReview.singleReview review = Review(disputed);
+			Assert.Equal("RatingsDisputed", review.Status.StatusText);
+			Assert.Equal("The reviews were late", review.Comments.EmployeeComments);
+			Assert.Equal("The reviews were late", review.Items[1].Comments.EmployeeComments);
+		}
+
+		[Fact]
+		public void HRProcessesTheReviewAndThePayrollCallbacksCompleteIt()
+		{
+			int id = Rated();
+			VerifyRating(id, "Accepted", "Agreed");
+			ProcessReview.processReview request = new ProcessReview.processReview();
+			request.ID = id;
+			request.HRRepID = 10;
+			request.SalaryChange = 250;
+			request.SalaryChangeSpecified = true;
+			request.BonusPayment = 1000;
+			request.BonusPaymentSpecified = true;
+			Assert.Equal(id, Signed(new ProcessReview.EmployeeReviews_ProcessReview_ProcessReviewPortWse(), 10).ProcessReview(request).ReviewID);
+			Assert.True(SecuritySystemTests.Eventually(delegate { return Review(id).Status.StatusText == "Completed"; }));
+		}
+
+		[Fact]
+		public void ASubmittedReviewWithoutItemsIsRefusedAndNotStored()
+		{
+			int before = Reviews(11, GetReviews.EmployeeTypeEnum.Manager).Length;
+			// The portal sends no Items element for a review without items.
+			Assert.Throws<SoapException>(delegate { Submit(null); });
+			Assert.Equal(before, Reviews(11, GetReviews.EmployeeTypeEnum.Manager).Length);
+		}
+
+		[Fact]
+		public void VerifyingWithAnotherUsersTokenIsRefused()
+		{
+			int id = Submitted();
+			string body = Criteria(id, "EmployeeID", 12, "Accepted");
+			Assert.Contains("FailedAuthentication", SecuritySystemTests.Post(Address("VerifyCriteria"), Service, "VerifyCriteria", 11, token, body, Action("VerifyCriteria")));
+			Assert.Equal("ConfirmCriteria", Review(id).Status.StatusText);
+		}
+
+		private const string Service = "http://Ellavio.EmployeeReviews/";
+
+		private static string Name(int userID)
+		{
+			return userID == 10 ? "Holmez10" : userID == 11 ? "Michelson11" : "Earl12";
+		}
+
+		private static string Address(string operation)
+		{
+			return "http://localhost:10009/EmployeeReviews_" + operation + "_" + operation + "Port.asmx";
+		}
+
+		private static string Action(string operation)
+		{
+			return Service + "EmployeeReviews_" + operation + "_" + operation + "Port/" + operation;
+		}
+
+		private static string Criteria(int id, string verifier, int userID, string decision)
+		{
+			return "<v:verifyCriteria xmlns:v=\"http://EmployeeReviews.verifyCriteria\" xmlns=\"\"><ReviewID>" + id + "</ReviewID><" + verifier + ">" +
+				userID + "</" + verifier + "><CriteriaReview>" + decision + "</CriteriaReview></v:verifyCriteria>";
+		}
+
+		/// <summary>The published VerifyCriteria, as the employee (EmployeeID) or HR (HRRepID) calls it.</summary>
+		private static string VerifyCriteria(int id, int userID, string verifier, string decision)
+		{
+			string answer = SecuritySystemTests.Post(Address("VerifyCriteria"), Service, "VerifyCriteria", userID,
+				SecuritySystemTests.Token(Name(userID)), Criteria(id, verifier, userID, decision), Action("VerifyCriteria"));
+			Assert.DoesNotContain("soap:Fault", answer);
+			return answer;
+		}
+
+		/// <summary>The employee's verification of the ratings, with the same comments on the review and its second item.</summary>
+		private void VerifyRating(int id, string decision, string comments)
+		{
+			int item = Review(id).Items[1].ItemID;
+			string body = "<v:verifyRating xmlns:v=\"http://EmployeeReviews.verifyRating\" xmlns=\"\"><ReviewID>" + id + "</ReviewID><Employee><ID>12</ID><Comments>" +
+				comments + "</Comments></Employee><RatingReview>" + decision + "</RatingReview><Items><Item><ID>" + item + "</ID><Rating>2</Rating><EmployeeComments>" +
+				comments + "</EmployeeComments></Item></Items></v:verifyRating>";
+			Assert.DoesNotContain("soap:Fault", SecuritySystemTests.Post(Address("VerifyRating"), Service, "VerifyRating", 12, token, body, Action("VerifyRating")));
+		}
+
+		/// <summary>A review of Earl12 with two items that Michelson11 has submitted.</summary>
+		private int Submitted()
+		{
+			SubmitReview.submitReviewItem build = new SubmitReview.submitReviewItem();
+			build.Description = "Nightly build";
+			build.Goals = "The build runs every night";
+			build.Weighting = 50;
+			SubmitReview.submitReviewItem reviews = new SubmitReview.submitReviewItem();
+			reviews.Description = "Code reviews";
+			reviews.Goals = "Every change is reviewed";
+			reviews.Weighting = 50;
+			return Submit(new SubmitReview.submitReviewItem[] { build, reviews });
+		}
+
+		private int Submit(SubmitReview.submitReviewItem[] items)
+		{
+			SubmitReview.submitReview review = new SubmitReview.submitReview();
+			review.Employee = new SubmitReview.Employee();
+			review.Employee.EmployeeID = 12;
+			review.ManagerID = 11;
+			review.Dates = new SubmitReview.Dates();
+			review.Dates.StartDate = new DateTime(2006, 7, 1);
+			review.Items = items;
+			return Signed(new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse(), 11).SubmitReview(review).ReviewID;
+		}
+
+		/// <summary>A submitted review whose criteria Earl12 and HR agreed to, rated by Michelson11.</summary>
+		private int Rated()
+		{
+			int id = Submitted();
+			VerifyCriteria(id, 12, "EmployeeID", "Accepted");
+			VerifyCriteria(id, 10, "HRRepID", "Accepted");
+			RateReview.rateReview rating = new RateReview.rateReview();
+			rating.ReviewID = id;
+			rating.EmployeeID = 12;
+			rating.Manager = new RateReview.Manager();
+			rating.Manager.ManagerID = 11;
+			rating.Manager.Comments = "A good half year";
+			GetReview.Item[] items = Review(id).Items;
+			rating.Items = new RateReview.rateReviewItem[items.Length];
+			for (int i = 0; i < items.Length; i++)
+			{
+				rating.Items[i] = new RateReview.rateReviewItem();
+				rating.Items[i].ID = items[i].ItemID;
+				rating.Items[i].Rating = 4 - 2 * i;
+				rating.Items[i].ManagerComments = i == 0 ? "Done for every nightly build" : "Often late";
+			}
+			Assert.Equal(id, Signed(new RateReview.EmployeeReviews_RateReview_RateReviewPortWse(), 11).RateReview(rating).ReviewID);
+			return id;
+		}
+
+		/// <summary>The subjects of the employee's review tasks in that status.</summary>
+		private string[] Tasks(int employeeID, string status)
+		{
+			GetTasks.GetTasksRequest request = new GetTasks.GetTasksRequest();
+			request.Employee = new GetTasks.GetTasksRequestEmployee();
+			request.Employee.Id = employeeID;
+			request.Employee.Type = "EmployeeReview";
+			request.Employee.Status = new string[] { status };
+			GetTasks.GetTasksResponseTask[] tasks = Signed(new GetTasks.GetTasksServiceWse()).GetTasks(request).Tasks ?? new GetTasks.GetTasksResponseTask[0];
+			return Array.ConvertAll(tasks, delegate(GetTasks.GetTasksResponseTask task) { return task.Subject; });
+		}
+
+		private T Signed<T>(T service, int userID = 12) where T : WebServicesClientProtocol
+		{
+			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken(userID.ToString(), SecuritySystemTests.Token(Name(userID)), PasswordOption.SendPlainText));
 			return service;
 		}
 

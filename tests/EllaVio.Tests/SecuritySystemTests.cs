@@ -310,11 +310,11 @@ namespace EllaVio.Tests
 		/// <summary>
 		/// A wrapped SOAP call signed with a UsernameToken; the response text, a fault's included.
 		/// </summary>
-		internal static string Post(string url, string ns, string method, int userID, string token, string body)
+		internal static string Post(string url, string ns, string method, int userID, string token, string body, string action = null)
 		{
 			WebClient client = new WebClient();
 			client.Headers.Add("Content-Type", "text/xml; charset=utf-8");
-			client.Headers.Add("SOAPAction", "\"" + ns + "/" + method + "\"");
+			client.Headers.Add("SOAPAction", "\"" + (action ?? ns + "/" + method) + "\"");
 			try
 			{
 				return client.UploadString(url,

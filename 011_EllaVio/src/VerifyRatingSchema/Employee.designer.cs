@@ -12,13 +12,13 @@ namespace EllaVio.EmployeeReviews.DAL.VerifyRatingSchema
         /// <summary>
         /// The ID.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public int ID;
         
         /// <summary>
         /// The Comments.
         /// </summary>
-        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Qualified)]
+        [System.Xml.Serialization.XmlElementAttribute(Form = System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public string Comments;
     }
 }

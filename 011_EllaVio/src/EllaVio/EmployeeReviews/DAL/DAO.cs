@@ -1130,6 +1130,34 @@ namespace EllaVio.EmployeeReviews.DAL
 		}//ProcessReviewToDB
 
 		/// <summary>
+		/// Moves the review to STATUS_COMPLETED once Payroll has made the change HR asked for.
+		/// </summary>
+		public void CompleteReview(int reviewID)
+		{
+			string methodName = "UpdateReviewStatus";
+
+			SqlConnection connection = new SqlConnection(_connString);
+			SqlCommand comm = new SqlCommand(methodName, connection);
+
+			comm.CommandType = CommandType.StoredProcedure;
+
+			comm.Parameters.Add("@ReviewID", SqlDbType.Int).Value = reviewID;
+
+			comm.Parameters.Add("@StatusID", SqlDbType.Int).Value = STATUS_COMPLETED;
+
+			connection.Open();
+
+			try
+			{
+				comm.ExecuteNonQuery();
+			}
+			finally
+			{
+				connection.Close();
+			}
+		}//CompleteReview
+
+		/// <summary>
 		/// Only the first part of the message is used. A message with no parts yields null, and
 		/// each caller then returns null without touching the database.
 		/// </summary>

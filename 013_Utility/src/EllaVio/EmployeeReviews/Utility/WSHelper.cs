@@ -64,7 +64,104 @@ namespace EllaVio.EmployeeReviews.Utility
 		 *---------------------------------*/
 		public XmlDocument UpdateTask(string authToken, XLANGMessage inputMsg)
 		{
-			return null;
+			string token = GetTokenInfo(authToken);
+			string[] info = token.Split(new char[] {','});
+			string userName = info[0].Trim();
+			string password = info[1].Trim();
+
+			// The Task System's UpdateTask answers nothing.
+			XmlDocument result = null;
+			XmlDocument inputDoc = ConvertXLANGMessage(inputMsg);
+			if (inputDoc != null)
+			{
+				// call updateTask web service to change the review task (its status, when done)
+				global::Utility.UpdateTask.UpdateTaskServiceWse updateTaskService = new global::Utility.UpdateTask.UpdateTaskServiceWse();
+
+				global::Utility.UpdateTask.UpdateTaskRequest request = new global::Utility.UpdateTask.UpdateTaskRequest();
+				request.Employee = new global::Utility.UpdateTask.UpdateTaskRequestEmployee();
+				request.Employee.Id = int.Parse(GetText(inputDoc, "Employee", "Id"), NumberFormatInfo.InvariantInfo);
+				request.Task = new global::Utility.UpdateTask.UpdateTaskRequestTask();
+				request.Task.Id = int.Parse(GetText(inputDoc, "Task", "Id"), NumberFormatInfo.InvariantInfo);
+				request.Task.Subject = GetText(inputDoc, "Task", "Subject");
+				string date = GetText(inputDoc, "Task", "DueDate");
+				request.Task.DueDateSpecified = (date != null);
+				if (date != null)
+					request.Task.DueDate = DateTime.Parse(date, DateTimeFormatInfo.InvariantInfo);
+				date = GetText(inputDoc, "Task", "CompletedDate");
+				request.Task.CompletedDateSpecified = (date != null);
+				if (date != null)
+					request.Task.CompletedDate = DateTime.Parse(date, DateTimeFormatInfo.InvariantInfo);
+				request.Task.Status = GetText(inputDoc, "Task", "Status");
+				request.Task.Description = GetText(inputDoc, "Task", "Description");
+
+				UsernameToken qToken = new UsernameToken(userName, password, PasswordOption.SendPlainText);
+				updateTaskService.RequestSoapContext.Security.Tokens.Add(qToken);
+
+				updateTaskService.UpdateTask(request);
+			}
+			return result;
+		}
+		/*---------------------------------
+		 *	PayBonus
+		 *---------------------------------*/
+		public void PayBonus(string authToken, XLANGMessage inputMsg)
+		{
+			string token = GetTokenInfo(authToken);
+			string[] info = token.Split(new char[] {','});
+
+			XmlDocument inputDoc = ConvertXLANGMessage(inputMsg);
+			if (inputDoc != null)
+			{
+				// call the Payroll System's payBonus web service; it calls back the access point
+				global::Utility.PayBonus.PayBonusServiceWse payBonusService = new global::Utility.PayBonus.PayBonusServiceWse();
+
+				global::Utility.PayBonus.PayBonusRequest request = new global::Utility.PayBonus.PayBonusRequest();
+				request.UniqueID = int.Parse(GetText(inputDoc, null, "UniqueID"), NumberFormatInfo.InvariantInfo);
+				request.Employee = new global::Utility.PayBonus.PayBonusRequestEmployee();
+				request.Employee.ID = int.Parse(GetText(inputDoc, "Employee", "ID"), NumberFormatInfo.InvariantInfo);
+				request.Employee.SSN = GetText(inputDoc, "Employee", "SSN");
+				request.Employee.Address = new global::Utility.PayBonus.PayBonusRequestEmployeeAddress();
+				request.Employee.Address.Street = GetText(inputDoc, "Address", "Street");
+				request.Employee.Address.City = GetText(inputDoc, "Address", "City");
+				request.Employee.Address.State = GetText(inputDoc, "Address", "State");
+				request.Employee.Address.Zip = GetText(inputDoc, "Address", "Zip");
+				request.BonusAmount = decimal.Parse(GetText(inputDoc, null, "BonusAmount"), NumberFormatInfo.InvariantInfo);
+				request.BonusPaidServiceAccessPoint = GetText(inputDoc, null, "BonusPaidServiceAccessPoint");
+
+				payBonusService.RequestSoapContext.Security.Tokens.Add(new UsernameToken(info[0].Trim(), info[1].Trim(), PasswordOption.SendPlainText));
+				payBonusService.PayBonus(request);
+			}
+		}
+		/*---------------------------------
+		 *	UpdateSalary
+		 *---------------------------------*/
+		public void UpdateSalary(string authToken, XLANGMessage inputMsg)
+		{
+			string token = GetTokenInfo(authToken);
+			string[] info = token.Split(new char[] {','});
+
+			XmlDocument inputDoc = ConvertXLANGMessage(inputMsg);
+			if (inputDoc != null)
+			{
+				// call the Payroll System's updateSalary web service; it calls back the access point
+				global::Utility.UpdateSalary.UpdateSalaryServiceWse updateSalaryService = new global::Utility.UpdateSalary.UpdateSalaryServiceWse();
+
+				global::Utility.UpdateSalary.UpdateSalaryRequest request = new global::Utility.UpdateSalary.UpdateSalaryRequest();
+				request.UniqueID = int.Parse(GetText(inputDoc, null, "UniqueID"), NumberFormatInfo.InvariantInfo);
+				request.Employee = new global::Utility.UpdateSalary.UpdateSalaryRequestEmployee();
+				request.Employee.ID = int.Parse(GetText(inputDoc, "Employee", "ID"), NumberFormatInfo.InvariantInfo);
+				request.Employee.SSN = GetText(inputDoc, "Employee", "SSN");
+				request.Address = new global::Utility.UpdateSalary.UpdateSalaryRequestAddress();
+				request.Address.Street = GetText(inputDoc, "Address", "Street");
+				request.Address.City = GetText(inputDoc, "Address", "City");
+				request.Address.State = GetText(inputDoc, "Address", "State");
+				request.Address.Zip = GetText(inputDoc, "Address", "Zip");
+				request.SalaryChange = decimal.Parse(GetText(inputDoc, null, "SalaryChange"), NumberFormatInfo.InvariantInfo);
+				request.SalaryUpdatedAccessPoint = GetText(inputDoc, null, "SalaryUpdatedAccessPoint");
+
+				updateSalaryService.RequestSoapContext.Security.Tokens.Add(new UsernameToken(info[0].Trim(), info[1].Trim(), PasswordOption.SendPlainText));
+				updateSalaryService.UpdateSalary(request);
+			}
 		}
 		/*---------------------------------
 		 *	AddTask
@@ -163,6 +260,17 @@ namespace EllaVio.EmployeeReviews.Utility
 				xDoc = xdoc;
 			} 
 			return xDoc;
+		}
+
+		/// <summary>
+		/// The text of the element of that local name under the document element (or under its
+		/// element of local name parent), whatever their namespaces; null when there is none.
+		/// </summary>
+		private static string GetText(XmlDocument doc, string parent, string name)
+		{
+			string path = "/*/" + (parent == null ? "" : "/*[local-name()='" + parent + "']/") + "*[local-name()='" + name + "']";
+			XmlNode node = doc.SelectSingleNode(path);
+			return (node == null ? null : node.InnerText);
 		}
 
 		private string GetTokenInfo(string token)
