@@ -308,9 +308,22 @@ namespace EllaVio.Tests
 		}
 
 		/// <summary>
-		/// A wrapped SOAP call signed with a UsernameToken; the response text, a fault's included.
+		/// A wrapped SOAP call signed with a UsernameToken; the response text, a fault's included. A
+		/// call that gets no SOAP answer (a host that start.sh is starting again lost it) is sent again
+		/// as a client would.
 		/// </summary>
 		internal static string Post(string url, string ns, string method, int userID, string token, string body, string action = null)
+		{
+			for (int attempt = 0; ; attempt++)
+			{
+				string answer = Send(url, ns, method, userID, token, body, action);
+				if (answer.Contains("soap:Envelope") || attempt == 2)
+					return answer;
+				System.Threading.Thread.Sleep(2000);
+			}
+		}
+
+		private static string Send(string url, string ns, string method, int userID, string token, string body, string action)
 		{
 			WebClient client = new WebClient();
 			client.Headers.Add("Content-Type", "text/xml; charset=utf-8");
@@ -325,7 +338,7 @@ namespace EllaVio.Tests
 			}
 			catch (WebException ex)
 			{
-				return new System.IO.StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
+				return ex.Response == null ? "" : new System.IO.StreamReader(ex.Response.GetResponseStream()).ReadToEnd();
 			}
 		}
 	}
