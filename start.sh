@@ -72,11 +72,13 @@ cat > "$RUN/host/fastcgi-mono-server4.exe.config" <<CONFIG
 	<runtime><legacyUnhandledExceptionPolicy enabled="true"/></runtime>
 </configuration>
 CONFIG
+# A site answers on every address of this machine, as IIS binds it: the expense orchestrations give the
+# Payroll System a callback address on the machine's host name, which Mono resolves to its interfaces.
 echo "$SITES" | while read -r port site page; do
 	[ -n "$port" ] || continue
 	cat >> "$CONF" <<NGINX
 	server {
-		listen 127.0.0.1:$port;
+		listen $port;
 		root $RUN/sites/$port;
 		location / {
 			include /etc/nginx/fastcgi_params;

@@ -553,3 +553,243 @@ INSERT INTO ReviewItem (ItemID, ReviewID, Description, Goals, ManagerComments, E
 -- New reviews and items continue after the seeds.
 SELECT setval(pg_get_serial_sequence('employeereview', 'reviewid'), (SELECT max(ReviewID) FROM EmployeeReview));
 SELECT setval(pg_get_serial_sequence('reviewitem', 'itemid'), (SELECT max(ItemID) FROM ReviewItem));
+
+-- Expense reports (014 DAO): an employee saves (2) and submits (3) a report of line items; his manager
+-- approves it (4) or declines it (6); the accountant verifies the receipts and approves it (5); the Payroll
+-- System cuts the check and the report is paid (7) with the payment's reference number and amount.
+-- TaskID is the Task catalog's task for the report (no foreign key across catalogs).
+CREATE TABLE ExpenseReportStatus (
+	StatusID int PRIMARY KEY,
+	StatusText varchar(50) NOT NULL
+);
+
+CREATE TABLE ExpenseItemType (
+	TypeID serial PRIMARY KEY,
+	Name varchar(100) NOT NULL
+);
+
+CREATE TABLE ExpenseReport (
+	ExpenseReportID serial PRIMARY KEY,
+	EmployeeID int NOT NULL REFERENCES Employee (EmployeeID) ON DELETE CASCADE,
+	Title varchar(255) NOT NULL,
+	StatusID int NOT NULL REFERENCES ExpenseReportStatus (StatusID),
+	SubmittedDate timestamp NULL,
+	ManagerApprovedDate timestamp NULL,
+	AccountingApprovedDate timestamp NULL,
+	PaidDate timestamp NULL,
+	PaymentReference varchar(100) NULL,
+	PaymentAmount numeric(12, 2) NULL,
+	TaskID int NULL
+);
+
+-- A line item: Total is what the employee spent; Adjustment (with its reason) is the accountant's
+-- correction; PrepaidAmount was paid by the company already. NoReceipt holds the Receipts.Available the
+-- DAO sends under that name.
+CREATE TABLE ExpenseReportItem (
+	ItemID serial PRIMARY KEY,
+	ExpenseReportID int NOT NULL REFERENCES ExpenseReport (ExpenseReportID) ON DELETE CASCADE,
+	TypeID int NOT NULL REFERENCES ExpenseItemType (TypeID),
+	Description varchar(1000) NULL,
+	FromDate timestamp NOT NULL,
+	ToDate timestamp NULL,
+	NumberOfDays int NOT NULL DEFAULT 0,
+	DailyRate numeric(12, 2) NULL,
+	Total numeric(12, 2) NOT NULL DEFAULT 0,
+	Justification varchar(1000) NULL,
+	Adjustment numeric(12, 2) NULL,
+	AdjustmentReason varchar(1000) NULL,
+	ReceiptRequired boolean NOT NULL DEFAULT false,
+	NoReceipt boolean NOT NULL DEFAULT false,
+	ReceiptVerified boolean NOT NULL DEFAULT false,
+	Miles int NOT NULL DEFAULT 0,
+	RatePerMile numeric(12, 2) NOT NULL DEFAULT 0,
+	PrepaidAmount numeric(12, 2) NULL
+);
+
+-- GetReportsForEmployee @ID: the employee's reports: ID, Title, SubmittedDate, Status (text); by id.
+CREATE FUNCTION GetReportsForEmployee(ID int) RETURNS TABLE (ID int, Title varchar, SubmittedDate timestamp,
+	Status varchar) LANGUAGE sql AS $$
+	SELECT r.ExpenseReportID, r.Title, r.SubmittedDate, s.StatusText
+	FROM ExpenseReport r JOIN ExpenseReportStatus s ON s.StatusID = r.StatusID
+	WHERE r.EmployeeID = GetReportsForEmployee.ID ORDER BY r.ExpenseReportID;
+$$;
+
+-- GetReportsForManager @ID: the submitted reports (status 3 on, drafts left out) of the employees he
+-- manages; columns as GetReportsForEmployee.
+CREATE FUNCTION GetReportsForManager(ID int) RETURNS TABLE (ID int, Title varchar, SubmittedDate timestamp,
+	Status varchar) LANGUAGE sql AS $$
+	SELECT r.ExpenseReportID, r.Title, r.SubmittedDate, s.StatusText
+	FROM ExpenseReport r JOIN ExpenseReportStatus s ON s.StatusID = r.StatusID
+	JOIN Employee e ON e.EmployeeID = r.EmployeeID
+	WHERE e.ManagerID = GetReportsForManager.ID AND r.StatusID >= 3 ORDER BY r.ExpenseReportID;
+$$;
+
+-- GetReportsForAccountant @ID: the reports their managers approved (4) and the ones accounting handled
+-- after (5, 7), but not the accountant's own; columns as GetReportsForEmployee.
+CREATE FUNCTION GetReportsForAccountant(ID int) RETURNS TABLE (ID int, Title varchar, SubmittedDate timestamp,
+	Status varchar) LANGUAGE sql AS $$
+	SELECT r.ExpenseReportID, r.Title, r.SubmittedDate, s.StatusText
+	FROM ExpenseReport r JOIN ExpenseReportStatus s ON s.StatusID = r.StatusID
+	WHERE r.StatusID IN (4, 5, 7) AND r.EmployeeID <> GetReportsForAccountant.ID ORDER BY r.ExpenseReportID;
+$$;
+
+-- GetReportForEmployee @ReportID: ID, Title, EmployeeID, the employee's name, StatusID, StatusText,
+-- SubmittedDate, ManagerApprovedDate, AccountingApprovedDate, PaidDate, PaymentReference, PaymentAmount;
+-- no row for an unknown id.
+CREATE FUNCTION GetReportForEmployee(ReportID int) RETURNS TABLE (ID int, Title varchar, EmployeeID int,
+	Name varchar, StatusID int, StatusText varchar, SubmittedDate timestamp, ManagerApprovedDate timestamp,
+	AccountingApprovedDate timestamp, PaidDate timestamp, PaymentReference varchar, PaymentAmount numeric)
+	LANGUAGE sql AS $$
+	SELECT r.ExpenseReportID, r.Title, r.EmployeeID, (e.FirstName || ' ' || e.LastName)::varchar, r.StatusID,
+		s.StatusText, r.SubmittedDate, r.ManagerApprovedDate, r.AccountingApprovedDate, r.PaidDate,
+		r.PaymentReference, r.PaymentAmount
+	FROM ExpenseReport r JOIN ExpenseReportStatus s ON s.StatusID = r.StatusID
+	JOIN Employee e ON e.EmployeeID = r.EmployeeID
+	WHERE r.ExpenseReportID = GetReportForEmployee.ReportID;
+$$;
+
+-- GetReportItems @ReportID: the report's items: ItemID, TypeID, the type's name, Description, FromDate,
+-- ToDate, NumberOfDays, DailyRate, Total, Justification, Adjustment, AdjustmentReason, ReceiptRequired,
+-- NoReceipt, ReceiptVerified ('1' or '0', as the DAO reads it), Miles, RatePerMile, PrepaidAmount; by id.
+CREATE FUNCTION GetReportItems(ReportID int) RETURNS TABLE (ItemID int, TypeID int, TypeText varchar,
+	Description varchar, FromDate timestamp, ToDate timestamp, NumberOfDays int, DailyRate numeric, Total numeric,
+	Justification varchar, Adjustment numeric, AdjustmentReason varchar, ReceiptRequired boolean,
+	NoReceipt boolean, ReceiptVerified varchar, Miles int, RatePerMile numeric, PrepaidAmount numeric)
+	LANGUAGE sql AS $$
+	SELECT i.ItemID, i.TypeID, t.Name, i.Description, i.FromDate, i.ToDate, i.NumberOfDays, i.DailyRate, i.Total,
+		i.Justification, i.Adjustment, i.AdjustmentReason, i.ReceiptRequired, i.NoReceipt,
+		(CASE WHEN i.ReceiptVerified THEN '1' ELSE '0' END)::varchar, i.Miles, i.RatePerMile, i.PrepaidAmount
+	FROM ExpenseReportItem i JOIN ExpenseItemType t ON t.TypeID = i.TypeID
+	WHERE i.ExpenseReportID = GetReportItems.ReportID ORDER BY i.ItemID;
+$$;
+
+-- GetReportEmployeeID @ReportID: the report's employee; no row for an unknown id.
+CREATE FUNCTION GetReportEmployeeID(ReportID int) RETURNS TABLE (EmployeeID int) LANGUAGE sql AS $$
+	SELECT r.EmployeeID FROM ExpenseReport r WHERE r.ExpenseReportID = GetReportEmployeeID.ReportID;
+$$;
+
+-- GetReportItemTypes: the item types: TypeID, Name; by id.
+CREATE FUNCTION GetReportItemTypes() RETURNS TABLE (TypeID int, Name varchar) LANGUAGE sql AS $$
+	SELECT t.TypeID, t.Name FROM ExpenseItemType t ORDER BY t.TypeID;
+$$;
+
+-- GetReportTotal @ReportID: what the report pays: its items' totals with the adjustments, less what was
+-- prepaid; 0 for a report without items.
+CREATE FUNCTION GetReportTotal(ReportID int) RETURNS numeric LANGUAGE sql AS $$
+	SELECT coalesce(sum(i.Total + coalesce(i.Adjustment, 0) - coalesce(i.PrepaidAmount, 0)), 0)
+	FROM ExpenseReportItem i WHERE i.ExpenseReportID = GetReportTotal.ReportID;
+$$;
+
+-- SaveExpenseReport @ExpenseReportID (only when updating), @EmployeeID, @Title, @SubmittedDate, @StatusID
+-- (2 SaveReport, 3 SubmitReport): without a report id a new report, otherwise the report of that id is
+-- updated and its items are written again by SaveExpenseReportItem. One row: the report's id and the
+-- employee's manager (0 for none); no row for an unknown report id.
+CREATE FUNCTION SaveExpenseReport(ExpenseReportID int DEFAULT NULL, EmployeeID int DEFAULT NULL,
+	Title varchar DEFAULT NULL, SubmittedDate timestamp DEFAULT NULL, StatusID int DEFAULT NULL)
+	RETURNS TABLE (ExpenseReportID int, ManagerID int) LANGUAGE sql AS $$
+	WITH updated AS (
+		UPDATE ExpenseReport SET EmployeeID = SaveExpenseReport.EmployeeID, Title = SaveExpenseReport.Title,
+			SubmittedDate = SaveExpenseReport.SubmittedDate, StatusID = SaveExpenseReport.StatusID
+		WHERE ExpenseReport.ExpenseReportID = SaveExpenseReport.ExpenseReportID
+		RETURNING ExpenseReport.ExpenseReportID, ExpenseReport.EmployeeID
+	), inserted AS (
+		INSERT INTO ExpenseReport (EmployeeID, Title, SubmittedDate, StatusID)
+		SELECT SaveExpenseReport.EmployeeID, SaveExpenseReport.Title, SaveExpenseReport.SubmittedDate,
+			SaveExpenseReport.StatusID
+		WHERE SaveExpenseReport.ExpenseReportID IS NULL
+		RETURNING ExpenseReport.ExpenseReportID, ExpenseReport.EmployeeID
+	)
+	SELECT r.ExpenseReportID, coalesce(e.ManagerID, 0)
+	FROM (SELECT * FROM updated UNION ALL SELECT * FROM inserted) r
+	JOIN Employee e ON e.EmployeeID = r.EmployeeID;
+$$;
+
+-- SaveExpenseReportItem @UpdateOperation and @ItemID (only when updating), @ExpenseReportID, @TypeID,
+-- @ItemDescription, @FromDate, @ToDate, @NumberOfDays, @DailyRate, @Total, @Justification,
+-- @ReceiptRequired, @NoReceipt, @Miles, @RatePerMile, @PrepaidAmount: on an update the report's item of
+-- that id is updated; otherwise, or when the report has no item of that id, a new item. The item's id.
+CREATE FUNCTION SaveExpenseReportItem(UpdateOperation boolean DEFAULT false, ItemID int DEFAULT NULL,
+	ExpenseReportID int DEFAULT NULL, TypeID int DEFAULT NULL, ItemDescription varchar DEFAULT NULL,
+	FromDate timestamp DEFAULT NULL, ToDate timestamp DEFAULT NULL, NumberOfDays int DEFAULT NULL,
+	DailyRate numeric DEFAULT NULL, Total numeric DEFAULT NULL, Justification varchar DEFAULT NULL,
+	ReceiptRequired boolean DEFAULT NULL, NoReceipt boolean DEFAULT NULL, Miles int DEFAULT NULL,
+	RatePerMile numeric DEFAULT NULL, PrepaidAmount numeric DEFAULT NULL) RETURNS int LANGUAGE sql AS $$
+	WITH updated AS (
+		UPDATE ExpenseReportItem SET TypeID = SaveExpenseReportItem.TypeID,
+			Description = SaveExpenseReportItem.ItemDescription, FromDate = SaveExpenseReportItem.FromDate,
+			ToDate = SaveExpenseReportItem.ToDate, NumberOfDays = coalesce(SaveExpenseReportItem.NumberOfDays, 0),
+			DailyRate = SaveExpenseReportItem.DailyRate, Total = coalesce(SaveExpenseReportItem.Total, 0),
+			Justification = SaveExpenseReportItem.Justification,
+			ReceiptRequired = coalesce(SaveExpenseReportItem.ReceiptRequired, false),
+			NoReceipt = coalesce(SaveExpenseReportItem.NoReceipt, false), Miles = coalesce(SaveExpenseReportItem.Miles, 0),
+			RatePerMile = coalesce(SaveExpenseReportItem.RatePerMile, 0), PrepaidAmount = SaveExpenseReportItem.PrepaidAmount
+		WHERE coalesce(SaveExpenseReportItem.UpdateOperation, false)
+			AND ExpenseReportItem.ItemID = SaveExpenseReportItem.ItemID
+			AND ExpenseReportItem.ExpenseReportID = SaveExpenseReportItem.ExpenseReportID
+		RETURNING ExpenseReportItem.ItemID
+	), inserted AS (
+		INSERT INTO ExpenseReportItem (ExpenseReportID, TypeID, Description, FromDate, ToDate, NumberOfDays, DailyRate,
+			Total, Justification, ReceiptRequired, NoReceipt, Miles, RatePerMile, PrepaidAmount)
+		SELECT SaveExpenseReportItem.ExpenseReportID, SaveExpenseReportItem.TypeID, SaveExpenseReportItem.ItemDescription,
+			SaveExpenseReportItem.FromDate, SaveExpenseReportItem.ToDate, coalesce(SaveExpenseReportItem.NumberOfDays, 0),
+			SaveExpenseReportItem.DailyRate, coalesce(SaveExpenseReportItem.Total, 0), SaveExpenseReportItem.Justification,
+			coalesce(SaveExpenseReportItem.ReceiptRequired, false), coalesce(SaveExpenseReportItem.NoReceipt, false),
+			coalesce(SaveExpenseReportItem.Miles, 0), coalesce(SaveExpenseReportItem.RatePerMile, 0),
+			SaveExpenseReportItem.PrepaidAmount
+		WHERE NOT EXISTS (SELECT FROM updated)
+		RETURNING ExpenseReportItem.ItemID
+	)
+	SELECT u.ItemID FROM updated u
+	UNION ALL
+	SELECT n.ItemID FROM inserted n;
+$$;
+
+-- UpdateExpenseReportStatus @ExpenseReportID, @StatusID [, @PaymentReference, @PaymentAmount]: the report's
+-- status, with the date of the manager's approval (4), accounting's approval (5) or the payment (7); a
+-- payment also keeps its reference number and amount.
+CREATE FUNCTION UpdateExpenseReportStatus(ExpenseReportID int, StatusID int, PaymentReference varchar DEFAULT NULL,
+	PaymentAmount numeric DEFAULT NULL) RETURNS void LANGUAGE sql AS $$
+	UPDATE ExpenseReport SET StatusID = UpdateExpenseReportStatus.StatusID,
+		ManagerApprovedDate = CASE WHEN UpdateExpenseReportStatus.StatusID = 4 THEN localtimestamp ELSE ManagerApprovedDate END,
+		AccountingApprovedDate = CASE WHEN UpdateExpenseReportStatus.StatusID = 5 THEN localtimestamp ELSE AccountingApprovedDate END,
+		PaidDate = CASE WHEN UpdateExpenseReportStatus.StatusID = 7 THEN localtimestamp ELSE PaidDate END,
+		PaymentReference = coalesce(UpdateExpenseReportStatus.PaymentReference, ExpenseReport.PaymentReference),
+		PaymentAmount = coalesce(UpdateExpenseReportStatus.PaymentAmount, ExpenseReport.PaymentAmount)
+	WHERE ExpenseReport.ExpenseReportID = UpdateExpenseReportStatus.ExpenseReportID;
+$$;
+
+-- UpdateAuthorizeExpenseReportItem @ItemID, @ReceiptVerified: whether the accountant verified the item's receipt.
+CREATE FUNCTION UpdateAuthorizeExpenseReportItem(ItemID int, ReceiptVerified boolean) RETURNS void LANGUAGE sql AS $$
+	UPDATE ExpenseReportItem SET ReceiptVerified = coalesce(UpdateAuthorizeExpenseReportItem.ReceiptVerified, false)
+	WHERE ExpenseReportItem.ItemID = UpdateAuthorizeExpenseReportItem.ItemID;
+$$;
+
+-- GetReportTask @ReportID: the report's task id in the Task catalog, TaskID; no row for an unknown report or
+-- one without task.
+CREATE FUNCTION GetReportTask(ReportID int) RETURNS TABLE (TaskID int) LANGUAGE sql AS $$
+	SELECT r.TaskID FROM ExpenseReport r WHERE r.ExpenseReportID = GetReportTask.ReportID AND r.TaskID IS NOT NULL;
+$$;
+
+-- UpdateReportTask @ReportID, @TaskID: the report's task (0: none).
+CREATE FUNCTION UpdateReportTask(ReportID int, TaskID int) RETURNS void LANGUAGE sql AS $$
+	UPDATE ExpenseReport SET TaskID = NULLIF(UpdateReportTask.TaskID, 0)
+	WHERE ExpenseReport.ExpenseReportID = UpdateReportTask.ReportID;
+$$;
+
+INSERT INTO ExpenseReportStatus (StatusID, StatusText) VALUES
+	(2, 'Saved'),
+	(3, 'Submitted'),
+	(4, 'ManagerApproved'),
+	(5, 'AccountantApproved'),
+	(6, 'Declined'),
+	(7, 'Paid');
+
+INSERT INTO ExpenseItemType (TypeID, Name) VALUES
+	(1, 'Airfare'),
+	(2, 'Hotel'),
+	(3, 'Meals'),
+	(4, 'Car rental'),
+	(5, 'Mileage'),
+	(6, 'Taxi'),
+	(7, 'Other');
+SELECT setval(pg_get_serial_sequence('expenseitemtype', 'typeid'), (SELECT max(TypeID) FROM ExpenseItemType));

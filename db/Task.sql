@@ -36,12 +36,13 @@ CREATE FUNCTION GetTask(TaskId int) RETURNS SETOF Tasks LANGUAGE sql AS $$
 $$;
 
 -- UpdateTask @TaskId, @EmployeeId, @Status, @DueDate, @CompletedDate, @Subject, @Description:
--- the employee's task of that id.
+-- the task of that id, which is now the employee's (an expense report's task passes from the manager to
+-- the accountant or back to the employee).
 CREATE FUNCTION UpdateTask(TaskId int, EmployeeId int, Status tinyint, DueDate timestamp, CompletedDate timestamp,
 	Subject varchar, Description varchar) RETURNS void LANGUAGE sql AS $$
-	UPDATE Tasks SET Status = UpdateTask.Status, DueDate = UpdateTask.DueDate, CompletedDate = UpdateTask.CompletedDate,
-		Subject = UpdateTask.Subject, Description = UpdateTask.Description
-	WHERE Tasks.TaskId = UpdateTask.TaskId AND Tasks.EmployeeId = UpdateTask.EmployeeId;
+	UPDATE Tasks SET EmployeeId = UpdateTask.EmployeeId, Status = UpdateTask.Status, DueDate = UpdateTask.DueDate,
+		CompletedDate = UpdateTask.CompletedDate, Subject = UpdateTask.Subject, Description = UpdateTask.Description
+	WHERE Tasks.TaskId = UpdateTask.TaskId;
 $$;
 
 -- The sample users of the directory tool: Holmez10, Michelson11, Earl12, Howard13.

@@ -11,12 +11,12 @@ namespace ExpenseReportOrchestration {
     public sealed class Transform_3 : global::Microsoft.XLANGs.BaseTypes.TransformBase {
         
         /// <summary>
-        /// The task goes to the report's owner (EmployeeID). The report names no task of its own, so
-        /// the report ID stands in as Task/Id; the declination reason, when given, becomes the
+        /// The report's task (the DAO's GetReportTaskID, through the map's extension object) goes back
+        /// to the report's owner (EmployeeID); the declination reason, when given, becomes the
         /// description.
         /// </summary>
         private const string _strMap = @"<?xml version=""1.0"" encoding=""UTF-16""?>
-<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var"" version=""1.0"">
+<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var ScriptNS0"" version=""1.0"" xmlns:ScriptNS0=""http://schemas.microsoft.com/BizTalk/2003/ScriptNS0"">
   <xsl:output omit-xml-declaration=""yes"" version=""1.0"" method=""xml"" />
   <xsl:template match=""/"">
     <xsl:apply-templates select=""/*[local-name()='authorizeReport' and namespace-uri()='http://EllaVio.HRSystem']"" />
@@ -30,7 +30,7 @@ namespace ExpenseReportOrchestration {
       </ns0:Employee>
       <ns0:Task>
         <ns0:Id>
-          <xsl:value-of select=""*[local-name()='ID' and namespace-uri()='']/text()"" />
+          <xsl:value-of select=""ScriptNS0:GetReportTaskID(string(*[local-name()='ID' and namespace-uri()='']/text()))"" />
         </ns0:Id>
         <ns0:Subject>
           <xsl:value-of select=""concat('Expense report declined: ', string(*[local-name()='Title' and namespace-uri()='']/text()))"" />
@@ -46,7 +46,9 @@ namespace ExpenseReportOrchestration {
   </xsl:template>
 </xsl:stylesheet>";
         
-        private const string _strArgList = @"<ExtensionObjects />
+        private const string _strArgList = @"<ExtensionObjects>
+  <ExtensionObject Namespace=""http://schemas.microsoft.com/BizTalk/2003/ScriptNS0"" AssemblyName=""EllaVio.ExpenseReports.DAL"" ClassName=""EllaVio.ExpenseReports.DAL.DAO"" />
+</ExtensionObjects>
 ";
         
         private const string _strSrcSchemasList0 = "ExpenseReportOrchestration.authorizeReport";

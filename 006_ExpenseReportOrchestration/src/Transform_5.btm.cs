@@ -11,11 +11,11 @@ namespace ExpenseReportOrchestration {
     public sealed class Transform_5 : global::Microsoft.XLANGs.BaseTypes.TransformBase {
         
         /// <summary>
-        /// The message names no accountant, so Employee/Id is the authorizing manager's ID; the
-        /// report ID stands in as Task/Id.
+        /// The report's task (the DAO's GetReportTaskID, through the map's extension object) passes to
+        /// the accountant, whom appSetting AccountantID names.
         /// </summary>
         private const string _strMap = @"<?xml version=""1.0"" encoding=""UTF-16""?>
-<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var"" version=""1.0"">
+<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var ScriptNS0 userCSharp"" version=""1.0"" xmlns:ScriptNS0=""http://schemas.microsoft.com/BizTalk/2003/ScriptNS0"" xmlns:userCSharp=""http://schemas.microsoft.com/BizTalk/2003/userCSharp"">
   <xsl:output omit-xml-declaration=""yes"" version=""1.0"" method=""xml"" />
   <xsl:template match=""/"">
     <xsl:apply-templates select=""/*[local-name()='authorizeReport' and namespace-uri()='http://EllaVio.HRSystem']"" />
@@ -24,12 +24,12 @@ namespace ExpenseReportOrchestration {
     <ns0:UpdateTaskRequest xmlns:ns0=""http://EllaVio.com/TaskSystem/UpdateTaskService"">
       <ns0:Employee>
         <ns0:Id>
-          <xsl:value-of select=""*[local-name()='Authorization' and namespace-uri()='']/*[local-name()='EmployeeID' and namespace-uri()='']/text()"" />
+          <xsl:value-of select=""userCSharp:AccountantID()"" />
         </ns0:Id>
       </ns0:Employee>
       <ns0:Task>
         <ns0:Id>
-          <xsl:value-of select=""*[local-name()='ID' and namespace-uri()='']/text()"" />
+          <xsl:value-of select=""ScriptNS0:GetReportTaskID(string(*[local-name()='ID' and namespace-uri()='']/text()))"" />
         </ns0:Id>
         <ns0:Subject>
           <xsl:value-of select=""concat('Expense report approved: ', string(*[local-name()='Title' and namespace-uri()='']/text()))"" />
@@ -39,9 +39,17 @@ namespace ExpenseReportOrchestration {
       </ns0:Task>
     </ns0:UpdateTaskRequest>
   </xsl:template>
+  <msxsl:script language=""C#"" implements-prefix=""userCSharp""><![CDATA[
+public string AccountantID()
+{
+   return System.Configuration.ConfigurationSettings.AppSettings[""AccountantID""];
+}
+]]></msxsl:script>
 </xsl:stylesheet>";
         
-        private const string _strArgList = @"<ExtensionObjects />
+        private const string _strArgList = @"<ExtensionObjects>
+  <ExtensionObject Namespace=""http://schemas.microsoft.com/BizTalk/2003/ScriptNS0"" AssemblyName=""EllaVio.ExpenseReports.DAL"" ClassName=""EllaVio.ExpenseReports.DAL.DAO"" />
+</ExtensionObjects>
 ";
         
         private const string _strSrcSchemasList0 = "ExpenseReportOrchestration.authorizeReport";

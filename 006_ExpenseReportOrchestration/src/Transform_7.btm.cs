@@ -12,13 +12,13 @@ namespace ExpenseReportOrchestration {
     public sealed class Transform_7 : global::Microsoft.XLANGs.BaseTypes.TransformBase {
         
         /// <summary>
-        /// The payee is the report's owner. The authorizeReport message carries no amount, so Amount
-        /// is written as 0. CheckCutServiceAccessPoint is the address the payroll system calls back
+        /// The payee is the report's owner. Amount is the report's total, which the DAO's GetReportTotal
+        /// gives through the map's extension object. CheckCutServiceAccessPoint is the address the payroll system calls back
         /// when the check is cut, built as WSHelper.GetCheckCutURL builds it (this host, appSetting
         /// ExpenseReportPort); Address is left out, as WSHelper looks it up.
         /// </summary>
         private const string _strMap = @"<?xml version=""1.0"" encoding=""UTF-16""?>
-<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var userCSharp"" version=""1.0"" xmlns:userCSharp=""http://schemas.microsoft.com/BizTalk/2003/userCSharp"">
+<xsl:stylesheet xmlns:xsl=""http://www.w3.org/1999/XSL/Transform"" xmlns:msxsl=""urn:schemas-microsoft-com:xslt"" xmlns:var=""http://schemas.microsoft.com/BizTalk/2003/var"" exclude-result-prefixes=""msxsl var userCSharp ScriptNS0"" version=""1.0"" xmlns:userCSharp=""http://schemas.microsoft.com/BizTalk/2003/userCSharp"" xmlns:ScriptNS0=""http://schemas.microsoft.com/BizTalk/2003/ScriptNS0"">
   <xsl:output omit-xml-declaration=""yes"" version=""1.0"" method=""xml"" />
   <xsl:template match=""/"">
     <xsl:apply-templates select=""/*[local-name()='authorizeReport' and namespace-uri()='http://EllaVio.HRSystem']"" />
@@ -35,7 +35,9 @@ namespace ExpenseReportOrchestration {
           <xsl:value-of select=""*[local-name()='ID' and namespace-uri()='']/text()"" />
         </ns0:ID>
       </ns0:Report>
-      <ns0:Amount>0</ns0:Amount>
+      <ns0:Amount>
+        <xsl:value-of select=""ScriptNS0:GetReportTotal(string(*[local-name()='ID' and namespace-uri()='']/text()))"" />
+      </ns0:Amount>
       <xsl:variable name=""var:v1"" select=""userCSharp:CheckCutServiceAccessPoint()"" />
       <ns0:CheckCutServiceAccessPoint>
         <xsl:value-of select=""$var:v1"" />
@@ -52,7 +54,9 @@ public string CheckCutServiceAccessPoint()
 ]]></msxsl:script>
 </xsl:stylesheet>";
         
-        private const string _strArgList = @"<ExtensionObjects />
+        private const string _strArgList = @"<ExtensionObjects>
+  <ExtensionObject Namespace=""http://schemas.microsoft.com/BizTalk/2003/ScriptNS0"" AssemblyName=""EllaVio.ExpenseReports.DAL"" ClassName=""EllaVio.ExpenseReports.DAL.DAO"" />
+</ExtensionObjects>
 ";
         
         private const string _strSrcSchemasList0 = "ExpenseReportOrchestration.authorizeReport";

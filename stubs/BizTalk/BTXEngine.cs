@@ -97,17 +97,26 @@ namespace Microsoft.BizTalk.XLANGs.BTXEngine
 			Finished = true;
 		}
 
-		/// <summary>Runs the map's XSLT over the first input part into the first output part.</summary>
+		/// <summary>
+		/// Runs the map's XSLT over the first input part into the first output part, with an instance
+		/// of each class its argument list names as the extension object of that namespace.
+		/// </summary>
 		public void ApplyTransform(Type mapType, object[] outputParts, object[] inputParts)
 		{
 			TransformBase map = (TransformBase) Activator.CreateInstance(mapType);
 			XslCompiledTransform transform = new XslCompiledTransform();
 			using (XmlReader xslt = XmlReader.Create(new StringReader(map.XmlContent)))
 				transform.Load(xslt, XsltSettings.TrustedXslt, new XmlUrlResolver());
+			XsltArgumentList arguments = new XsltArgumentList();
+			XmlDocument list = new XmlDocument();
+			list.LoadXml(map.XsltArgumentListContent);
+			foreach (XmlElement extension in list.SelectNodes("/ExtensionObjects/ExtensionObject"))
+				arguments.AddExtensionObject(extension.GetAttribute("Namespace"), Activator.CreateInstance(
+					Type.GetType(extension.GetAttribute("ClassName") + ", " + extension.GetAttribute("AssemblyName"), true)));
 			StringWriter result = new StringWriter();
 			using (XmlNodeReader input = new XmlNodeReader(((Part) inputParts[0]).TypedValue))
 			using (XmlWriter output = XmlWriter.Create(result, transform.OutputSettings))
-				transform.Transform(input, output);
+				transform.Transform(input, arguments, output);
 			((Part) outputParts[0]).LoadFrom(result.ToString());
 		}
 

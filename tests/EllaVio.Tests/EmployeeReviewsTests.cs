@@ -1,6 +1,4 @@
 using System;
-using Microsoft.Web.Services2;
-using Microsoft.Web.Services2.Security.Tokens;
 using Xunit;
 using GetReview = EllaVio.EmployeePortal.BusinessLayer.GetReviewService;
 using GetReviews = EllaVio.EmployeePortal.BusinessLayer.GetReviewsService;
@@ -65,7 +63,7 @@ namespace EllaVio.Tests
 			goal.Goals = "Every part builds from one command";
 			goal.Weighting = 100;
 			draft.Items = new SaveReview.ShortItem[] { goal };
-			int id = Signed(new SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse(), 11).SaveReview(draft).ReviewID;
+			int id = SecuritySystemTests.Signed(new SaveReview.EmployeeReviews_SaveReview_SaveReviewPortWse(), 11).SaveReview(draft).ReviewID;
 			Assert.Equal("Saved", Review(id).Status.StatusText);
 			Assert.Equal("Every part builds from one command", Review(id).Items[0].Goals);
 
@@ -83,7 +81,7 @@ namespace EllaVio.Tests
 			item.Goals = "Every part builds from one command";
 			item.Weighting = 100;
 			submitted.Items = new SubmitReview.submitReviewItem[] { item };
-			Assert.Equal(id, Signed(new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse(), 11).SubmitReview(submitted).ReviewID);
+			Assert.Equal(id, SecuritySystemTests.Signed(new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse(), 11).SubmitReview(submitted).ReviewID);
 			Assert.Equal("ConfirmCriteria", Review(id).Status.StatusText);
 
 			Assert.Contains("Confirm the criteria of review " + id, Tasks(12, "NotStarted"));
@@ -152,7 +150,7 @@ namespace EllaVio.Tests
 			request.SalaryChangeSpecified = true;
 			request.BonusPayment = 1000;
 			request.BonusPaymentSpecified = true;
-			Assert.Equal(id, Signed(new ProcessReview.EmployeeReviews_ProcessReview_ProcessReviewPortWse(), 10).ProcessReview(request).ReviewID);
+			Assert.Equal(id, SecuritySystemTests.Signed(new ProcessReview.EmployeeReviews_ProcessReview_ProcessReviewPortWse(), 10).ProcessReview(request).ReviewID);
 			Assert.True(SecuritySystemTests.Eventually(delegate { return Review(id).Status.StatusText == "Completed"; }));
 		}
 
@@ -176,11 +174,6 @@ namespace EllaVio.Tests
 
 		private const string Service = "http://Ellavio.EmployeeReviews/";
 
-		private static string Name(int userID)
-		{
-			return userID == 10 ? "Holmez10" : userID == 11 ? "Michelson11" : "Earl12";
-		}
-
 		private static string Address(string operation)
 		{
 			return "http://localhost:10009/EmployeeReviews_" + operation + "_" + operation + "Port.asmx";
@@ -201,7 +194,7 @@ namespace EllaVio.Tests
 		private static string VerifyCriteria(int id, int userID, string verifier, string decision)
 		{
 			string answer = SecuritySystemTests.Post(Address("VerifyCriteria"), Service, "VerifyCriteria", userID,
-				SecuritySystemTests.Token(Name(userID)), Criteria(id, verifier, userID, decision), Action("VerifyCriteria"));
+				SecuritySystemTests.Token(SecuritySystemTests.UserName(userID)), Criteria(id, verifier, userID, decision), Action("VerifyCriteria"));
 			Assert.DoesNotContain("soap:Fault", answer);
 			return answer;
 		}
@@ -239,7 +232,7 @@ namespace EllaVio.Tests
 			review.Dates = new SubmitReview.Dates();
 			review.Dates.StartDate = new DateTime(2006, 7, 1);
 			review.Items = items;
-			return Signed(new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse(), 11).SubmitReview(review).ReviewID;
+			return SecuritySystemTests.Signed(new SubmitReview.EmployeeReviews_SubmitReview_SubmitReviewPortWse(), 11).SubmitReview(review).ReviewID;
 		}
 
 		/// <summary>A submitted review whose criteria Earl12 and HR agreed to, rated by Michelson11.</summary>
@@ -263,7 +256,7 @@ namespace EllaVio.Tests
 				rating.Items[i].Rating = 4 - 2 * i;
 				rating.Items[i].ManagerComments = i == 0 ? "Done for every nightly build" : "Often late";
 			}
-			Assert.Equal(id, Signed(new RateReview.EmployeeReviews_RateReview_RateReviewPortWse(), 11).RateReview(rating).ReviewID);
+			Assert.Equal(id, SecuritySystemTests.Signed(new RateReview.EmployeeReviews_RateReview_RateReviewPortWse(), 11).RateReview(rating).ReviewID);
 			return id;
 		}
 
@@ -275,21 +268,16 @@ namespace EllaVio.Tests
 			request.Employee.Id = employeeID;
 			request.Employee.Type = "EmployeeReview";
 			request.Employee.Status = new string[] { status };
-			GetTasks.GetTasksResponseTask[] tasks = Signed(new GetTasks.GetTasksServiceWse()).GetTasks(request).Tasks ?? new GetTasks.GetTasksResponseTask[0];
+			GetTasks.GetTasksResponseTask[] tasks = SecuritySystemTests.Signed(new GetTasks.GetTasksServiceWse(), 12).GetTasks(request).Tasks ?? new GetTasks.GetTasksResponseTask[0];
 			return Array.ConvertAll(tasks, delegate(GetTasks.GetTasksResponseTask task) { return task.Subject; });
 		}
 
-		private T Signed<T>(T service, int userID = 12) where T : WebServicesClientProtocol
-		{
-			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken(userID.ToString(), SecuritySystemTests.Token(Name(userID)), PasswordOption.SendPlainText));
-			return service;
-		}
 
 		private GetReview.singleReview Review(int id)
 		{
 			GetReview.getReview request = new GetReview.getReview();
 			request.ReviewID = id;
-			return Signed(new GetReview.EmployeeReviews_GetReview_GetReviewPortWse()).GetReview(request);
+			return SecuritySystemTests.Signed(new GetReview.EmployeeReviews_GetReview_GetReviewPortWse(), 12).GetReview(request);
 		}
 
 		private int[] Reviews(int userID, GetReviews.EmployeeTypeEnum type)
@@ -297,7 +285,7 @@ namespace EllaVio.Tests
 			GetReviews.getReviews request = new GetReviews.getReviews();
 			request.UserID = userID;
 			request.UserIDType = type;
-			GetReviews.getReviewsItem[] reviews = Signed(new GetReviews.EmployeeReviews_GetReviews_WSGetReviewsPortWse()).GetReviews(request).Reviews;
+			GetReviews.getReviewsItem[] reviews = SecuritySystemTests.Signed(new GetReviews.EmployeeReviews_GetReviews_WSGetReviewsPortWse(), 12).GetReviews(request).Reviews;
 			return Array.ConvertAll(reviews, delegate(GetReviews.getReviewsItem review) { return review.ID; });
 		}
 	}

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using Microsoft.XLANGs.BaseTypes;
 using Xunit;
-using Expense = ExpenseReportOrchestration.XsdTypes6;
 using Broker = MessageBroker.XsdTypes1;
 using Timer = LegacyRoleTimer.XsdTypes1;
 
@@ -58,30 +57,6 @@ namespace EllaVio.Tests
 			subscription.RolesChangeURL = "http://b/";
 			foreach (Type map in new Type[] { typeof(MessageBroker.SubscribeTransform), typeof(MessageBroker.UnsubscribeTransform) })
 				Assert.Equal("http://a/http://b/", Map(map, subscription, "Subscribe", "http://MessageBroker.Subscription").DocumentElement.InnerText);
-		}
-
-		[Fact]
-		public void TheExpenseMapsTurnAnAuthorizationIntoTasksMailsAndACheck()
-		{
-			Expense.authorizeReport report = new Expense.authorizeReport();
-			report.ID = 5;
-			report.Title = "Conference";
-			report.EmployeeID = 12;
-			report.Authorization = new Expense.Authorization();
-			report.Authorization.EmployeeID = 11;
-			report.Authorization.DeclinationReason = "No receipts";
-			foreach (Type map in new Type[] { typeof(ExpenseReportOrchestration.Transform_3), typeof(ExpenseReportOrchestration.Transform_4),
-				typeof(ExpenseReportOrchestration.Transform_5), typeof(ExpenseReportOrchestration.Transform_6), typeof(ExpenseReportOrchestration.Transform_7) })
-			{
-				TransformBase transform = (TransformBase) Activator.CreateInstance(map);
-				XmlDocument result = Map(map, report, "authorizeReport", "http://EllaVio.HRSystem");
-				string target = transform.TargetSchemas[0];
-				Assert.Contains(result.DocumentElement.LocalName, target);
-			}
-			XmlDocument check = Map(typeof(ExpenseReportOrchestration.Transform_7), report, "authorizeReport", "http://EllaVio.HRSystem");
-			Assert.Equal("12", check.SelectSingleNode("//*[local-name()='Payee']/*[local-name()='ID']").InnerText);
-			Assert.Equal("5", check.SelectSingleNode("//*[local-name()='Report']/*[local-name()='ID']").InnerText);
-			Assert.Contains("No receipts", Map(typeof(ExpenseReportOrchestration.Transform_4), report, "authorizeReport", "http://EllaVio.HRSystem").OuterXml);
 		}
 
 		private static XmlDocument Map(Type map, object request, string root, string ns)

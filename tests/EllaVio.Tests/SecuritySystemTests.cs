@@ -166,6 +166,21 @@ namespace EllaVio.Tests
 		private static readonly System.Collections.Hashtable tokens = new System.Collections.Hashtable();
 
 		/// <summary>
+		/// The service signed with a token of the sample user of that id (10 Holmez10, 11 Michelson11,
+		/// 12 Earl12), as the Employee Portal signs its calls.
+		/// </summary>
+		internal static T Signed<T>(T service, int userID) where T : Microsoft.Web.Services2.WebServicesClientProtocol
+		{
+			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken(userID.ToString(), Token(UserName(userID)), PasswordOption.SendPlainText));
+			return service;
+		}
+
+		internal static string UserName(int userID)
+		{
+			return userID == 10 ? "Holmez10" : userID == 11 ? "Michelson11" : "Earl12";
+		}
+
+		/// <summary>
 		/// A token of the user (last name + id, first password) for the tests of the other systems:
 		/// the one already had while the Security System still accepts it, else a new login.
 		/// </summary>

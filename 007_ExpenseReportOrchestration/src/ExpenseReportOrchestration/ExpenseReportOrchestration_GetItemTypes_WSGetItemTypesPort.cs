@@ -17,7 +17,7 @@ namespace ExpenseReportOrchestration {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.ExpenseReports/ExpenseReportOrchestration_GetItemTypes_WSGetItemType" +
-            "sPort/GetItemTypes", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Default)]
+            "sPort/GetItemTypes", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="listOfItemTypes")]
         public ExpenseReportOrchestration.XsdTypes3.listOfItemTypes GetItemTypes([System.Xml.Serialization.XmlElementAttribute(Namespace="http://ExpenseReportOrchestration.getItemTypes", ElementName="getItemTypes")] ExpenseReportOrchestration.XsdTypes4.getItemTypes part) {
             // All header lists stay null, so no SOAP headers are passed in or returned.

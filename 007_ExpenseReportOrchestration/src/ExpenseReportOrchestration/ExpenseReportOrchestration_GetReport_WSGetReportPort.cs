@@ -17,7 +17,7 @@ namespace ExpenseReportOrchestration {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.ExpenseReports/ExpenseReportOrchestration_GetReport_WSGetReportPort/" +
-            "GetReport", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Default)]
+            "GetReport", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem.singleReport", ElementName="singleReport")]
         public ExpenseReportOrchestration.XsdTypes3.singleReport GetReport([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem.getReport", ElementName="getReport")] ExpenseReportOrchestration.XsdTypes3.getReport part) {
             // The null header lists mean no SOAP headers travel in either direction.

@@ -16,7 +16,7 @@ namespace ExpenseReportOrchestration {
         /// </summary>
         [System.Web.Services.WebMethodAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://Ellavio.ExpenseReports/ExpenseReportOrchestration_GetReports_WSGetReportsP" +
-            "ort/GetReports", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Default)]
+            "ort/GetReports", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="listOfReports")]
         public ExpenseReportOrchestration.XsdTypes1.listOfReports GetReports([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="getReports")] ExpenseReportOrchestration.XsdTypes2.getReports part) {
             // The null header lists mean no SOAP headers travel in either direction.

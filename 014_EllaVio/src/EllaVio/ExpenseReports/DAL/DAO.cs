@@ -616,7 +616,15 @@ namespace EllaVio.ExpenseReports.DAL
         #region AuthorizationForPayment
         public XmlDocument UpdateAuthorizeExpenseReportStatusPaid(int reportID)
         {
-            UpdateAuthorizeExpenseReportStatusPaidDB(reportID);
+            return UpdateAuthorizeExpenseReportStatusPaid(reportID, null, 0);
+        }
+
+        /// <summary>
+        /// The report is paid; the payment's reference number and amount are kept with it.
+        /// </summary>
+        public XmlDocument UpdateAuthorizeExpenseReportStatusPaid(int reportID, string referenceNumber, decimal amount)
+        {
+            UpdateAuthorizeExpenseReportStatusPaidDB(reportID, referenceNumber, amount);
 
             ReportConfirmationSchema.reportConfirmation confirmationResponse = new ReportConfirmationSchema.reportConfirmation();
             confirmationResponse.ID = GetReportTaskID(reportID);
@@ -632,7 +640,7 @@ namespace EllaVio.ExpenseReports.DAL
             return serializedReport;
         }
 
-        private void UpdateAuthorizeExpenseReportStatusPaidDB(int reportID)
+        private void UpdateAuthorizeExpenseReportStatusPaidDB(int reportID, string referenceNumber, decimal amount)
         {
             const string methodName = "UpdateAuthorizeExpenseReportStatusPaidDB";
             const string storedProcedure = "UpdateExpenseReportStatus";
@@ -644,6 +652,11 @@ namespace EllaVio.ExpenseReports.DAL
                     sqlComm.CommandType = CommandType.StoredProcedure;
                     sqlComm.Parameters.Add("@ExpenseReportID", SqlDbType.Int).Value = reportID;
                     sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = 7;
+                    if (referenceNumber != null)
+                    {
+                        sqlComm.Parameters.Add("@PaymentReference", SqlDbType.VarChar).Value = referenceNumber;
+                        sqlComm.Parameters.Add("@PaymentAmount", SqlDbType.Money).Value = amount;
+                    }
 
                     sqlConn.Open();
                     sqlComm.ExecuteNonQuery();
@@ -651,7 +664,7 @@ namespace EllaVio.ExpenseReports.DAL
             }
         }
 
-        private int GetReportTaskID(int reportID)
+        public int GetReportTaskID(int reportID)
         {
             const string methodName = "GetReportTask";
 
@@ -673,6 +686,43 @@ namespace EllaVio.ExpenseReports.DAL
                         }
                         return taskID;
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The report's task (0: none), which SubmitReport adds for the manager.
+        /// </summary>
+        public void UpdateReportTask(int reportID, int taskID)
+        {
+            using (SqlConnection sqlConn = new SqlConnection(_connString))
+            {
+                using (SqlCommand sqlComm = new SqlCommand("UpdateReportTask", sqlConn))
+                {
+                    sqlComm.CommandType = CommandType.StoredProcedure;
+                    sqlComm.Parameters.Add("@ReportID", SqlDbType.Int).Value = reportID;
+                    sqlComm.Parameters.Add("@TaskID", SqlDbType.Int).Value = taskID;
+
+                    sqlConn.Open();
+                    sqlComm.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
+        /// What the report pays: its items' totals with the accountant's adjustments, less what was prepaid.
+        /// </summary>
+        public decimal GetReportTotal(int reportID)
+        {
+            using (SqlConnection sqlConn = new SqlConnection(_connString))
+            {
+                using (SqlCommand sqlComm = new SqlCommand("GetReportTotal", sqlConn))
+                {
+                    sqlComm.CommandType = CommandType.StoredProcedure;
+                    sqlComm.Parameters.Add("@ReportID", SqlDbType.Int).Value = reportID;
+
+                    sqlConn.Open();
+                    return Convert.ToDecimal(sqlComm.ExecuteScalar());
                 }
             }
         }

@@ -1,0 +1,625 @@
+namespace ExpenseReportOrchestration{
+    using System;
+    using EllaVio.ExpenseReports.DAL;
+
+    #region Orchestration Service
+    /// <summary>
+    /// One expense report with its line items. The static subscription activates a new instance
+    /// for each GetReport request on WSGetReportPort; the DAO's singleReport is the reply.
+    /// </summary>
+    [System.Serializable()]
+    [Microsoft.XLANGs.BaseTypes.StaticSubscription(0, "WSGetReportPort", "GetReport", -1, -1, true)]
+    [Microsoft.XLANGs.BaseTypes.BPELExportable(false)]
+    [Microsoft.XLANGs.BaseTypes.ServicePorts(new Microsoft.XLANGs.BaseTypes.EXLangSParameter[] { Microsoft.XLANGs.BaseTypes.EXLangSParameter.ePort | Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements }, new System.Type[] { typeof(WSGetReportPortType) }, new string[] { "WSGetReportPort" }, new System.Type[] { null })]
+    [Microsoft.XLANGs.BaseTypes.Service(Microsoft.XLANGs.BaseTypes.EXLangSAccess.eInternal, Microsoft.XLANGs.BaseTypes.EXLangSServiceInfo.eNone)]
+    internal sealed class GetReport : Microsoft.BizTalk.XLANGs.BTXEngine.BTXService {
+        
+        #region Symbol Information
+        // The shape IDs here are the GUIDs used in __eventLocations.
+        private const string _symInfo = "\n<XsymFile>\n<ProcessFlow xmlns:om='http://schemas.microsoft.com/BizTalk/2003/DesignerData'>      <shapeType>RootShape</shapeType>      <ShapeID>99a4c2e1-6b77-5a3d-b18e-749cb63153b0</ShapeID>      \n<children>" +
+            "\n<ShapeInfo>      <shapeType>ReceiveShape</shapeType>      <ShapeID>7ed6e43b-94df-54de-9960-fcd326d59deb</ShapeID>      <ParentLink>ServiceBody_Statement</ParentLink>      <shapeText>ReceiveMessage</shapeText>\n<children></children>\n  </ShapeInfo>" +
+            "\n<ShapeInfo>      <shapeType>ConstructShape</shapeType>      <ShapeID>860c6498-b138-5bcf-8044-6fab21ba878e</ShapeID>      <ParentLink>ServiceBody_Statement</ParentLink>      <shapeText>ConstructOutputMessage</shapeText>\n<children></children>\n  </ShapeInfo>" +
+            "\n<ShapeInfo>      <shapeType>SendShape</shapeType>      <ShapeID>ed333e72-e2cb-5886-bdc7-7c80cbd81116</ShapeID>      <ParentLink>ServiceBody_Statement</ParentLink>      <shapeText>SendMessage</shapeText>\n<children></children>\n  </ShapeInfo>" +
+            "\n</children>\n  </ProcessFlow>\n<Metadata>\n<TrkMetadata>\n<ActionName>'GetReport'</ActionName><IsAtomic>0</IsAtomic><ShapeID>'99a4c2e1-6b77-5a3d-b18e-749cb63153b0'</ShapeID>\n</TrkMetadata>\n</Metadata>\n</XsymFile>";
+
+        // Receive on WSGetReportPort (operation GetReport); Construct the reply with DAO.GetReport; Send it on the
+        // same port.
+        private const string _symODXML = "\n<?xml version='1.0' encoding='utf-8' standalone='yes'?>\n<om:MetaModel MajorVersion='1' MinorVersion='3' Core='2b131234-7959-458d-834f-2dc0769ce683' ScheduleModel='66366196-361d-448d-976f-cab5e87496d2' xmlns:om='http://schemas.microsoft.com/BizTalk/2003/DesignerData'>" +
+            "\n<om:Element Type='Module' OID='99a4c2e1-6b77-5a3d-b18e-749cb63153b0'><om:Property Name='Name' Value='ExpenseReportOrchestration' />" +
+            "\n<om:Element Type='ServiceDeclaration' ParentLink='Module_ServiceDeclaration'><om:Property Name='TypeModifier' Value='Internal' /><om:Property Name='Name' Value='GetReport' />" +
+            "\n<om:Element Type='VariableDeclaration' ParentLink='ServiceDeclaration_VariableDeclaration'><om:Property Name='Type' Value='EllaVio.ExpenseReports.DAL.DAO' /><om:Property Name='Name' Value='da' /></om:Element>" +
+            "\n<om:Element Type='MessageDeclaration' ParentLink='ServiceDeclaration_MessageDeclaration'><om:Property Name='Type' Value='ExpenseReportOrchestration.getReport' /><om:Property Name='Name' Value='InputMessage' /></om:Element>" +
+            "\n<om:Element Type='MessageDeclaration' ParentLink='ServiceDeclaration_MessageDeclaration'><om:Property Name='Type' Value='ExpenseReportOrchestration.singleReport' /><om:Property Name='Name' Value='OutputMessage' /></om:Element>" +
+            "\n<om:Element Type='ServiceBody' ParentLink='ServiceDeclaration_ServiceBody'>" +
+            "\n<om:Element Type='Receive' OID='7ed6e43b-94df-54de-9960-fcd326d59deb' ParentLink='ServiceBody_Statement'><om:Property Name='Activate' Value='True' /><om:Property Name='PortName' Value='WSGetReportPort' /><om:Property Name='MessageName' Value='InputMessage' /><om:Property Name='OperationName' Value='GetReport' /><om:Property Name='OperationMessageName' Value='Request' /><om:Property Name='Name' Value='ReceiveMessage' /></om:Element>" +
+            "\n<om:Element Type='Construct' OID='860c6498-b138-5bcf-8044-6fab21ba878e' ParentLink='ServiceBody_Statement'><om:Property Name='Name' Value='ConstructOutputMessage' />" +
+            "\n<om:Element Type='MessageAssignment' OID='4a32f64b-a9f4-5bc0-9f6c-543b6b89c7ab' ParentLink='ComplexStatement_Statement'><om:Property Name='Expression' Value='da = new EllaVio.ExpenseReports.DAL.DAO();&#xD;&#xA;OutputMessage = da.GetReport(InputMessage);' /><om:Property Name='Name' Value='MessageAssignment_ConstructOutputMessage' /></om:Element></om:Element>" +
+            "\n<om:Element Type='Send' OID='ed333e72-e2cb-5886-bdc7-7c80cbd81116' ParentLink='ServiceBody_Statement'><om:Property Name='PortName' Value='WSGetReportPort' /><om:Property Name='MessageName' Value='OutputMessage' /><om:Property Name='OperationName' Value='GetReport' /><om:Property Name='OperationMessageName' Value='Response' /><om:Property Name='Name' Value='SendMessage' /></om:Element></om:Element>" +
+            "\n<om:Element Type='PortDeclaration' ParentLink='ServiceDeclaration_PortDeclaration'><om:Property Name='PortModifier' Value='Implements' /><om:Property Name='Type' Value='ExpenseReportOrchestration.WSGetReportPortType' /><om:Property Name='Name' Value='WSGetReportPort' /></om:Element></om:Element></om:Element></om:MetaModel>\n";
+        #endregion
+        
+        #region Orchestration Body
+        [Microsoft.XLANGs.BaseTypes.CallCompensation(Microsoft.XLANGs.BaseTypes.EXLangSCallCompensationInfo.eNone, new string[] { }, new string[] { })]
+        public static void __bodyProxy() { }
+        #endregion
+        
+        #region Orchestration UUID
+        public static System.Guid UUID {
+            get {
+                return _serviceId;
+            }
+        }
+
+        public override System.Guid ServiceId {
+            get {
+                return UUID;
+            }
+        }
+
+        #endregion
+        
+        #region Activation Subscription ID
+        protected override System.Guid[] ActivationSubGuids {
+            get {
+                return _activationSubIds;
+            }
+            set {
+                _activationSubIds = value;
+            }
+        }
+
+        protected override bool HasActivation {
+            get {
+                return true;
+            }
+        }
+
+        #endregion
+        
+        internal bool IsExeced = false ;
+        
+        #region Service Uses
+        public static readonly Microsoft.XLANGs.BaseTypes.EXLangSAccess __access ;
+        
+        public static readonly bool __execable;
+        #endregion
+        
+        #region Service State Variables
+        
+        [System.NonSerialized()]
+        static System.Guid _serviceId;
+        
+        [System.NonSerialized()]
+        static System.Guid[] _activationSubIds;
+        
+        static Microsoft.XLANGs.Core.CorrelationType[] _correlationTypes = null;
+        
+        // The static constructor binds the PortInfo to this field by name (Instance | NonPublic).
+        [Microsoft.XLANGs.BaseTypes.LogicalBinding()]
+        [Microsoft.XLANGs.BaseTypes.Port(Microsoft.XLANGs.BaseTypes.EXLangSParameter.eImplements)]
+        [Microsoft.XLANGs.Core.UserVariable("WSGetReportPort")]
+        internal WSGetReportPortType WSGetReportPort;
+
+        // The request is read by the DAO.
+
+        static GetReport() {
+            __access = Microsoft.XLANGs.BaseTypes.EXLangSAccess.eInternal;
+            __execable = false;
+            
+            _serviceId = Microsoft.XLANGs.Core.HashHelper.HashServiceType(typeof(GetReport));
+
+            // One implemented port with the single operation GetReport (request getReport,
+            // response singleReport).
+            _portInfo = new Microsoft.XLANGs.Core.PortInfo[] {
+                new Microsoft.XLANGs.Core.PortInfo(
+                    new Microsoft.XLANGs.Core.OperationInfo[] { WSGetReportPortType.GetReport },
+                    typeof(GetReport).GetField("WSGetReportPort", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic),
+                    Microsoft.XLANGs.BaseTypes.Polarity.implements,
+                    false,
+                    Microsoft.XLANGs.Core.HashHelper.HashPort(typeof(GetReport), "WSGetReportPort"),
+                    null)
+            };
+
+            Microsoft.BizTalk.XLANGs.BTXEngine.BTXService.CacheStaticState(_serviceId);
+        }
+        #endregion
+        
+        // Two segments and two state managers: slot 0 is the root context, slot 1 the body
+        // context that segment0 creates at progress 1.
+        private void ConstructorHelper() {
+            this._segments = new Microsoft.XLANGs.Core.Segment[2];
+            this._segments[0] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(segment0), 0, 0, 0);
+            this._segments[1] = new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(segment1), 1, 1, 1);
+            this._Locks = 0;
+            this._rootContext = new __GetReport_root_0(this);
+            _stateMgrs = new Microsoft.XLANGs.Core.IStateManager[2];
+            _stateMgrs[0] = _rootContext;
+            FinalConstruct();
+        }
+        
+        public GetReport(System.Guid instanceId, Microsoft.BizTalk.XLANGs.BTXEngine.BTXSession session, Microsoft.BizTalk.XLANGs.BTXEngine.BTXEvents tracker) : 
+                base(instanceId, session, @"GetReport", tracker) {
+            ConstructorHelper();
+        }
+        
+        public GetReport(int callIndex, System.Guid instanceId, Microsoft.BizTalk.XLANGs.BTXEngine.BTXService parent) : 
+                base(callIndex, instanceId, parent, "GetReport") {
+            ConstructorHelper();
+        }
+        
+        #region Correlation Types
+        public override Microsoft.XLANGs.Core.CorrelationType[] CorrelationTypes {
+            get {
+                return _correlationTypes;
+            }
+        }
+
+        public static Microsoft.XLANGs.Core.PortInfo[] _portInfo;
+        #endregion
+        
+        #region Correlation Sets
+        [System.NonSerialized()]
+        static System.Guid[] _convoySetIds;
+
+        public override System.Guid[] ConvoySetGuids {
+            get {
+                return _convoySetIds;
+            }
+            set {
+                _convoySetIds = value;
+            }
+        }
+
+        public static object[] StaticConvoySetInformation {
+            get {
+                return null;
+            }
+        }
+
+        #endregion
+        
+        #region Port Information
+        public override Microsoft.XLANGs.Core.PortInfo[] PortInformation {
+            get {
+                return _portInfo;
+            }
+        }
+
+        public static System.Collections.Hashtable PortsInformation {
+            get {
+                System.Collections.Hashtable portList = new System.Collections.Hashtable();
+                portList[_portInfo[0].Name] = _portInfo[0];
+
+                return portList;
+            }
+        }
+
+        #endregion
+        
+        #region Service Nesting Information
+        public static System.Type[] InvokedServicesTypes {
+            get {
+                System.Type[] invokedList =  new Type[]{};
+                return invokedList;
+            }
+        }
+
+        public static System.Type[] CalledServicesTypes {
+            get {
+                System.Type[] calledList =  new Type[]{};
+                return calledList;
+            }
+        }
+
+        public static System.Type[] ExecedServicesTypes {
+            get {
+                System.Type[] execdList =  new Type[]{};
+                return execdList;
+            }
+        }
+
+        #endregion
+        
+        #region Subscription Information
+        // Port 0, operation 0, no correlation, activating; consistent with the StaticSubscription
+        // attribute on the class.
+        public static object[] StaticSubscriptionsInformation {
+            get {
+                return new object [] {
+                    new object [] {
+                        _portInfo[0], 0, null, -1, true
+                }};
+            }
+        }
+
+        #endregion
+        
+        #region Event Location Checkpoints
+        public static Microsoft.XLANGs.RuntimeTypes.Location[] __eventLocations = {
+                new Microsoft.XLANGs.RuntimeTypes.Location(0, "00000000-0000-0000-0000-000000000000", 1, true),
+                new Microsoft.XLANGs.RuntimeTypes.Location(1, "7ed6e43b-94df-54de-9960-fcd326d59deb", 1, true),
+                new Microsoft.XLANGs.RuntimeTypes.Location(2, "7ed6e43b-94df-54de-9960-fcd326d59deb", 1, false),
+                new Microsoft.XLANGs.RuntimeTypes.Location(3, "860c6498-b138-5bcf-8044-6fab21ba878e", 1, true),
+                new Microsoft.XLANGs.RuntimeTypes.Location(4, "860c6498-b138-5bcf-8044-6fab21ba878e", 1, false),
+                new Microsoft.XLANGs.RuntimeTypes.Location(5, "ed333e72-e2cb-5886-bdc7-7c80cbd81116", 1, true),
+                new Microsoft.XLANGs.RuntimeTypes.Location(6, "ed333e72-e2cb-5886-bdc7-7c80cbd81116", 1, false),
+                new Microsoft.XLANGs.RuntimeTypes.Location(7, "00000000-0000-0000-0000-000000000000", 1, false)};
+
+        public override Microsoft.XLANGs.RuntimeTypes.Location[] EventLocations {
+            get {
+                return __eventLocations;
+            }
+        }
+
+        #endregion
+        
+        public static Microsoft.XLANGs.RuntimeTypes.EventData[] __eventData = {
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Start | Microsoft.XLANGs.RuntimeTypes.Operation.Body),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Start | Microsoft.XLANGs.RuntimeTypes.Operation.Receive),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Start | Microsoft.XLANGs.RuntimeTypes.Operation.Expression),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Expression),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Start | Microsoft.XLANGs.RuntimeTypes.Operation.Construct),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Start | Microsoft.XLANGs.RuntimeTypes.Operation.If),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.If),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.Start | Microsoft.XLANGs.RuntimeTypes.Operation.Send),
+                new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Body)};
+
+        // Entry i is the event location for segment progress i: 0..4 for segment0, 0..16 for
+        // segment1.
+        public static int[] __progressLocation0 = {0,0,0,7,7};
+        public static int[] __progressLocation1 = {0,0,1,1,2,2,3,3,4,5,5,5,6,7,7,7,7};
+        public static int[][] __progressLocations = {__progressLocation0,__progressLocation1};
+        public override int[][] ProgressLocations{get {return __progressLocations;}}
+        
+        public Microsoft.XLANGs.Core.StopConditions segment0(Microsoft.XLANGs.Core.StopConditions stopOn) {
+            Microsoft.XLANGs.Core.Segment s = _segments[0];
+
+            switch (s.Progress) {
+                case 0: {
+                    // Start receive to init correlations
+                    WSGetReportPort = new WSGetReportPortType(0, this);
+                    ((Microsoft.XLANGs.Core.Context)_stateMgrs[0]).PrologueCompleted = true;
+                    ((__GetReport_root_0) _stateMgrs[0]).__subWrapper0 = new Microsoft.XLANGs.Core.SubscriptionWrapper(this.ActivationSubGuids[0], WSGetReportPort, this);
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[0], 1))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                    if ((stopOn & Microsoft.XLANGs.Core.StopConditions.Initialized) == Microsoft.XLANGs.Core.StopConditions.Initialized)
+                        return Microsoft.XLANGs.Core.StopConditions.Initialized;
+                }
+                goto case 1;
+                case 1: {
+                    // Construct service context
+                    __GetReport_1 __segment2_0Context = new __GetReport_1(this);
+                    _stateMgrs[1] = __segment2_0Context;
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[0], 2))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 2;
+                case 2: {
+                    // Create new context for child segment 1
+                    ((Microsoft.XLANGs.Core.Context)_stateMgrs[0]).StartContext(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1]);
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[0], 3))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                    return Microsoft.XLANGs.Core.StopConditions.Blocked;
+                }
+                case 3: {
+                    if (!((Microsoft.XLANGs.Core.Context)_stateMgrs[0]).CleanupAndPrepareToCommit(s))
+                        return Microsoft.XLANGs.Core.StopConditions.Blocked;
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[0], 4))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 4;
+                case 4: {
+                    //Finally
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    sctx.Finally();
+                    ServiceDone(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[0]);
+    
+                    ((__GetReport_root_0)_stateMgrs[0]).OnCommit();
+                    return Microsoft.XLANGs.Core.StopConditions.Completed;
+                }
+            }
+            return Microsoft.XLANGs.Core.StopConditions.Completed;
+        }
+
+        // Body: Receive; Construct OutputMessage (DAO.GetReport); Send; commit.
+        public Microsoft.XLANGs.Core.StopConditions segment1(Microsoft.XLANGs.Core.StopConditions stopOn) {
+            Microsoft.XLANGs.Core.Envelope msgEnv1 = null ;
+            Microsoft.XLANGs.Core.Segment s = _segments[1];
+
+            switch (s.Progress) {
+                case 0:
+                {
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    sctx.__da = null;
+                    ((Microsoft.XLANGs.Core.Context)sctx).PrologueCompleted = true;
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)sctx, 1))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 1;
+                case 1: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 2))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    Tracker.FireEvent(__eventLocations[0], __eventData[0], _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 2;
+                case 2: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 3))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    Tracker.FireEvent(__eventLocations[1], __eventData[1], _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 3;
+                case 3: {
+                    // Wait for message InputMessage on port WSGetReportPort
+                    __GetReport_root_0 rootCtx = (__GetReport_root_0)_stateMgrs[0];
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+
+                    if (!WSGetReportPort.GetMessageId(rootCtx.__subWrapper0.getSubscription(this), s, sctx, out msgEnv1))
+                        return Microsoft.XLANGs.Core.StopConditions.Blocked;
+
+                    if (sctx.__InputMessage != null)
+                        sctx.UnrefMessage(sctx.__InputMessage);
+                    sctx.__InputMessage = new __messagetype_ExpenseReportOrchestration_getReport("InputMessage", sctx);
+                    sctx.RefMessage(sctx.__InputMessage);
+                    WSGetReportPort.ReceiveMessage(0, msgEnv1, sctx.__InputMessage, null, sctx, s);
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 4))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 4;
+                case 4: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 5))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    Microsoft.XLANGs.RuntimeTypes.EventData evStruct = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Receive);
+                    evStruct.Messages.Add(sctx.__InputMessage);
+                    evStruct.PortName = "WSGetReportPort";
+
+                    Tracker.FireEvent(__eventLocations[2], evStruct, _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 5;
+                case 5: {
+                    // The declared initialisers.
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    sctx.__da = new DAO();
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 6))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 6;
+                case 6: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 7))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    Tracker.FireEvent(__eventLocations[3], __eventData[4], _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 7;
+                case 7: {
+                    // The reply: what DAO.GetReport gives.
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    __messagetype_ExpenseReportOrchestration_singleReport __msg_OutputMessage = new __messagetype_ExpenseReportOrchestration_singleReport("OutputMessage", sctx);
+                    sctx.__da = new DAO();
+                    ((Microsoft.XLANGs.BaseTypes.XLANGPart)__msg_OutputMessage.part).LoadFrom(sctx.__da.GetReport(base.CreateMessageWrapperForUserCode(sctx.__InputMessage, 1)));
+                    if (sctx.__OutputMessage != null)
+                        sctx.UnrefMessage(sctx.__OutputMessage);
+                    sctx.__OutputMessage = __msg_OutputMessage;
+                    sctx.RefMessage(sctx.__OutputMessage);
+                    ((Microsoft.XLANGs.Core.XMessage)sctx.__OutputMessage).ConstructionCompleteEvent();
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 8))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 8;
+                case 8: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 9))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    Microsoft.XLANGs.RuntimeTypes.EventData evStruct = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Construct);
+                    evStruct.Messages.Add(sctx.__OutputMessage);
+
+                    Tracker.FireEvent(__eventLocations[4], evStruct, _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 9;
+                case 9: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 10))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    Tracker.FireEvent(__eventLocations[5], __eventData[7], _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 10;
+                case 10: {
+                    if (!((Microsoft.XLANGs.Core.Context)_stateMgrs[1]).PrepareToPendingCommit(s))
+                        return Microsoft.XLANGs.Core.StopConditions.Blocked;
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 11))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 11;
+                case 11: {
+                    // Start of Send
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 12))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+    
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    // The reply goes out on the request/response operation that was received; the
+                    // port takes no second message and is closed.
+                    WSGetReportPort.SendMessage(0, sctx.__OutputMessage, null, null, sctx, s, Microsoft.XLANGs.Core.ActivityFlags.NextActivityPersists);
+                    WSGetReportPort.Close(sctx, s);
+                    WSGetReportPort = null;
+                    if ((stopOn & Microsoft.XLANGs.Core.StopConditions.OutgoingRqst) == Microsoft.XLANGs.Core.StopConditions.OutgoingRqst)
+                        return Microsoft.XLANGs.Core.StopConditions.OutgoingRqst;
+                }
+                goto case 12;
+                case 12: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 13))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    Microsoft.XLANGs.RuntimeTypes.EventData evStruct = new Microsoft.XLANGs.RuntimeTypes.EventData(Microsoft.XLANGs.RuntimeTypes.Operation.End | Microsoft.XLANGs.RuntimeTypes.Operation.Send);
+                    evStruct.Messages.Add(sctx.__OutputMessage);
+                    evStruct.PortName = "WSGetReportPort";
+
+                    Tracker.FireEvent(__eventLocations[6], evStruct, _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 13;
+                case 13: {
+                    if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 14))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+
+                    Tracker.FireEvent(__eventLocations[7], __eventData[8], _stateMgrs[1].TrackDataStream);
+                    if (IsDebugged)
+                        return Microsoft.XLANGs.Core.StopConditions.InBreakpoint;
+                }
+                goto case 14;
+                case 14: {
+                    __GetReport_1 sctx = (__GetReport_1)_stateMgrs[1];
+                    if (sctx != null)
+                        sctx.__da = null;
+                    if (!((Microsoft.XLANGs.Core.Context)_stateMgrs[1]).CleanupAndPrepareToCommit(s))
+                        return Microsoft.XLANGs.Core.StopConditions.Blocked;
+    
+                    if (!PostProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 15))
+                        return Microsoft.XLANGs.Core.StopConditions.Paused;
+                }
+                goto case 15;
+
+                // Progress 15 falls out of the switch to commit the body context; progress 16
+                // means OnCommit has already run.
+                case 15:
+                    break;
+                case 16:
+                    goto MarkForCommit;
+                default:
+                    return Microsoft.XLANGs.Core.StopConditions.Completed;
+            }
+
+            if (!PreProgressInc(s, (Microsoft.XLANGs.Core.Context)_stateMgrs[1], 16))
+                return Microsoft.XLANGs.Core.StopConditions.Paused;
+            ((__GetReport_1)_stateMgrs[1]).OnCommit();
+
+    MarkForCommit:
+            s.SegmentDone();
+            _segments[0].PredecessorDone(this);
+
+
+            return Microsoft.XLANGs.Core.StopConditions.Completed;
+        }
+        
+        [System.Serializable()]
+        public class __GetReport_root_0 : Microsoft.XLANGs.Core.ServiceContext {
+            internal Microsoft.XLANGs.Core.SubscriptionWrapper __subWrapper0;
+
+            public __GetReport_root_0(Microsoft.XLANGs.Core.Service svc) : 
+                    base(svc, "GetReport") {
+            }
+            
+            public override int Index {
+                get {
+                    return 0;
+                }
+            }
+            
+            public override Microsoft.XLANGs.Core.Segment InitialSegment {
+                get {
+                    return _service._segments[0];
+                }
+            }
+            
+            public override Microsoft.XLANGs.Core.Segment FinalSegment {
+                get {
+                    return _service._segments[0];
+                }
+            }
+            
+            public override int CompensationSegment {
+                get {
+                    return -1;
+                }
+            }
+            
+            public override bool OnError() {
+                ((Microsoft.XLANGs.Core.Context)this).Finally();
+
+                return false;
+            }
+        }
+        
+        [System.Serializable()]
+        public class __GetReport_1 : Microsoft.XLANGs.Core.ExceptionHandlingContext {
+            
+
+            [Microsoft.XLANGs.Core.UserVariable("InputMessage")]
+            public __messagetype_ExpenseReportOrchestration_getReport __InputMessage;
+
+            [Microsoft.XLANGs.Core.UserVariable("OutputMessage")]
+            public __messagetype_ExpenseReportOrchestration_singleReport __OutputMessage;
+
+            /// User defined variable 'da' of type 'EllaVio.ExpenseReports.DAL.DAO'.
+            [Microsoft.XLANGs.Core.UserVariable("da")]
+            internal DAO __da;
+
+            public __GetReport_1(Microsoft.XLANGs.Core.Service svc) : 
+                    base(svc, "GetReport") {
+            }
+            
+            public override int Index {
+                get {
+                    return 1;
+                }
+            }
+            
+            public override bool CombineParentCommit {
+                get {
+                    return true;
+                }
+            }
+            
+            public override Microsoft.XLANGs.Core.Segment InitialSegment {
+                get {
+                    return _service._segments[1];
+                }
+            }
+            
+            public override Microsoft.XLANGs.Core.Segment FinalSegment {
+                get {
+                    return _service._segments[1];
+                }
+            }
+            
+            public override int CompensationSegment {
+                get {
+                    return -1;
+                }
+            }
+            
+            public override bool OnError() {
+                ((Microsoft.XLANGs.Core.Context)this).Finally();
+
+                return false;
+            }
+        }
+    }
+    #endregion
+}
