@@ -25,6 +25,7 @@ SITES="
 10010 007_ExpenseReportOrchestration/src ExpenseReportOrchestration_GetReports_WSGetReportsPort.asmx
 10011 050_LegacyRoleTimerXsdTypes1/src LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx
 10012 052_MessageBroker/src MessageBroker_Publish_WSHRChangePublishPort.asmx
+10013 019_EllaVioHRApplicationPresentation/src Login.aspx
 10014 035_EllaVioProductSystemServiceLayer/src GetCategoriesService.asmx
 10015 043_EllaVioSupplyChainSystemServiceL/src GetInventoryService.asmx
 "

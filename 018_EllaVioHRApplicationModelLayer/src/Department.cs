@@ -14,7 +14,16 @@ namespace EllaVio.HRApplication.ModelLayer
 		Description,
 		City,
 		State,
-		Country
+		Country,
+		// The names the pages use for the same orders.
+		Default = NoSorting,
+		ByDeptName = DeptName,
+		CompareDepartmentName = DeptName,
+		ByCostCenter = CostCenter,
+		ByDescription = Description,
+		ByCity = City,
+		ByState = State,
+		ByCountry = Country
 	}
 
 	/// <summary>
@@ -148,9 +157,9 @@ namespace EllaVio.HRApplication.ModelLayer
 
 		/// <summary>
 		/// Short form for list rows. Parent, head and contact IDs are set to -1, and both street
-		/// lines and Zip stay null.
+		/// lines and Zip stay null; the last argument is the country, as the callers pass it.
 		/// </summary>
-		public Department(int deptID, string deptName, string costCenter, string description, string city, string state, string zip)
+		public Department(int deptID, string deptName, string costCenter, string description, string city, string state, string country)
 		{
 			this.DeptID = deptID;
 			// -1 is the value this constructor uses for "no linked record" in the ID fields.

@@ -15,7 +15,17 @@ namespace EllaVio.HRApplication.ModelLayer
 		DateOfBirth,
 		WorkPhone,
 		Email,
-		LastName
+		LastName,
+		// The names the pages use for the same orders (a login or first name sorts as the full name).
+		IDAscending = NoSorting,
+		NameAscending = EmployeeName,
+		CompareLogin = EmployeeName,
+		ByFirstName = EmployeeName,
+		DeptNameAscending = Department,
+		ManagerNameAscending = Manager,
+		DOBAscending = DateOfBirth,
+		WorkPhoneAscending = WorkPhone,
+		EmailAscending = Email
 	}
 
 	/// <summary>

@@ -10,7 +10,9 @@ namespace EllaVio.HRApplication.ModelLayer
 	{
 		Add,
 		Remove,
-		Undefined
+		Undefined,
+		// The name the business layer uses for Add.
+		AddSystem = Add
 	}
 
 	/// <summary>

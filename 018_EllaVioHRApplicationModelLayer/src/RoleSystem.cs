@@ -7,7 +7,11 @@ namespace EllaVio.HRApplication.ModelLayer
 	{
 		Grant,
 		Revoke,
-		Undefined
+		Undefined,
+		// The names the business layer and the roles page use: a role added, removed, or as it was.
+		Add = Grant,
+		Remove = Revoke,
+		NoChange = Undefined
 	}
 
 	/// <summary>

@@ -14,7 +14,12 @@ namespace EllaVio.HRApplication.ModelLayer
 		Description,
 		SalaryRange,
 		BonusAllowed,
-		BonusRange
+		BonusRange,
+		// The names the pages use for the same orders.
+		NoSort = NoSorting,
+		TitleName = Name,
+		CompareTitle = Name,
+		TitleDescription = Description
 	}
 
 	/// <summary>

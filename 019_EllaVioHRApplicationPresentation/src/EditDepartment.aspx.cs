@@ -133,10 +133,10 @@ namespace EllaVio.HRApplication.PresentationLayer
 
 			/// the departments sorted by name
 			Array.Sort(tDepts, Department.GetIComparer(DeptIComparerType.ByDeptName));
-			// The dropdowns get no selected value here, so each starts at its first sorted entry,
-			// not at the department's current parent, head or contact.
+			// The department as read names its parent, head and contact; the dropdowns start at them.
 			this.dropDownParentDept.DataSource = tDepts;
 			this.dropDownParentDept.DataBind();
+			this.dropDownParentDept.SelectedIndex = this.dropDownParentDept.Items.IndexOf(this.dropDownParentDept.Items.FindByText(dept.ParentDeptName));
 
 			EmployeeLogic.Instance.ClearEmployeesCache(-1);
 			// This sorts the array held by EmployeeLogic in place, changing its order for every
@@ -144,11 +144,13 @@ namespace EllaVio.HRApplication.PresentationLayer
 			Array.Sort(EmployeeLogic.Instance.Employees, Employee.GetIComparer(EmployeeIComparerType.ByFirstName));
 			this.dropDownDeptHead.DataSource = EmployeeLogic.Instance.Employees;
 			this.dropDownDeptHead.DataBind();
+			this.dropDownDeptHead.SelectedIndex = this.dropDownDeptHead.Items.IndexOf(this.dropDownDeptHead.Items.FindByText(dept.DeptHeadName));
 
 			// Head and contact share one sorted source, so both lists have the same entries in the
 			// same order.
 			this.dropDownDeptContact.DataSource = EmployeeLogic.Instance.Employees;
 			this.dropDownDeptContact.DataBind();
+			this.dropDownDeptContact.SelectedIndex = this.dropDownDeptContact.Items.IndexOf(this.dropDownDeptContact.Items.FindByText(dept.DeptContactName));
 		}
 		#endregion
 		

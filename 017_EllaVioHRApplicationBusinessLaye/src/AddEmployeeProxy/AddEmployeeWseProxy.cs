@@ -181,4 +181,14 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
     public class AddEmployeeRequestEmployeeTitle {
         public int ID;
     }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/AddEmployeeService")]
+    public enum AddEmployeeRequestEmployeeEmployeeSystemOperation {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Add")]
+        AddSystem,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Remove")]
+        RemoveSystem,
+    }
 }

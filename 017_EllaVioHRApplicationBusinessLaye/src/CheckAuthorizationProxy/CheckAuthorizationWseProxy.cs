@@ -113,4 +113,10 @@ namespace EllaVio.HRApplication.BusinessLayer.CheckAuthorizationProxy {
         /// </summary>
         public CheckAuthorizationResponseAuthorizationDetails AuthorizationDetails;
     }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/SecuritySystem/CheckAuthorizationService")]
+    public enum CheckAuthorizationResponseAuthorizationDetails {
+        Success,
+        Failure,
+    }
 }

@@ -174,4 +174,14 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
         
         public int ID;
     }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/UpdateEmployeeService")]
+    public enum UpdateEmployeeRequestEmployeeEmployeeSystemOperation {
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Add")]
+        AddSystem,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("Remove")]
+        RemoveSystem,
+    }
 }

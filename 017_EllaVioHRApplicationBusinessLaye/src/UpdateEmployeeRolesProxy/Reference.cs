@@ -137,13 +137,6 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeRolesProxy {
         }
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/HRSystem/UpdateEmployeeRolesService")]
-    public enum UpdateEmployeeRolesRequestRoleSystemsRolesOperation {
-        
-        Granted,
-        
-        Revoked,
-    }
 }
 
 namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
@@ -303,13 +296,6 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
         }
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/HRSystem/UpdateEmployeeService")]
-    public enum UpdateEmployeeRequestEmployeeEmployeeSystemOperation {
-        
-        Add,
-        
-        Remove,
-    }
 }
 
 namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
@@ -480,13 +466,6 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
         }
     }
     
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/HRSystem/AddEmployeeService")]
-    public enum AddEmployeeRequestEmployeeEmployeeSystemOperation {
-        
-        Add,
-        
-        Remove,
-    }
 }
 
 namespace EllaVio.HRApplication.BusinessLayer.CheckAuthorizationProxy {
@@ -585,9 +564,4 @@ namespace EllaVio.HRApplication.BusinessLayer.CheckAuthorizationProxy {
         }
     }
 
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.example/SecuritySystem/CheckAuthorizationService")]
-    public enum CheckAuthorizationResponseAuthorizationDetails {
-        Success,
-        Failure,
-    }
 }

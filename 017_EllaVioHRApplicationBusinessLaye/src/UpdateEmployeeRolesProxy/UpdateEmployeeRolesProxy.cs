@@ -119,4 +119,12 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeRolesProxy {
         
         public UpdateEmployeeRolesRequestRoleSystemsRolesOperation Operation;
     }
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/UpdateEmployeeRolesService")]
+    public enum UpdateEmployeeRolesRequestRoleSystemsRolesOperation {
+        
+        Granted,
+        
+        Revoked,
+    }
 }

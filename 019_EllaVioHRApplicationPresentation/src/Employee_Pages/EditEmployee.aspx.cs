@@ -138,11 +138,13 @@ namespace EllaVio.HRApplication.PresentationLayer.Employee_Pages
 			Array.Sort(depts, Department.GetIComparer(DeptIComparerType.CompareDepartmentName));
 			dropDownDepartment.DataSource = depts;
 			dropDownDepartment.DataBind();
+			dropDownDepartment.SelectedIndex = dropDownDepartment.Items.IndexOf(dropDownDepartment.Items.FindByValue(employee.DeptID.ToString()));
 
 			// Sort the managers for the UI and bind then to the dropDown
 			Array.Sort(EmployeeLogic.Instance.Managers, Employee.GetIComparer(EmployeeIComparerType.CompareLogin));
 			dropDownManager.DataSource = EmployeeLogic.Instance.Managers;
 			dropDownManager.DataBind();
+			dropDownManager.SelectedIndex = dropDownManager.Items.IndexOf(dropDownManager.Items.FindByValue(employee.ManagerID.ToString()));
 
 			// Sort the titles for the UI and bind them to the dropDown
 			EllaVio.HRApplication.ModelLayer.Title[] titles = new EllaVio.HRApplication.ModelLayer.Title[TitleLogic.Instance.Titles.Length];
@@ -150,6 +152,7 @@ namespace EllaVio.HRApplication.PresentationLayer.Employee_Pages
 			Array.Sort(titles, EllaVio.HRApplication.ModelLayer.Title.GetIComparer(TitleIComparerType.CompareTitle));
 			dropDownTitle.DataSource = titles;
 			dropDownTitle.DataBind();
+			dropDownTitle.SelectedIndex = dropDownTitle.Items.IndexOf(dropDownTitle.Items.FindByValue(employee.TitleID.ToString()));
 
 			// Add the employee systems
 			try

@@ -1,0 +1,280 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace EllaVio.Tests
+{
+	/// <summary>
+	/// The HR Application's pages on the running site, used as a browser uses them: a GET, then the
+	/// page's own form posted back with what a user typed, selected or clicked (a submit button, or a
+	/// link's postback target), following the redirects with the forms-authentication cookie. The
+	/// user is the seeded HR manager, Howard13.
+	/// </summary>
+	public class HRApplicationPagesTests
+	{
+		private readonly string run = DateTime.Now.Ticks.ToString().Substring(10);
+
+		[Fact]
+		public void LoginLetsTheHRManagerInAndRefusesAWrongPasswordAndOtherUsers()
+		{
+			Assert.EndsWith("/Default.aspx", Login("Howard13").Url);
+			Assert.Contains("Wrong username or password", Login("Howard13", "wrong").Html);
+			Assert.Contains("Sorry, only HR Manager are authorized to login", Login("Earl12").Html);
+		}
+
+		[Fact]
+		public void LogoutFromAPageInAFolderReturnsToLogin()
+		{
+			Browser page = Login("Howard13").Get("Title Pages/MaintainTitles.aspx").Link("Logout");
+			Assert.Contains("/Login.aspx", page.Url);
+			Assert.Contains("/Login.aspx", page.Get("Title Pages/MaintainTitles.aspx").Url);
+		}
+
+		[Fact]
+		public void DepartmentsAreListedSortedViewedAddedEditedAndDeleted()
+		{
+			Browser list = Login("Howard13").Get("Department Pages/MaintainDepartments.aspx");
+			Assert.Contains("Information Technology", list.Html);
+			Assert.True(list.Link("City").Html.IndexOf("Redmond") < list.Link("City").Link("City").Html.IndexOf("Seattle"));
+
+			Browser added = list.Click("buttonAddDept").Fill("textName2", "Legal " + run).Fill("textCostCenter2", "CC-4" + run.Substring(0, 3))
+				.Fill("textCity2", "Spokane").Fill("textCountry2", "USA").Select("dropDownParentDept", "Corporate").Click("buttonAdd");
+			string id = added.RowID("Legal " + run);
+			Assert.Contains("Corporate", added.Get("Department Pages/ViewDepartment.aspx?DeptID=" + id).Html);
+
+			Browser edit = added.Get("Department Pages/EditDepartment.aspx?DeptID=" + id);
+			Assert.Equal("Corporate", edit.Selected("dropDownParentDept"));
+			Assert.Contains("Tacoma", edit.Fill("textCity2", "Tacoma").Click("buttonUpdate").Html);
+
+			Assert.DoesNotContain("Legal " + run, edit.Get("Department Pages/ViewDepartment.aspx?DeptID=" + id).Click("buttonDelete").Html);
+			Browser refused = edit.Get("Department Pages/ViewDepartment.aspx?DeptID=3").Click("buttonDelete");
+			Assert.Contains("DeletionError.aspx", refused.Url);
+			Assert.Contains("The Department &#39;Information Technology&#39; cannot be removed", refused.Html.Replace("'", "&#39;"));
+		}
+
+		[Fact]
+		public void EmployeesAreListedViewedAddedEditedWithTheirStoredValuesAndDeleted()
+		{
+			Browser list = Login("Howard13").Get("Employee Pages/MaintainEmployees.aspx");
+			Assert.Contains("Eric Earl", list.Html);
+
+			Browser added = AddEmployee(list, "Tess" + run, null);
+			string id = added.RowID("Tess" + run + " Tate");
+			// The page shows the employee once the message broker has brought him to the Security System.
+			Assert.True(SecuritySystemTests.Eventually(delegate { return added.Get("Employee Pages/ViewEmployee.aspx?EmployeeID=" + id).Html.Contains("Human Resources"); }, 30));
+
+			Browser edit = added.Get("Employee Pages/EditEmployee.aspx?EmployeeID=" + id);
+			Assert.Equal("Human Resources", edit.Selected("dropDownDepartment"));
+			Assert.Equal("HR Representative", edit.Selected("dropDownTitle"));
+			Assert.Equal("Mort Michelson", edit.Selected("dropDownManager"));
+			Assert.Contains("Tess" + run + " Tatum", edit.Fill("textLastName", "Tatum").Click("buttonUpdate").Html);
+			Assert.Equal("HR Representative", edit.Get("Employee Pages/EditEmployee.aspx?EmployeeID=" + id).Selected("dropDownTitle"));
+
+			Assert.DoesNotContain("Tess" + run, edit.Get("Employee Pages/ViewEmployee.aspx?EmployeeID=" + id).Click("buttonDelete").Html);
+		}
+
+		[Fact]
+		public void ARoleGrantedOnTheRolesPageShowsWhenThePageIsOpenedAgain()
+		{
+			Browser list = AddEmployee(Login("Howard13").Get("Employee Pages/MaintainEmployees.aspx"), "Rolf" + run, "Employee Portal");
+			string id = list.RowID("Rolf" + run + " Tate");
+			string roles = "Role Pages/EditRoles.aspx?EmployeeID=" + id;
+			// The new employee and his system reach the Security System through the message broker.
+			Browser page = null;
+			Assert.True(SecuritySystemTests.Eventually(delegate { page = list.Get(roles); return page.Option("listBoxPossibleRoles", "-  Manager") != null; }, 30));
+			string manager = page.Option("listBoxPossibleRoles", "-  Manager");
+			page.Choose("listBoxPossibleRoles", manager).Click("buttonGrantRole").Click("buttonUpdate");
+			Assert.True(SecuritySystemTests.Eventually(delegate { return list.Get(roles).Option("listBoxEmployeeRoles", "-  Manager") != null; }, 30));
+		}
+
+		[Fact]
+		public void TitlesAreListedViewedAddedEditedAndDeleted()
+		{
+			Browser list = Login("Howard13").Get("Title Pages/MaintainTitles.aspx");
+			Assert.Contains("Software Engineer", list.Html);
+
+			Browser added = list.Click("buttonAddTitle").Fill("textName", "Auditor " + run).Fill("textDescription", "Audits the books")
+				.Fill("textMinBaseSalary", "50000").Fill("textMaxBaseSalary", "70000").Fill("textMinBonus", "1000").Fill("textMaxBonus", "2000").Click("addButton");
+			string id = added.RowID("Auditor " + run);
+			Assert.Contains("Audits the books", added.Get("Title Pages/ViewTitle.aspx?TitleID=" + id).Html);
+			Assert.Contains("75000", added.Get("Title Pages/EditTitle.aspx?TitleID=" + id).Fill("textMaxBaseSalary", "75000").Click("updateButton").Html);
+			Assert.DoesNotContain("Auditor " + run, added.Get("Title Pages/ViewTitle.aspx?TitleID=" + id).Click("buttonDelete").Html);
+		}
+
+		[Fact]
+		public void AnEmptyRequiredFieldShowsThePagesMessageAndSavesNothing()
+		{
+			Browser page = Login("Howard13").Get("Title Pages/AddTitle.aspx").Fill("textDescription", "No name " + run)
+				.Fill("textMinBaseSalary", "1").Fill("textMaxBaseSalary", "2").Fill("textMinBonus", "1").Fill("textMaxBonus", "2").Click("addButton");
+			Assert.EndsWith("/AddTitle.aspx", page.Url);
+			Assert.Contains(Message(page, "RequiredFieldValidator1"), page.Html);
+			Assert.DoesNotContain("No name " + run, page.Get("Title Pages/MaintainTitles.aspx").Html);
+		}
+
+		private static string Message(Browser page, string validator)
+		{
+			Match span = Regex.Match(page.Html, "<span id=\"" + validator + "\"[^>]*>([^<]+)</span>");
+			Assert.True(span.Success, validator + " shows no message");
+			return span.Groups[1].Value;
+		}
+
+		private static Browser Login(string userName, string password = SecuritySystemTests.InitialPassword)
+		{
+			return new Browser().Get("Login.aspx").Fill("UserName", userName).Fill("UserPass", password).Click("LoginBtn");
+		}
+
+		/// <summary>A new employee of Human Resources, with the system of that name when one is given.</summary>
+		private static Browser AddEmployee(Browser page, string firstName, string system)
+		{
+			page = page.Click("buttonAddEmployee");
+			if (system != null)
+				page = page.Choose("listBoxPossibleSystems", page.Option("listBoxPossibleSystems", system)).Click("buttonAddSystem");
+			return page.Fill("textFirstName", firstName).Fill("textLastName", "Tate").Fill("textSSN", "900-99-0099")
+				.Fill("textAddress1", "1 Main Street").Fill("textCity", "Seattle").Fill("textState", "WA").Fill("textZip", "98101").Fill("textCountry", "USA")
+				.Fill("textEmail", "tess.tate@ellavio.example").Fill("textBusinessPhone", "(206)555-0199").Fill("textDateOfBirth", "04/05/1980")
+				.Fill("textDateOfJoining", "06/01/2006").Select("dropDownDepartment", "Human Resources").Select("dropDownTitle", "HR Representative")
+				.Select("dropDownManager", "Mort Michelson").Click("buttonAdd");
+		}
+
+		/// <summary>One browser window: its cookies, the page it shows and what the user has put into the form.</summary>
+		private sealed class Browser
+		{
+			private const string Site = "http://localhost:10013/";
+			private readonly CookieContainer cookies;
+			private readonly Dictionary<string, string> form = new Dictionary<string, string>();
+			public readonly string Url;
+			public readonly string Html;
+
+			public Browser() : this(new CookieContainer(), Site, "") { }
+
+			private Browser(CookieContainer cookies, string url, string html)
+			{
+				this.cookies = cookies;
+				Url = url;
+				Html = html;
+				// What the page's form would send as it is: hidden and text fields, checked boxes, selected options.
+				foreach (Match input in Regex.Matches(html, "<input [^>]*>"))
+				{
+					string type = Attribute(input.Value, "type"), name = Attribute(input.Value, "name");
+					if (name != null && (type == "hidden" || type == "text" || type == "password" || input.Value.Contains("checked=\"checked\"") && type != "submit"))
+						form[name] = HttpUtility.HtmlDecode(Attribute(input.Value, "value") ?? (type == "checkbox" ? "on" : ""));
+				}
+				foreach (Match select in Regex.Matches(html, "<select name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+				{
+					Match option = Regex.Match(select.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+					if (!option.Success && !select.Value.Contains("size="))
+						option = Regex.Match(select.Groups[2].Value, "<option value=\"([^\"]*)\"");
+					if (option.Success)
+						form[select.Groups[1].Value] = HttpUtility.HtmlDecode(option.Groups[1].Value);
+				}
+			}
+
+			private static string Attribute(string tag, string name)
+			{
+				Match value = Regex.Match(tag, " " + name + "=\"([^\"]*)\"");
+				return value.Success ? value.Groups[1].Value : null;
+			}
+
+			public Browser Get(string path)
+			{
+				return Send(Site + path, null);
+			}
+
+			public Browser Fill(string name, string value)
+			{
+				form[name] = value;
+				return this;
+			}
+
+			/// <summary>Selects the option of that text in a dropdown.</summary>
+			public Browser Select(string name, string text)
+			{
+				return Choose(name, Option(name, text));
+			}
+
+			public Browser Choose(string name, string value)
+			{
+				form[name] = value;
+				// A list that posts back when its selection changes does so now.
+				return Regex.IsMatch(Html, "<select name=\"" + Regex.Escape(name) + "\"[^>]*onchange") ? PostBack(name) : this;
+			}
+
+			/// <summary>The value of the option of that text, or null.</summary>
+			public string Option(string name, string text)
+			{
+				Match select = Regex.Match(Html, "<select name=\"" + Regex.Escape(name) + "\".*?</select>", RegexOptions.Singleline);
+				Match option = Regex.Match(select.Value, "<option [^>]*value=\"([^\"]*)\">" + Regex.Escape(HttpUtility.HtmlEncode(text)) + "</option>");
+				return option.Success ? HttpUtility.HtmlDecode(option.Groups[1].Value) : null;
+			}
+
+			public string Selected(string name)
+			{
+				Match select = Regex.Match(Html, "<select name=\"" + Regex.Escape(name) + "\".*?</select>", RegexOptions.Singleline);
+				return HttpUtility.HtmlDecode(Regex.Match(select.Value, "<option selected=\"selected\" value=\"[^\"]*\">([^<]*)</option>").Groups[1].Value);
+			}
+
+			/// <summary>A click on a submit button.</summary>
+			public Browser Click(string button)
+			{
+				Dictionary<string, string> fields = new Dictionary<string, string>(form);
+				fields[button] = HttpUtility.HtmlDecode(Attribute(Regex.Match(Html, "<input [^>]*name=\"" + button + "\"[^>]*>").Value, "value"));
+				return Post(fields);
+			}
+
+			/// <summary>A click on the link of that text (a link button posts the form back).</summary>
+			public Browser Link(string text)
+			{
+				Match link = Regex.Match(Html, "<a [^>]*href=\"javascript:__doPostBack\\(&#39;([^&]+)&#39;[^>]*>" + Regex.Escape(text) + "</a>");
+				Assert.True(link.Success, "no link " + text + " on " + Url);
+				return PostBack(link.Groups[1].Value);
+			}
+
+			/// <summary>The id in the first cell of the grid row that shows that text.</summary>
+			public string RowID(string text)
+			{
+				foreach (Match row in Regex.Matches(Html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline))
+					if (row.Value.Contains(">" + text + "<"))
+						return Regex.Match(row.Value, "<td>([0-9]+)</td>").Groups[1].Value;
+				throw new InvalidOperationException(text + " is not in the list on " + Url);
+			}
+
+			private Browser PostBack(string target)
+			{
+				Dictionary<string, string> fields = new Dictionary<string, string>(form);
+				fields["__EVENTTARGET"] = target;
+				fields["__EVENTARGUMENT"] = "";
+				return Post(fields);
+			}
+
+			private Browser Post(Dictionary<string, string> fields)
+			{
+				StringBuilder body = new StringBuilder();
+				foreach (KeyValuePair<string, string> field in fields)
+					body.Append(body.Length == 0 ? "" : "&").Append(HttpUtility.UrlEncode(field.Key)).Append('=').Append(HttpUtility.UrlEncode(field.Value));
+				string action = HttpUtility.HtmlDecode(Attribute(Regex.Match(Html, "<form [^>]*>").Value, "action"));
+				return Send(new Uri(new Uri(Url), action).AbsoluteUri, body.ToString());
+			}
+
+			private Browser Send(string url, string body)
+			{
+				HttpWebRequest request = (HttpWebRequest) WebRequest.Create(url);
+				request.CookieContainer = cookies;
+				if (body != null)
+				{
+					request.Method = "POST";
+					request.ContentType = "application/x-www-form-urlencoded";
+					using (StreamWriter writer = new StreamWriter(request.GetRequestStream()))
+						writer.Write(body);
+				}
+				using (HttpWebResponse response = (HttpWebResponse) request.GetResponse())
+				using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+					return new Browser(cookies, response.ResponseUri.AbsoluteUri, reader.ReadToEnd());
+			}
+		}
+	}
+}
