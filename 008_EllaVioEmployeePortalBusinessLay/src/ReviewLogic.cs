@@ -192,7 +192,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			}
 
 			request.ReviewID = reviewId;
-			request.CriteriaReview = (accept ? VerifyCriteriaService.ReviewActionEnum.Accept : VerifyCriteriaService.ReviewActionEnum.Reject);
+			request.CriteriaReview = (accept ? VerifyCriteriaService.ReviewActionEnum.Accepted : VerifyCriteriaService.ReviewActionEnum.Disputed);
 			request.DisputeReason = disputeReason;
 
 			try
@@ -285,7 +285,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			verifyRatingRequest.Employee.ID = empId;
 			verifyRatingRequest.Employee.Comments = review.EmployeeComments;
 
-			verifyRatingRequest.RatingReview = (accept ? VerifyRatingService.RatingReviewEnum.Accept : VerifyRatingService.RatingReviewEnum.Reject);
+			verifyRatingRequest.RatingReview = (accept ? VerifyRatingService.RatingReviewEnum.Accepted : VerifyRatingService.RatingReviewEnum.Disputed);
 			verifyRatingRequest.DisputeReason = disputeReason;
 
 			if (review.Items.Length > 0)

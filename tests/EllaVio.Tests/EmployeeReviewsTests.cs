@@ -7,6 +7,9 @@ using ProcessReview = EllaVio.EmployeePortal.BusinessLayer.ProcessReviewService;
 using RateReview = EllaVio.EmployeePortal.BusinessLayer.RateReviewService;
 using SaveReview = EllaVio.EmployeePortal.BusinessLayer.SaveReviewService;
 using SubmitReview = EllaVio.EmployeePortal.BusinessLayer.SubmitReviewService;
+using VerifyCriteria = EllaVio.EmployeePortal.BusinessLayer.VerifyCriteriaService;
+using VerifyRating = EllaVio.EmployeePortal.BusinessLayer.VerifyRatingService;
+using Microsoft.Web.Services2.Security.Tokens;
 using SoapException = System.Web.Services.Protocols.SoapException;
 
 namespace EllaVio.Tests
@@ -91,12 +94,12 @@ namespace EllaVio.Tests
 		public void TheEmployeeConfirmsTheCriteriaThenHRAgreesAndTheManagerIsToRate()
 		{
 			int id = Submitted();
-			Assert.Contains("<ReviewID xmlns=\"\">" + id + "<", VerifyCriteria(id, 12, "EmployeeID", "Accepted"));
+			Assert.Equal(id, Verify(id, 12, true, "Accepted"));
 			Assert.Equal("CriteriaConfirmed", Review(id).Status.StatusText);
 			Assert.Contains("Confirm the criteria of review " + id, Tasks(12, "Completed"));
 			Assert.Contains(id, Reviews(10, GetReviews.EmployeeTypeEnum.HR));
 
-			VerifyCriteria(id, 10, "HRRepID", "Accepted");
+			Verify(id, 10, false, "Accepted");
 			Assert.Equal("CriteriaAgreed", Review(id).Status.StatusText);
 			Assert.Contains("Rate review " + id, Tasks(11, "NotStarted"));
 		}
@@ -105,7 +108,7 @@ namespace EllaVio.Tests
 		public void DisputedCriteriaGoBackToTheManager()
 		{
 			int id = Submitted();
-			VerifyCriteria(id, 12, "EmployeeID", "Disputed");
+			Verify(id, 12, true, "Disputed");
 			Assert.Equal("CriteriaDisputed", Review(id).Status.StatusText);
 			Assert.Contains("Revise the criteria of review " + id, Tasks(11, "NotStarted"));
 		}
@@ -167,46 +170,46 @@ namespace EllaVio.Tests
 		public void VerifyingWithAnotherUsersTokenIsRefused()
 		{
 			int id = Submitted();
-			string body = Criteria(id, "EmployeeID", 12, "Accepted");
-			Assert.Contains("FailedAuthentication", SecuritySystemTests.Post(Address("VerifyCriteria"), Service, "VerifyCriteria", 11, token, body, Action("VerifyCriteria")));
+			VerifyCriteria.EmployeeReviews_VerifyCriteria_VerifyCriteriaPortWse service = new VerifyCriteria.EmployeeReviews_VerifyCriteria_VerifyCriteriaPortWse();
+			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken("11", token, PasswordOption.SendPlainText));
+			SoapException fault = Assert.ThrowsAny<SoapException>(delegate { service.VerifyCriteria(Criteria(id, 12, true, "Accepted")); });
+			Assert.Contains("The security token could not be authenticated or authorized", fault.Message);
 			Assert.Equal("ConfirmCriteria", Review(id).Status.StatusText);
 		}
 
-		private const string Service = "http://Ellavio.EmployeeReviews/";
-
-		private static string Address(string operation)
+		private static VerifyCriteria.verifyCriteria Criteria(int id, int userID, bool employee, string decision)
 		{
-			return "http://localhost:10009/EmployeeReviews_" + operation + "_" + operation + "Port.asmx";
+			VerifyCriteria.verifyCriteria request = new VerifyCriteria.verifyCriteria();
+			request.ReviewID = id;
+			request.EmployeeID = request.HRRepID = userID;
+			request.EmployeeIDSpecified = employee;
+			request.HRRepIDSpecified = !employee;
+			request.CriteriaReview = (VerifyCriteria.ReviewActionEnum) Enum.Parse(typeof(VerifyCriteria.ReviewActionEnum), decision);
+			return request;
 		}
 
-		private static string Action(string operation)
+		/// <summary>The published VerifyCriteria, as the employee or HR calls it through the portal's proxy.</summary>
+		private static int Verify(int id, int userID, bool employee, string decision)
 		{
-			return Service + "EmployeeReviews_" + operation + "_" + operation + "Port/" + operation;
-		}
-
-		private static string Criteria(int id, string verifier, int userID, string decision)
-		{
-			return "<v:verifyCriteria xmlns:v=\"http://EmployeeReviews.verifyCriteria\" xmlns=\"\"><ReviewID>" + id + "</ReviewID><" + verifier + ">" +
-				userID + "</" + verifier + "><CriteriaReview>" + decision + "</CriteriaReview></v:verifyCriteria>";
-		}
-
-		/// <summary>The published VerifyCriteria, as the employee (EmployeeID) or HR (HRRepID) calls it.</summary>
-		private static string VerifyCriteria(int id, int userID, string verifier, string decision)
-		{
-			string answer = SecuritySystemTests.Post(Address("VerifyCriteria"), Service, "VerifyCriteria", userID,
-				SecuritySystemTests.Token(SecuritySystemTests.UserName(userID)), Criteria(id, verifier, userID, decision), Action("VerifyCriteria"));
-			Assert.DoesNotContain("soap:Fault", answer);
-			return answer;
+			return SecuritySystemTests.Signed(new VerifyCriteria.EmployeeReviews_VerifyCriteria_VerifyCriteriaPortWse(), userID)
+				.VerifyCriteria(Criteria(id, userID, employee, decision)).ReviewID;
 		}
 
 		/// <summary>The employee's verification of the ratings, with the same comments on the review and its second item.</summary>
 		private void VerifyRating(int id, string decision, string comments)
 		{
-			int item = Review(id).Items[1].ItemID;
-			string body = "<v:verifyRating xmlns:v=\"http://EmployeeReviews.verifyRating\" xmlns=\"\"><ReviewID>" + id + "</ReviewID><Employee><ID>12</ID><Comments>" +
-				comments + "</Comments></Employee><RatingReview>" + decision + "</RatingReview><Items><Item><ID>" + item + "</ID><Rating>2</Rating><EmployeeComments>" +
-				comments + "</EmployeeComments></Item></Items></v:verifyRating>";
-			Assert.DoesNotContain("soap:Fault", SecuritySystemTests.Post(Address("VerifyRating"), Service, "VerifyRating", 12, token, body, Action("VerifyRating")));
+			VerifyRating.verifyRating request = new VerifyRating.verifyRating();
+			request.ReviewID = id;
+			request.Employee = new VerifyRating.Employee();
+			request.Employee.ID = 12;
+			request.Employee.Comments = comments;
+			request.RatingReview = (VerifyRating.RatingReviewEnum) Enum.Parse(typeof(VerifyRating.RatingReviewEnum), decision);
+			VerifyRating.verifyRatingItem item = new VerifyRating.verifyRatingItem();
+			item.ID = Review(id).Items[1].ItemID;
+			item.Rating = 2;
+			item.EmployeeComments = comments;
+			request.Items = new VerifyRating.verifyRatingItem[] { item };
+			Assert.Equal(id, SecuritySystemTests.Signed(new VerifyRating.EmployeeReviews_VerifyRating_VerifyRatingPortWse(), 12).VerifyRating(request).ReviewID);
 		}
 
 		/// <summary>A review of Earl12 with two items that Michelson11 has submitted.</summary>
@@ -239,8 +242,8 @@ namespace EllaVio.Tests
 		private int Rated()
 		{
 			int id = Submitted();
-			VerifyCriteria(id, 12, "EmployeeID", "Accepted");
-			VerifyCriteria(id, 10, "HRRepID", "Accepted");
+			Verify(id, 12, true, "Accepted");
+			Verify(id, 10, false, "Accepted");
 			RateReview.rateReview rating = new RateReview.rateReview();
 			rating.ReviewID = id;
 			rating.EmployeeID = 12;

@@ -79,7 +79,7 @@ namespace EllaVio.Tests
 		}
 
 		[Fact]
-		public void ARoleGrantedOnTheRolesPageShowsWhenThePageIsOpenedAgain()
+		public void ARoleGrantedOrRevokedOnTheRolesPageShowsWhenThePageIsOpenedAgain()
 		{
 			Browser list = AddEmployee(Login("Howard13").Get("Employee Pages/MaintainEmployees.aspx"), "Rolf" + run, "Employee Portal");
 			string id = list.RowID("Rolf" + run + " Tate");
@@ -89,7 +89,10 @@ namespace EllaVio.Tests
 			Assert.True(SecuritySystemTests.Eventually(delegate { page = list.Get(roles); return page.Option("listBoxPossibleRoles", "-  Manager") != null; }, 30));
 			string manager = page.Option("listBoxPossibleRoles", "-  Manager");
 			page.Choose("listBoxPossibleRoles", manager).Click("buttonGrantRole").Click("buttonUpdate");
-			Assert.True(SecuritySystemTests.Eventually(delegate { return list.Get(roles).Option("listBoxEmployeeRoles", "-  Manager") != null; }, 30));
+			Assert.True(SecuritySystemTests.Eventually(delegate { page = list.Get(roles); return page.Option("listBoxEmployeeRoles", "-  Manager") != null; }, 30));
+
+			page.Choose("listBoxEmployeeRoles", page.Option("listBoxEmployeeRoles", "-  Manager")).Click("buttonRevokeRole").Click("buttonUpdate");
+			Assert.True(SecuritySystemTests.Eventually(delegate { return list.Get(roles).Option("listBoxEmployeeRoles", "-  Manager") == null; }, 30));
 		}
 
 		[Fact]

@@ -327,22 +327,22 @@ namespace EllaVio.Tests
 		/// call that gets no SOAP answer (a host that start.sh is starting again lost it) is sent again
 		/// as a client would.
 		/// </summary>
-		internal static string Post(string url, string ns, string method, int userID, string token, string body, string action = null)
+		internal static string Post(string url, string ns, string method, int userID, string token, string body)
 		{
 			for (int attempt = 0; ; attempt++)
 			{
-				string answer = Send(url, ns, method, userID, token, body, action);
+				string answer = Send(url, ns, method, userID, token, body);
 				if (answer.Contains("soap:Envelope") || attempt == 2)
 					return answer;
 				System.Threading.Thread.Sleep(2000);
 			}
 		}
 
-		private static string Send(string url, string ns, string method, int userID, string token, string body, string action)
+		private static string Send(string url, string ns, string method, int userID, string token, string body)
 		{
 			WebClient client = new WebClient();
 			client.Headers.Add("Content-Type", "text/xml; charset=utf-8");
-			client.Headers.Add("SOAPAction", "\"" + (action ?? ns + "/" + method) + "\"");
+			client.Headers.Add("SOAPAction", "\"" + ns + "/" + method + "\"");
 			try
 			{
 				return client.UploadString(url,
