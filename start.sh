@@ -21,6 +21,7 @@ SITES="
 10004 054_EllaVioPayrollSystemServiceLayer/src GetTransactionsService.asmx
 10005 047_EllaVioTaskSystemServiceLayer/src GetTasksService.asmx
 10006 024_EllaVioHRSystemServiceLayer/src Title%20Services/GetAllTitlesService.asmx
+10007 009_EllaVioEmployeePortalPresentatio/src default.aspx
 10009 005_EmployeeReviews/src EmployeeReviews_GetReview_GetReviewPort.asmx
 10010 007_ExpenseReportOrchestration/src ExpenseReportOrchestration_GetReports_WSGetReportsPort.asmx
 10011 050_LegacyRoleTimerXsdTypes1/src LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx

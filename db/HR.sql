@@ -784,12 +784,13 @@ INSERT INTO ExpenseReportStatus (StatusID, StatusText) VALUES
 	(6, 'Declined'),
 	(7, 'Paid');
 
+-- The portal gives card transactions type 1 and reads the miles of type 6.
 INSERT INTO ExpenseItemType (TypeID, Name) VALUES
-	(1, 'Airfare'),
-	(2, 'Hotel'),
-	(3, 'Meals'),
-	(4, 'Car rental'),
-	(5, 'Mileage'),
-	(6, 'Taxi'),
-	(7, 'Other');
+	(1, 'Other'),
+	(2, 'Airfare'),
+	(3, 'Hotel'),
+	(4, 'Meals'),
+	(5, 'Car rental'),
+	(6, 'Mileage'),
+	(7, 'Taxi');
 SELECT setval(pg_get_serial_sequence('expenseitemtype', 'typeid'), (SELECT max(TypeID) FROM ExpenseItemType));

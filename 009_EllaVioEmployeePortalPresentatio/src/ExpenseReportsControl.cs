@@ -4,9 +4,6 @@ using System.Web;
 using System.Web.Security;
 using System.Security.Principal;
 using EllaVio.EmployeePortal.BusinessLayer;
-using Microsoft.SharePoint;
-using Microsoft.SharePoint.Utilities;
-using Microsoft.SharePoint.WebControls;
 
 namespace EllaVio.EmployeePortal.PresentationLayer
 {

@@ -30,7 +30,7 @@ namespace EllaVio.Tests
 		{
 			GetItemTypes.ItemType[] types = SecuritySystemTests.Signed(new GetItemTypes.ExpenseReportOrchestration_GetItemTypes_WSGetItemTypesPortWse(), 12)
 				.GetItemTypes(new GetItemTypes.getItemTypes()).ItemTypes;
-			Assert.Equal(new string[] { "Airfare", "Hotel", "Meals", "Car rental", "Mileage", "Taxi", "Other" },
+			Assert.Equal(new string[] { "Other", "Airfare", "Hotel", "Meals", "Car rental", "Mileage", "Taxi" },
 				Array.ConvertAll(types, delegate(GetItemTypes.ItemType type) { return type.Name; }));
 		}
 
@@ -121,7 +121,7 @@ namespace EllaVio.Tests
 			report.EmployeeID = 12;
 			report.SubmittedDate = new DateTime(2006, 6, 12);
 			report.Items = new SaveReport.SaveReportItem[] {
-				Item(1, "Flight", 350m, 0, 0m), Item(2, "Hotel", 420m, 0, 0m), Item(5, "Drive to the client", 60m, 120, 0.5m) };
+				Item(2, "Flight", 350m, 0, 0m), Item(3, "Hotel", 420m, 0, 0m), Item(6, "Drive to the client", 60m, 120, 0.5m) };
 			report.Items[1].Dates.To = new DateTime(2006, 6, 8);
 			report.Items[1].Dates.ToSpecified = true;
 			report.Items[1].Dates.Days = 3;

@@ -27,7 +27,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer.GetDepartmentsService {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/HRSystem/GetDepartmentsService/GetDepartments", RequestNamespace="http://EllaVio.com/HRSystem/GetDepartmentsService", ResponseNamespace="http://EllaVio.com/HRSystem/GetDepartmentsService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/HRSystem/GetDepartmentsService/GetDepartments", RequestNamespace="http://EllaVio.com/HRSystem/GetDepartmentsService", ResponseNamespace="http://EllaVio.com/HRSystem/GetDepartmentsService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlArrayAttribute("DepartmentDetails")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute("Department", IsNullable=false)]
         public GetDepartmentsResponseDepartment[] GetDepartments(GetDepartmentsRequest ListOfDepartments) {

@@ -27,11 +27,11 @@ namespace EllaVio.EmployeePortal.BusinessLayer.GetEmployeeService {
             }
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/HRSystem/GetEmployeeService/GetEmployee", RequestNamespace="http://EllaVio.com/HRSystem/GetEmployeeService", ResponseNamespace="http://EllaVio.com/HRSystem/GetEmployeeService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://EllaVio.com/HRSystem/GetEmployeeService/GetEmployee", RequestNamespace="http://EllaVio.com/HRSystem/GetEmployeeService", ResponseNamespace="http://EllaVio.com/HRSystem/GetEmployeeService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("EmployeeDetails")]
         public GetEmployeeResponse GetEmployee(GetEmployeeRequest Employee) {
-            // The request parameter is named Employee, and the wrapped request element uses the
-            // name GetEmployee with it as the child element.
+            // The request parameter is named Employee, and it is the request element itself (Bare), as
+            // the HR System's GetEmployee takes it.
             object[] results = this.Invoke("GetEmployee", new object[] {
                         Employee});
             return ((GetEmployeeResponse)(results[0]));

@@ -1,0 +1,1 @@
+<%@ Application Inherits="EllaVio.EmployeePortal.PresentationLayer.Global" %>
