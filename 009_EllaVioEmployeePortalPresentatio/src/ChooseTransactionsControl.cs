@@ -114,8 +114,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer {
 
 		// handles the "Choose Selected" button click
 		private void chooseSelectedButton_Click(object sender, System.EventArgs e) {
-			// Grid row i is matched to t[i]. That holds only while the grid shows every row
-			// without paging. On a later page, row 0 would still pick t[0].
+			// Grid row i of the current page is the transaction after the rows of the pages before it.
 			TransactionData[] t = Transactions;
 			ExpenseData	er = ((CreateUpdateReportControl2)Parent).ExpenseData;
 
@@ -127,7 +126,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer {
 				if(c.Checked) {
 					// Each ticked row adds a new item. Choosing the same transaction twice adds it
 					// twice.
-					er.AddItem(ConvertTransaction(t[i]));
+					er.AddItem(ConvertTransaction(t[transactionsGrid.CurrentPageIndex * transactionsGrid.PageSize + i]));
 				}
 			}
 

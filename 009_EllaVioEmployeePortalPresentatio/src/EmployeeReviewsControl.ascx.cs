@@ -274,8 +274,8 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 
 		private void createReviewButton_Click(object sender, System.EventArgs e)
 		{
-			// The {0} placeholder is passed through without being filled in.
-			Response.Redirect(CreateUpdateUrl);
+			// A new review: the page is opened without a review id.
+			Response.Redirect(CreateUpdateUrl.Substring(0, CreateUpdateUrl.IndexOf('?')));
 		}
 
         #region Web Form Designer generated code

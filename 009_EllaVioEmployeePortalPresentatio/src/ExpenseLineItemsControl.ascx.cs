@@ -137,9 +137,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 			switch (e.CommandName.ToLower())
 			{
 				case "lineitemedit" :
-					// ItemIndex counts rows on the current grid page only. On page 2 with a page
-					// size of 10, the first row is 0, not 10.
-					OnLineItemClicked(new ExpenseLineItemsEventArgs(e.Item.ItemIndex));
+					// ItemIndex counts rows on the current grid page only; the line item's index
+					// counts the rows of the pages before it too.
+					OnLineItemClicked(new ExpenseLineItemsEventArgs(lineItemsGrid.CurrentPageIndex * lineItemsGrid.PageSize + e.Item.ItemIndex));
 					break;
 			}
 		}

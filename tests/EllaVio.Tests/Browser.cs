@@ -109,6 +109,15 @@ namespace EllaVio.Tests
 			return PostBack(link.Groups[1].Value);
 		}
 
+		/// <summary>A click on the link of that text in the grid row that shows the given text.</summary>
+		public Browser RowLink(string rowText, string text)
+		{
+			foreach (Match row in Regex.Matches(Html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline))
+				if (row.Value.Contains(">" + rowText + "<"))
+					return PostBack(Regex.Match(row.Value, "__doPostBack\\(&#39;([^&]+)&#39;[^>]*>" + Regex.Escape(text) + "</a>").Groups[1].Value);
+			throw new InvalidOperationException(rowText + " is not in the list on " + Url);
+		}
+
 		/// <summary>The id in the first cell of the grid row that shows that text.</summary>
 		public string RowID(string text)
 		{

@@ -1,30 +1,177 @@
+using System;
 using Xunit;
 
 namespace EllaVio.Tests
 {
 	/// <summary>
 	/// The Employee Portal's pages on the running site, used as a browser uses them, with the seeded
-	/// employee Earl12.
+	/// employee Earl12. Each control sits in a web part of its page; its fields are named after it.
 	/// </summary>
 	public class EmployeePortalPagesTests
 	{
 		private const string Site = "http://localhost:10007/";
 		private const string Login = "LoginPasswordControl1$LoginControl1$";
+		private const string Password = "LoginPasswordControl1$PasswordControl1$";
+		private const string Tasks = "TaskListControl1$ListTaskControl1$";
+		private const string Task = "TaskListControl1$AddUpdateTaskControl1$";
+		private readonly string run = DateTime.Now.Ticks.ToString().Substring(10);
 
 		[Fact]
 		public void LoginReachesTheHomePageWithTheEmployeesReviewsAndRefusesAWrongPassword()
 		{
 			Browser home = new Browser(Site).Get("pages/eHR.aspx");
 			Assert.EndsWith("/default.aspx", home.Url);
-
-			home = home.Fill(Login + "userNameTextBox", "Earl12").Fill(Login + "passwordTextBox", SecuritySystemTests.InitialPassword).Click(Login + "loginButton");
-			Assert.EndsWith("/pages/eHR.aspx", home.Url);
-			Assert.Contains("ConfirmCriteria", home.Html);
-
-			Browser refused = new Browser(Site).Get("default.aspx").Fill(Login + "userNameTextBox", "Earl12").Fill(Login + "passwordTextBox", "wrong")
-				.Click(Login + "loginButton");
+			Assert.Contains("ConfirmCriteria", SignIn("Earl12", SecuritySystemTests.InitialPassword).Html);
+			Browser refused = SignIn("Earl12", "wrong");
 			Assert.EndsWith("/default.aspx", refused.Url);
 			Assert.Contains("Login Failed.", refused.Html);
+			Assert.Contains("You must provide a user name.", SignIn("", "").Html);
+		}
+
+		[Fact]
+		public void ThePasswordChangesOnlyWithTheOldOneAndAMatchingNewOneAndLogoutEndsTheSession()
+		{
+			Browser home = SignIn("Howard13", SecuritySystemTests.InitialPassword);
+			Assert.Contains("Cannot change the password", Change(home, "wrong", "Changed-" + run, "Changed-" + run).Html);
+			Assert.Contains("Your verification must match your new password.", Change(home, SecuritySystemTests.InitialPassword, "Changed-" + run, "Other").Html);
+			Assert.Contains("Password was successfully changed.", Change(home, SecuritySystemTests.InitialPassword, "Changed-" + run, "Changed-" + run).Html);
+			Assert.Contains("Password was successfully changed.", Change(home, "Changed-" + run, SecuritySystemTests.InitialPassword, SecuritySystemTests.InitialPassword).Html);
+
+			Browser signedOut = home.Click(Password + "logoutButton");
+			Assert.EndsWith("/default.aspx", signedOut.Url);
+			Assert.EndsWith("/default.aspx", signedOut.Get("pages/eHR.aspx").Url);
+		}
+
+		[Fact]
+		public void TasksAreAddedOpenedUpdatedListedAsCompletedAndDeleted()
+		{
+			string subject = "Renew the badge " + run;
+			Browser list = SignIn("Earl12", SecuritySystemTests.InitialPassword).Click(Tasks + "newTaskButton").Fill(Task + "subjectText", subject)
+				.Fill(Task + "dueDateText", "07/01/2006").Fill(Task + "descriptionText", "At the front desk").Click(Task + "submitButton");
+			Assert.Contains(">" + subject + "<", list.Html);
+
+			Browser task = list.RowLink(subject, "View");
+			Assert.Contains("At the front desk", task.Html);
+			list = task.Choose(Task + "statusList", "Completed").Click(Task + "submitButton");
+			Assert.DoesNotContain(">" + subject + "<", list.Html);
+			Browser completed = list.Link("Completed Tasks");
+			Assert.Contains(">" + subject + "<", completed.Html);
+			Assert.DoesNotContain(">" + subject + "<", completed.RowLink(subject, "Delete").Html);
+		}
+
+		[Fact]
+		public void TheOrganizationIsBrowsedByEmployeeAndDepartment()
+		{
+			Browser home = SignIn("Earl12", SecuritySystemTests.InitialPassword);
+			Browser employee = home.Get("BrowseOrganization/pages/Employees.aspx?query=Michelson");
+			Assert.Contains("EmployeeInfo.aspx?eid=11", employee.Url);
+			Assert.Contains("Information Technology", employee.Html);
+			Assert.Contains("Eric Earl", employee.Html);
+
+			Assert.Contains("Human Resources", home.Get("BrowseOrganization/pages/Departments.aspx").Html);
+			Browser department = home.Get("BrowseOrganization/pages/DepartmentInfo.aspx?did=3");
+			Assert.Contains("Mort Michelson", department.Html);
+			Assert.Contains("Data Center", department.Html);
+		}
+
+		[Fact]
+		public void AReviewGoesThroughItsCycleOnThePortalsPages()
+		{
+			string goal = "Portal goal " + run;
+			Browser manager = SignIn("Michelson11", SecuritySystemTests.InitialPassword);
+			const string create = "CreateReview1$";
+			manager.Get("EmployeeReview/pages/CreateUpdateReview.aspx").Select(create + "employeeInfo$employeeNameList", "Eric Earl")
+				.Fill(create + "criteriaList$criteriaList$ctl00$criteriaText", goal).Fill(create + "criteriaList$criteriaList$ctl00$weightTextBox", "100")
+				.Click(create + "submitReviewButton");
+			Browser employee = SignIn("Earl12", SecuritySystemTests.InitialPassword);
+			string id = Newest(employee);
+			Assert.Equal("ConfirmCriteria", Status(employee, id));
+
+			Assert.Contains(goal, employee.Get("EmployeeReview/pages/VerifyCriteria.aspx?rid=" + id).Html);
+			employee.Get("EmployeeReview/pages/VerifyCriteria.aspx?rid=" + id).Click("VerifyCriteriaControl1$acceptButton");
+			Assert.Equal("CriteriaConfirmed", Status(employee, id));
+			Browser hr = SignIn("Holmez10", SecuritySystemTests.InitialPassword);
+			hr.Get("EmployeeReview/pages/VerifyCriteria.aspx?rid=" + id).Click("VerifyCriteriaControl1$acceptButton");
+			Assert.Equal("CriteriaAgreed", Status(employee, id));
+
+			const string rate = "RateReviewControl1$";
+			manager.Get("EmployeeReview/pages/RateReview.aspx?rid=" + id).Fill(rate + "criteriaComments$criteriaList$ctl00$ratingTextBox", "4")
+				.Fill(rate + "criteriaComments$criteriaList$ctl00$managerCommentsTextBox", "Well done").Fill(rate + "overallCommentsTextBox", "A good year")
+				.Click(rate + "submitReviewButton");
+			Assert.Equal("Rated", Status(employee, id));
+
+			employee.Get("EmployeeReview/pages/VerifyRating.aspx?rid=" + id).Fill("VerifyRatingControl1$employeeCommentsTextBox", "Agreed")
+				.Click("VerifyRatingControl1$acceptButton");
+			Assert.Equal("RatingsConfirmed", Status(employee, id));
+
+			hr.Get("EmployeeReview/pages/ChangeCompensation.aspx?rid=" + id).Fill("ChangeCompensationControl1$updatedSalaryTextBox", "300")
+				.Fill("ChangeCompensationControl1$bonusPaymentTextBox", "500").Click("ChangeCompensationControl1$submitReviewButton");
+			Assert.True(SecuritySystemTests.Eventually(delegate { return Status(employee, id) == "Completed"; }, 30));
+		}
+
+		[Fact]
+		public void AnExpenseReportIsWrittenSubmittedApprovedAndPaidOnThePortalsPages()
+		{
+			string title = "Portal trip " + run;
+			const string report = "CreateUpdateReportControl21$createUpdateReport$";
+			const string item = "CreateUpdateReportControl21$addEditLineItem$expenseLineItemDetails$";
+			const string choose = "CreateUpdateReportControl21$chooseTransactions$";
+			Browser employee = SignIn("Earl12", SecuritySystemTests.InitialPassword);
+			Browser page = employee.Get("ExpenseReport/pages/CreateUpdateReport2.aspx").Fill(report + "expenseInfo$titleTextBox", title)
+				.Click(report + "addNewItemButton").Select(item + "typeDropDown", "Hotel").Fill(item + "descriptionTextBox", "Two nights")
+				.Fill(item + "justificationTextBox", "Customer visit").Fill(item + "fromTextBox", "06/05/2006").Fill(item + "daysTextBox", "2")
+				.Fill(item + "totalTextBox", "280").Click(item + "updateButton");
+			Assert.Contains("Successfully saved item.", page.Html);
+			page = page.Click("CreateUpdateReportControl21$addEditLineItem$backToReport").Click(report + "useCCTransactionButton")
+				.Fill(choose + "fromTextBox", "02/01/2006").Fill(choose + "toTextBox", "03/31/2006").Click(choose + "refreshButton");
+			page = page.Fill(choose + "transactionsGrid$ctl02$includeCheckBox", "on").Click(choose + "chooseSelectedButton");
+			Assert.Contains("Two nights", page.Html);
+			Assert.EndsWith("err=0", page.Click(report + "saveReportButton").Url);
+			string id = Newest(employee, "gridMyReports");
+			page = employee.Get("ExpenseReport/pages/CreateUpdateReport2.aspx?rid=" + id);
+			Assert.Contains("Bonus", page.Html);
+			Assert.EndsWith("err=0", page.Click(report + "submitReportButton").Url);
+
+			Browser manager = SignIn("Michelson11", SecuritySystemTests.InitialPassword);
+			Assert.Contains(title, manager.Get("pages/eHR.aspx").Html);
+			manager.Get("ExpenseReport/pages/AuthorizeReport2.aspx?rid=" + id).Click("AuthorizeReportControl21$authorizeReport$approveButton");
+
+			Browser accountant = SignIn("Holmez10", SecuritySystemTests.InitialPassword).Get("ExpenseReport/pages/AuthorizeReport2.aspx?rid=" + id)
+				.RowLink("Two nights", "Details").Fill("AuthorizeReportControl21$authorizeLineItem$receiptVerifiedCheckBox", "on")
+				.Click("AuthorizeReportControl21$authorizeLineItem$approveButton").Click("AuthorizeReportControl21$authorizeLineItem$backToReport");
+			Assert.EndsWith("err=0", accountant.Click("AuthorizeReportControl21$authorizeReport$approveButton").Url);
+
+			Assert.True(SecuritySystemTests.Eventually(delegate { return employee.Get("ExpenseReport/pages/ViewReport.aspx?rid=" + id).Html.Contains("value=\"Paid\""); }, 30));
+		}
+
+		/// <summary>The id of the newest review (or report) in the employee's own list on the home page.</summary>
+		private static string Newest(Browser home, string grid = "gridMyReviews")
+		{
+			string html = home.Get("pages/eHR.aspx").Html;
+			html = html.Substring(html.IndexOf(grid));
+			int newest = 0;
+			foreach (System.Text.RegularExpressions.Match cell in System.Text.RegularExpressions.Regex.Matches(html.Substring(0, html.IndexOf("</table>")), "<td>([0-9]+)</td>"))
+				newest = Math.Max(newest, int.Parse(cell.Groups[1].Value));
+			return newest.ToString();
+		}
+
+		/// <summary>The status the employee's own review list shows for the review.</summary>
+		private static string Status(Browser home, string id)
+		{
+			string html = home.Get("pages/eHR.aspx").Html;
+			return System.Text.RegularExpressions.Regex.Match(html, "<td>" + id + "</td><td>[^<]*</td><td>([^<]*)</td>").Groups[1].Value;
+		}
+
+		private static Browser SignIn(string userName, string password)
+		{
+			return new Browser(Site).Get("default.aspx").Fill(Login + "userNameTextBox", userName).Fill(Login + "passwordTextBox", password)
+				.Click(Login + "loginButton");
+		}
+
+		private static Browser Change(Browser home, string oldPassword, string newPassword, string verify)
+		{
+			return home.Get("pages/eHR.aspx").Fill(Password + "oldPasswordTextBox", oldPassword).Fill(Password + "newPasswordTextBox", newPassword)
+				.Fill(Password + "verifyNewPasswordTextBox", verify).Click(Password + "changeButton");
 		}
 	}
 }
