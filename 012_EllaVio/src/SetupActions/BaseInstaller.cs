@@ -241,6 +241,21 @@ namespace EllaVio.SetupActions
 			ChangeFile(configurationFile, pattern, value, 1, replacementMatch);
 		}
 
+		protected static void ChangeDatabaseSetting(string configurationFile, string name, string value)
+		{
+			ChangeDatabaseSetting(configurationFile, name, value, 0);
+		}
+
+		/// <summary>
+		/// A connection-string parameter of the data configuration file (dataconfiguration.config):
+		/// the value of its parameter of that name (the n-th one, counting from 1, when there are several).
+		/// </summary>
+		protected static void ChangeDatabaseSetting(string configurationFile, string name, string value, int replacementMatch)
+		{
+			string pattern = String.Format("<parameter name=\"{0}\" value=\"(.*?)\"", name);
+			ChangeFile(configurationFile, pattern, value, 1, replacementMatch);
+		}
+
 		protected static void ChangePolicyEndpoint(string configurationFile, string uri)
 		{
 			ChangePolicyEndpoint(configurationFile, uri, 0);
