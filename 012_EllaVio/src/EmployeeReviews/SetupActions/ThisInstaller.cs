@@ -3,6 +3,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Configuration.Install;
 using System.Resources;
+using System.Text.RegularExpressions;
 
 using System.Windows.Forms;
 
@@ -37,7 +38,7 @@ namespace EllaVio.EmployeeReviews.SetupActions
 				foreach (string folder in folders)
 				{
 					UnbindSolutionFiles(folder);
-					ReplaceAll(folder, "ELLAVIO\\BizTalk Application Users", Context.Parameters["BizTalkGroup"]);
+					ReplaceAll(folder, Regex.Escape("ELLAVIO\\BizTalk Application Users"), Context.Parameters["BizTalkGroup"]);
 					ReplaceAll(folder, "http://localhost:10009", webSiteUrl);
 					// Trailing slashes are trimmed so that paths after the old base URL keep a
 					// single slash.

@@ -2,6 +2,7 @@ using EllaVio.SetupActions;
 using System;
 using System.Collections;
 using System.Net;
+using System.Text.RegularExpressions;
 
 namespace EllaVio.ExpenseReports.SetupActions
 {
@@ -39,7 +40,7 @@ namespace EllaVio.ExpenseReports.SetupActions
 				foreach (string folder in searchFolders)
 				{
 					UnbindSolutionFiles(folder);
-					ReplaceAll(folder, @"ELLAVIO\BizTalk Application Users", Context.Parameters["BizTalkGroup"]);
+					ReplaceAll(folder, Regex.Escape(@"ELLAVIO\BizTalk Application Users"), Context.Parameters["BizTalkGroup"]);
 					// The development address becomes this machine's host name and the chosen
 					// port, matching the site created below.
 					ReplaceAll(folder, "http://devhost.example:10010", String.Format("http://{0}:{1}", Dns.GetHostName(), port));
@@ -170,7 +171,10 @@ namespace EllaVio.ExpenseReports.SetupActions
 
 			try
 			{
-				RestoreBizTalkConfiguration((string) savedState["BizTalkFolder"]);
+				RestoreBizTalkConfiguration((string) savedState["BizTalkFolder"],
+					"ExpenseReportPort", "HRConnectionString", "Utility.AddTask.AddTaskService", "Utility.CutCheck.CutCheckService",
+					"Utility.DeleteTask.DeleteTaskService", "Utility.PayBonus.PayBonusService", "Utility.UpdateSalary.UpdateSalaryService",
+					"Utility.UpdateTask.UpdateTaskService");
 			}
 			catch (Exception exception)
 			{
