@@ -159,7 +159,8 @@ namespace EllaVio.Tests
 		private static string Status(Browser home, string id)
 		{
 			string html = home.Get("pages/eHR.aspx").Html;
-			return System.Text.RegularExpressions.Regex.Match(html, "<td>" + id + "</td><td>[^<]*</td><td>([^<]*)</td>").Groups[1].Value;
+			html = html.Substring(html.IndexOf("gridMyReviews"));
+			return System.Text.RegularExpressions.Regex.Match(html.Substring(0, html.IndexOf("</table>")), "<td>" + id + "</td><td>[^<]*</td><td>([^<]*)</td>").Groups[1].Value;
 		}
 
 		private static Browser SignIn(string userName, string password)
