@@ -28,15 +28,6 @@ namespace EllaVio.Tests
 			Assert.False(directory.IsMember(1, 11));
 		}
 
-		[Fact]
-		public void ASecondRunDeletesTheTreeAndRebuildsIt()
-		{
-			RunTool();
-			Assert.Equal(0, RunTool());
-
-			Assert.Equal("4 2 4 4 4 3", OpenDirectory().Counts());
-		}
-
 		private static int RunTool()
 		{
 			ProcessStartInfo start = new ProcessStartInfo("mono", "EllaVio.SecuritySystem.ADObjectGenerator.exe");

@@ -22,7 +22,6 @@ namespace EllaVio.Tests
 	public class PayrollSystemTests
 	{
 		private const string AccessPoint = "http://localhost:10098/";
-		private readonly string token = SecuritySystemTests.Token("Earl12");
 
 		[Fact]
 		public void GetTransactionsReturnsTheEmployeesTransactionsInTheRangeAndRefusesAnIdBelowOne()
@@ -49,7 +48,7 @@ namespace EllaVio.Tests
 		{
 			string sent = Captured("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><CutCheckResponse xmlns=\"http://Ellavio.ExpenseReports/\">" +
 				"<reportConfirmation xmlns=\"http://EllaVio.HRSystem\"><ID>7</ID><Title>Travel</Title></reportConfirmation></CutCheckResponse></soap:Body></soap:Envelope>",
-				delegate { Signed(new CutCheck.CutCheckServiceWse()).CutCheck(Check(AccessPoint)); });
+				delegate { SecuritySystemTests.Signed(new CutCheck.CutCheckServiceWse(), 12).CutCheck(Check(AccessPoint)); });
 			Assert.Contains("<ID>7</ID>", sent);
 			Assert.Contains("<Amount>120.5", sent);
 			Assert.Contains("<wsse:Username>12</wsse:Username>", sent);
@@ -60,7 +59,7 @@ namespace EllaVio.Tests
 		[Fact]
 		public void ACallbackThatCannotBeReachedIsAFault()
 		{
-			SoapException fault = Assert.ThrowsAny<SoapException>(delegate { Signed(new CutCheck.CutCheckServiceWse()).CutCheck(Check("http://localhost:10097/")); });
+			SoapException fault = Assert.ThrowsAny<SoapException>(delegate { SecuritySystemTests.Signed(new CutCheck.CutCheckServiceWse(), 12).CutCheck(Check("http://localhost:10097/")); });
 			Assert.Contains("Connection refused", fault.Message);
 		}
 
@@ -74,7 +73,7 @@ namespace EllaVio.Tests
 			request.Employee.Address = new PayBonus.PayBonusRequestEmployeeAddress();
 			request.BonusAmount = 900m;
 			request.BonusPaidServiceAccessPoint = AccessPoint;
-			string sent = Captured("", delegate { Signed(new PayBonus.PayBonusServiceWse()).PayBonus(request); });
+			string sent = Captured("", delegate { SecuritySystemTests.Signed(new PayBonus.PayBonusServiceWse(), 12).PayBonus(request); });
 			Assert.Contains("<UniqueID>5</UniqueID><EmployeeID>12</EmployeeID><BonusAmount>900</BonusAmount>", sent);
 		}
 
@@ -88,14 +87,8 @@ namespace EllaVio.Tests
 			request.Address = new UpdateSalary.UpdateSalaryRequestAddress();
 			request.SalaryChange = 2500m;
 			request.SalaryUpdatedAccessPoint = AccessPoint;
-			string sent = Captured("", delegate { Signed(new UpdateSalary.UpdateSalaryServiceWse()).UpdateSalary(request); });
+			string sent = Captured("", delegate { SecuritySystemTests.Signed(new UpdateSalary.UpdateSalaryServiceWse(), 12).UpdateSalary(request); });
 			Assert.Contains("<EmployeeID>12</EmployeeID><SalaryChange>2500</SalaryChange><NewSalary>52500</NewSalary>", sent);
-		}
-
-		private T Signed<T>(T service) where T : WebServicesClientProtocol
-		{
-			service.RequestSoapContext.Security.Tokens.Add(new UsernameToken("12", token, PasswordOption.SendPlainText));
-			return service;
 		}
 
 		private GetTransactions.GetTransactionsResponseTransaction[] Transactions(int employeeID)
@@ -106,7 +99,7 @@ namespace EllaVio.Tests
 			request.Dates = new GetTransactions.GetTransactionsRequestDates();
 			request.Dates.From = new DateTime(2006, 2, 1);
 			request.Dates.To = new DateTime(2006, 3, 31);
-			return Signed(new GetTransactions.GetTransactionsServiceWse()).GetTransactions(request);
+			return SecuritySystemTests.Signed(new GetTransactions.GetTransactionsServiceWse(), 12).GetTransactions(request);
 		}
 
 		private static CutCheck.CutCheckRequest Check(string accessPoint)

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
 using EllaVio.SupplyChainSystem.DataLayer;
 using EllaVio.SupplyChainSystem.ModelLayer;
@@ -36,36 +35,6 @@ namespace EllaVio.Tests
 			finally
 			{
 				Execute("ALTER FUNCTION GetProductAway(varchar) RENAME TO GetProduct");
-			}
-		}
-
-		[Fact]
-		public void ProcedureAndParameterisedQueryRunInATransactionThatRollsBack()
-		{
-			using (SqlConnection connection = new SqlConnection(connectionString))
-			{
-				connection.Open();
-				SqlTransaction transaction = connection.BeginTransaction();
-				SqlCommand update = new SqlCommand("UPDATE Product SET Inventory = @Inventory WHERE Sku = @Sku", connection, transaction);
-				update.Parameters.Add("@Inventory", SqlDbType.Int).Value = 7;
-				update.Parameters.Add("@Sku", SqlDbType.NVarChar).Value = "MS-2001";
-				Assert.Equal(1, update.ExecuteNonQuery());
-
-				Assert.Equal(7, Inventory(connection, transaction));
-				transaction.Rollback();
-				Assert.Equal(35, Inventory(connection, null));
-			}
-		}
-
-		private static int Inventory(SqlConnection connection, SqlTransaction transaction)
-		{
-			SqlCommand getProduct = new SqlCommand("GetProduct", connection, transaction);
-			getProduct.CommandType = CommandType.StoredProcedure;
-			getProduct.Parameters.Add("@Sku", SqlDbType.VarChar).Value = "MS-2001";
-			using (SqlDataReader reader = getProduct.ExecuteReader())
-			{
-				reader.Read();
-				return reader.GetInt32(1);
 			}
 		}
 

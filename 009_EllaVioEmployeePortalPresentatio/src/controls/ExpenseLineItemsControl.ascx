@@ -1,5 +1,5 @@
 <%-- ExpenseLineItemsControl: line items of a report, ten per page with its own Previous / Next buttons;
-     "Details" on a row raises LineItemClicked with the row's index on the current page. --%>
+     "Details" on a row raises LineItemClicked with the item's index in the whole report. --%>
 <%@ Control Language="c#" AutoEventWireup="false" Inherits="EllaVio.EmployeePortal.PresentationLayer.ExpenseLineItemsControl" %>
 <asp:DataGrid id="lineItemsGrid" runat="server" AutoGenerateColumns="False" AllowPaging="True" PageSize="10" Width="100%" CellPadding="3">
 	<PagerStyle Visible="False" />

@@ -32,69 +32,19 @@ namespace EllaVio.ExpenseReports.Utility
 
 		#region Pubic Methods
 		
+		/// <summary>The Task System's DeleteTask, as the Employee Reviews helper sends it.</summary>
 		public XmlDocument DeleteTask(string authToken,XLANGMessage inputMsg)
 		{
-			string tokenInfo = GetTokenInfo( authToken );
-			string[] info = tokenInfo.Split(',');
-
-			XmlDocument doc = this.ConvertXLANGMessage(inputMsg);
-
-			if(doc != null)
-			{
-				global::Utility.DeleteTask.DeleteTaskServiceWse task = new global::Utility.DeleteTask.DeleteTaskServiceWse();
-
-				// Employee/Id and Task/Id are matched by local name, whatever the namespace of the
-				// message's schema.
-				global::Utility.DeleteTask.DeleteTaskRequest taskRequest = new global::Utility.DeleteTask.DeleteTaskRequest();
-				taskRequest.Employee = new global::Utility.DeleteTask.DeleteTaskRequestEmployee();
-				taskRequest.Employee.Id = XmlConvert.ToInt32( GetText( doc, "Employee", "Id" ) );
-				taskRequest.Task = new global::Utility.DeleteTask.DeleteTaskRequestTask();
-				taskRequest.Task.Id = XmlConvert.ToInt32( GetText( doc, "Task", "Id" ) );
-
-				task.RequestSoapContext.Security.Tokens.Add(new Microsoft.Web.Services2.Security.Tokens.UsernameToken(
-					info[0].Trim(), info[1].Trim(), Microsoft.Web.Services2.Security.Tokens.PasswordOption.SendPlainText));
-				task.DeleteTask( taskRequest );
-			}
-			return null;
+			return new EllaVio.EmployeeReviews.Utility.WSHelper().DeleteTask( authToken, inputMsg );
 		}
 
 		/// <summary>
-		/// The Task System's UpdateTask: the task of Task/Id is now Employee/Id's, with the subject,
-		/// dates, status and description the message gives.
+		/// The Task System's UpdateTask, as the Employee Reviews helper sends it: the task of Task/Id is
+		/// now Employee/Id's, with the subject, dates, status and description the message gives.
 		/// </summary>
 		public XmlDocument UpdateTask(string authToken,XLANGMessage inputMsg)
 		{
-			string tokenInfo = GetTokenInfo( authToken );
-			string[] info = tokenInfo.Split(',');
-
-			XmlDocument doc = this.ConvertXLANGMessage(inputMsg);
-
-			if(doc != null)
-			{
-				global::Utility.UpdateTask.UpdateTaskServiceWse task = new global::Utility.UpdateTask.UpdateTaskServiceWse();
-
-				global::Utility.UpdateTask.UpdateTaskRequest taskRequest = new global::Utility.UpdateTask.UpdateTaskRequest();
-				taskRequest.Employee = new global::Utility.UpdateTask.UpdateTaskRequestEmployee();
-				taskRequest.Employee.Id = XmlConvert.ToInt32( GetText( doc, "Employee", "Id" ) );
-				taskRequest.Task = new global::Utility.UpdateTask.UpdateTaskRequestTask();
-				taskRequest.Task.Id = XmlConvert.ToInt32( GetText( doc, "Task", "Id" ) );
-				taskRequest.Task.Subject = GetText( doc, "Task", "Subject" );
-				string date = GetText( doc, "Task", "DueDate" );
-				taskRequest.Task.DueDateSpecified = ( date != null );
-				if ( date != null )
-					taskRequest.Task.DueDate = DateTime.Parse( date, System.Globalization.DateTimeFormatInfo.InvariantInfo );
-				date = GetText( doc, "Task", "CompletedDate" );
-				taskRequest.Task.CompletedDateSpecified = ( date != null );
-				if ( date != null )
-					taskRequest.Task.CompletedDate = DateTime.Parse( date, System.Globalization.DateTimeFormatInfo.InvariantInfo );
-				taskRequest.Task.Status = GetText( doc, "Task", "Status" );
-				taskRequest.Task.Description = GetText( doc, "Task", "Description" );
-
-				task.RequestSoapContext.Security.Tokens.Add(new Microsoft.Web.Services2.Security.Tokens.UsernameToken(
-					info[0].Trim(), info[1].Trim(), Microsoft.Web.Services2.Security.Tokens.PasswordOption.SendPlainText));
-				task.UpdateTask( taskRequest );
-			}
-			return null;
+			return new EllaVio.EmployeeReviews.Utility.WSHelper().UpdateTask( authToken, inputMsg );
 		}
 
 
@@ -243,16 +193,6 @@ namespace EllaVio.ExpenseReports.Utility
 			}
 			return doc;
 		}
-		/// <summary>
-		/// The text of the element of that local name under the element of local name parent, whatever
-		/// their namespaces; null when there is none.
-		/// </summary>
-		private static string GetText( XmlDocument doc, string parent, string name )
-		{
-			XmlNode node = doc.SelectSingleNode( "//*[local-name()='" + parent + "']/*[local-name()='" + name + "']" );
-			return ( node == null ) ? null : node.InnerText;
-		}
-
 		private string GetTokenInfo( string token )
 		{
 			XmlDocument doc = new XmlDocument();
