@@ -43,14 +43,11 @@ namespace EllaVio.EmployeeReviews.Utility
 				// Employee/Id and Task/Id are matched by local name: the orchestration's
 				// DeleteTask schema and the Task System name the same elements in different
 				// namespaces.
-				string empId = inputDoc.SelectSingleNode("//*[local-name()='Employee']/*[local-name()='Id']").InnerText;
-				string taskId = inputDoc.SelectSingleNode("//*[local-name()='Task']/*[local-name()='Id']").InnerText;
-
 				global::Utility.DeleteTask.DeleteTaskRequest request = new global::Utility.DeleteTask.DeleteTaskRequest();
 				request.Employee = new global::Utility.DeleteTask.DeleteTaskRequestEmployee();
-				request.Employee.Id = int.Parse(empId, NumberFormatInfo.InvariantInfo);
+				request.Employee.Id = int.Parse(GetText(inputDoc, "Employee", "Id"), NumberFormatInfo.InvariantInfo);
 				request.Task = new global::Utility.DeleteTask.DeleteTaskRequestTask();
-				request.Task.Id = int.Parse(taskId, NumberFormatInfo.InvariantInfo);
+				request.Task.Id = int.Parse(GetText(inputDoc, "Task", "Id"), NumberFormatInfo.InvariantInfo);
 
 				UsernameToken qToken = new UsernameToken(userName, password, PasswordOption.SendPlainText);
 				deleteTaskService.RequestSoapContext.Security.Tokens.Add(qToken);
