@@ -297,9 +297,9 @@ namespace EllaVio.SecuritySystem.BusinessLayer
                 throw new ArgumentNullException("employee");
 
 			UserData.Instance.DeleteUser(employee);
-			// Unlike UpdateEmployee, there is no null check here. A null result from this call
-			// throws in the loop below.
 			int[]  IDs = SystemUserData.Instance.GetAllSysIDsbyUserID(employee.ID);
+            if (IDs == null) //if no IDs exists
+                return;
             string systemUserName = null;
 
             foreach (int id in IDs)

@@ -20,7 +20,9 @@ namespace Microsoft.SharePoint.WebPartPages
 		protected override void RenderContents(HtmlTextWriter writer)
 		{
 			writer.Write("<h3>" + HttpUtility.HtmlEncode(title) + "</h3>");
-			base.RenderContents(writer);
+			// The controls are written without indents: a multi-line text box writes a line break
+			// before its text, and an indent after it would become part of the text a browser posts back.
+			base.RenderContents(new HtmlTextWriter(writer.InnerWriter, string.Empty));
 		}
 	}
 }

@@ -21,7 +21,9 @@ namespace EllaVio.Tests
 		{
 			Browser home = new Browser(Site).Get("pages/eHR.aspx");
 			Assert.EndsWith("/default.aspx", home.Url);
-			Assert.Contains("ConfirmCriteria", SignIn("Earl12", SecuritySystemTests.InitialPassword).Html);
+			Browser signedIn = SignIn("Earl12", SecuritySystemTests.InitialPassword);
+			Assert.Contains("ConfirmCriteria", signedIn.Html);
+			Assert.Contains("Q106 - Bonus Review", signedIn.Html);
 			Browser refused = SignIn("Earl12", "wrong");
 			Assert.EndsWith("/default.aspx", refused.Url);
 			Assert.Contains("Login Failed.", refused.Html);
@@ -51,7 +53,8 @@ namespace EllaVio.Tests
 			Assert.Contains(">" + subject + "<", list.Html);
 
 			Browser task = list.RowLink(subject, "View");
-			Assert.Contains("At the front desk", task.Html);
+			// The text comes back as it was posted, with no indent in front of it.
+			Assert.Matches("<textarea [^>]*>\\r?\\n?At the front desk</textarea>", task.Html);
 			list = task.Choose(Task + "statusList", "Completed").Click(Task + "submitButton");
 			Assert.DoesNotContain(">" + subject + "<", list.Html);
 			Browser completed = list.Link("Completed Tasks");

@@ -68,7 +68,13 @@ namespace EllaVio.Tests
 			Assert.Equal("Human Resources", edit.Selected("dropDownDepartment"));
 			Assert.Equal("HR Representative", edit.Selected("dropDownTitle"));
 			Assert.Equal("Mort Michelson", edit.Selected("dropDownManager"));
+			// A system added on a cancelled edit is not saved by the next one.
+			edit = edit.Choose("listBoxPossibleSystems", edit.Option("listBoxPossibleSystems", "HR Application")).Click("buttonAddSystem")
+				.Click("buttonCancel").Get("Employee Pages/EditEmployee.aspx?EmployeeID=" + id);
 			Assert.Contains("Tess" + run + " Tatum", edit.Fill("textLastName", "Tatum").Click("buttonUpdate").Html);
+			DirectoryProbe directory = DirectoryToolTests.OpenDirectory();
+			Assert.True(SecuritySystemTests.Eventually(delegate { return directory.User(int.Parse(id), "sn") == "Tatum"; }));
+			Assert.Null(edit.Get("Employee Pages/EditEmployee.aspx?EmployeeID=" + id).Option("listBoxEmployeeSystems", "HR Application"));
 			Assert.Equal("HR Representative", edit.Get("Employee Pages/EditEmployee.aspx?EmployeeID=" + id).Selected("dropDownTitle"));
 
 			Assert.DoesNotContain("Tess" + run, edit.Get("Employee Pages/ViewEmployee.aspx?EmployeeID=" + id).Click("buttonDelete").Html);

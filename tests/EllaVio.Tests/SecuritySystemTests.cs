@@ -114,6 +114,11 @@ namespace EllaVio.Tests
 				Assert.Equal("Employee", EmployeeRoles(token, 40).Systems[0].SystemRoles[0].Name);
 				ChangeRole(token, "Revoked");
 				Assert.Null(EmployeeRoles(token, 40).Systems[0].SystemRoles);
+				// An employee with no system accounts is deleted too.
+				Post("EmployeeChangeService", "EmployeeChange", 10, token,
+					"<EmployeeDetails><ID>41</ID><Operation>Added</Operation><FirstName>Tim</FirstName><LastName>Tester</LastName><Address /><ContactInfo /></EmployeeDetails>");
+				Post("EmployeeChangeService", "EmployeeChange", 10, token,
+					"<EmployeeDetails><ID>41</ID><Operation>Deleted</Operation><LastName>Tester</LastName><Address /><ContactInfo /></EmployeeDetails>");
 			}
 			finally
 			{

@@ -113,6 +113,8 @@ namespace EllaVio.HRApplication.PresentationLayer.Employee_Pages
 
 			// Set the current employee id and fetch the employee object
 			EmployeeLogic.Instance.CurrEmployeeID = int.Parse(Request["EmployeeID"]);
+			// Start with no pending system changes: those of an earlier, cancelled edit are dropped
+			SystemLogic.Instance.ClearUpdatedEmployeeSystemsCache();
 			Employee employee = EmployeeLogic.Instance.GetEmployee(EmployeeLogic.Instance.CurrEmployeeID);
 			// Assign all employee Data to the screen
 			textFirstName.Text = employee.FirstName;

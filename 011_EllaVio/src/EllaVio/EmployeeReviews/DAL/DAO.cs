@@ -98,6 +98,7 @@ namespace EllaVio.EmployeeReviews.DAL
 					item.Employee.LastName = DataReaderHelper.GetString(r, 3);
 					item.SatusText = DataReaderHelper.GetString(r, 7);
 					item.StartDate = DataReaderHelper.GetDateTime(r, 8);
+					item.StartDateSpecified = true;
 					item.BonusReview = DataReaderHelper.GetBool(r, 9);
 
 					list.Add(item);
