@@ -1,11 +1,13 @@
 using System;
 
-namespace EllaVio.ProductSystem.ModelLayer {
+namespace EllaVio.ProductSystem.ModelLayer
+{
 	/// <summary>
 	/// A category of the catalog. UniqueId names the store and the id within it ("OLD-3",
 	/// "NEW-2"); UniqueParentId is null for a top-level category.
 	/// </summary>
-	public class Category {
+	public class Category
+	{
 		private string uniqueId;
 		private string uniqueParentId;
 		private string name;
@@ -17,7 +19,8 @@ namespace EllaVio.ProductSystem.ModelLayer {
 		private string smallImageAltText;
 
 		public Category(string uniqueId, string uniqueParentId, string name, string shortDescription, string longDescription,
-			string largeImageUrl, string largeImageAltText, string smallImageUrl, string smallImageAltText) {
+			string largeImageUrl, string largeImageAltText, string smallImageUrl, string smallImageAltText)
+		{
 			this.uniqueId = uniqueId;
 			this.uniqueParentId = uniqueParentId;
 			this.name = name;
@@ -29,39 +32,48 @@ namespace EllaVio.ProductSystem.ModelLayer {
 			this.smallImageAltText = smallImageAltText;
 		}
 
-		public string UniqueId {
+		public string UniqueId
+		{
 			get { return this.uniqueId; }
 		}
 
-		public string UniqueParentId {
+		public string UniqueParentId
+		{
 			get { return this.uniqueParentId; }
 		}
 
-		public string Name {
+		public string Name
+		{
 			get { return this.name; }
 		}
 
-		public string ShortDescription {
+		public string ShortDescription
+		{
 			get { return this.shortDescription; }
 		}
 
-		public string LongDescription {
+		public string LongDescription
+		{
 			get { return this.longDescription; }
 		}
 
-		public string LargeImageUrl {
+		public string LargeImageUrl
+		{
 			get { return this.largeImageUrl; }
 		}
 
-		public string LargeImageAltText {
+		public string LargeImageAltText
+		{
 			get { return this.largeImageAltText; }
 		}
 
-		public string SmallImageUrl {
+		public string SmallImageUrl
+		{
 			get { return this.smallImageUrl; }
 		}
 
-		public string SmallImageAltText {
+		public string SmallImageAltText
+		{
 			get { return this.smallImageAltText; }
 		}
 	}

@@ -354,9 +354,8 @@ namespace SqlServerStandIn
                         Begin(r.U8());
                         break;
                     case 7: case 8:                                            // TM_COMMIT_XACT, TM_ROLLBACK_XACT
-                        string savepoint = TransactionName(r);
+                        TransactionName(r);
                         byte flags = r.Eof ? (byte)0 : r.U8();
-                        if (request == 8 && savepoint.Length > 0 && tx != null) { tx.Rollback(savepoint); break; }
                         try
                         {
                             if (request == 7) tx?.Commit(); else tx?.Rollback();
@@ -369,9 +368,6 @@ namespace SqlServerStandIn
                         }
                         if ((flags & 1) != 0) Begin(r.U8());                   // begin a new transaction at once
                         break;
-                    case 9:                                                    // TM_SAVE_XACT
-                        tx?.Save(TransactionName(r));
-                        break;
                     default:
                         throw new NotSupportedException("transaction manager request " + request + " is not supported");
                 }
@@ -381,7 +377,7 @@ namespace SqlServerStandIn
             w.Send();
         }
 
-        // SqlClient sends a transaction or savepoint name with its length in bytes, not characters
+        // SqlClient sends a transaction name with its length in bytes, not characters
         static string TransactionName(TdsReader r) => r.Eof ? "" : r.Ucs2(r.U8() / 2);
 
         void Begin(byte isolation)

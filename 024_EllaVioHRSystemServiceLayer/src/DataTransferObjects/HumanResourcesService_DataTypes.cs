@@ -657,7 +657,7 @@ namespace EllaVio.HRSystem.ServiceLayer.DataTransferObjects {
         public int MaxBonus;
     }
 
-    // The operation enums, as Reference.cs (the other, older copy of these types, not built) holds them.
+    // The operations of an employee's systems and of a role change.
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://EllaVio.com/HRSystem/AddEmployeeService")]
     public enum AddEmployeeRequestEmployeeEmployeeSystemOperation {
         

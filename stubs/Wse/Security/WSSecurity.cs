@@ -16,13 +16,8 @@ namespace Microsoft.Web.Services2.Security
 	{
 		/// <summary>The wsse namespace (WS-Security 1.0 secext).</summary>
 		public const string NamespaceURI = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd";
-		/// <summary>The wsu namespace (WS-Security 1.0 utility).</summary>
-		public const string UtilityNamespaceURI = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd";
 		public const string Prefix = "wsse";
-		public const string UtilityPrefix = "wsu";
 		public const string PasswordTextType = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordText";
-		public const string PasswordDigestType = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordDigest";
-		public const string Base64BinaryEncoding = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-soap-message-security-1.0#Base64Binary";
 
 		public const string SoapNamespaceURI = "http://schemas.xmlsoap.org/soap/envelope/";
 		public const string Soap12NamespaceURI = "http://www.w3.org/2003/05/soap-envelope";

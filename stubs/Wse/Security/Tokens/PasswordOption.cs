@@ -9,8 +9,6 @@ namespace Microsoft.Web.Services2.Security.Tokens
 	{
 		/// <summary>No password is sent.</summary>
 		SendNone,
-		/// <summary>A digest of a nonce, the creation time and the password is sent (PasswordDigest).</summary>
-		SendHashed,
 		/// <summary>The password is sent in clear text (PasswordText).</summary>
 		SendPlainText
 	}
