@@ -13,7 +13,7 @@ namespace Microsoft.XLANGs.BaseTypes
 	public enum EXLangSMessageInfo
 	{
 		eFirstKind = 1, eSecondKind = 2, eThirdKind = 4, eThirdParty = 8, eInputMessage = 16, eOutputMessage = 32,
-		eRequest = 64, eResponse = 128, received = 256, sent = 512, LOGICAL_TRIGGERS = 1024
+		eRequest = 64, eResponse = 128, received = 256, sent = 512
 	}
 
 	[Flags]

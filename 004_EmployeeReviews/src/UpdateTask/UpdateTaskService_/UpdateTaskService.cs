@@ -96,7 +96,7 @@ namespace EmployeeReviews.UpdateTask.UpdateTaskService_
     /// The response carries no parts, and -1 marks the absence of a body part. The empty wrapper
     /// method is kept because the constructor calls it.
     /// </summary>
-    [MessageType(EXLangSAccess.ePublic, EXLangSMessageInfo.LOGICAL_TRIGGERS, "EmployeeReviews.UpdateTask.UpdateTaskService.UpdateTask", new System.Type[] {}, new string[] {}, new System.Type[] {}, -1, "")]
+    [MessageType(EXLangSAccess.ePublic, EXLangSMessageInfo.eThirdKind, "EmployeeReviews.UpdateTask.UpdateTaskService.UpdateTask", new System.Type[] {}, new string[] {}, new System.Type[] {}, -1, "")]
     [Serializable]
     public sealed class UpdateTask_response : Microsoft.BizTalk.XLANGs.BTXEngine.BTXMessage
     {
