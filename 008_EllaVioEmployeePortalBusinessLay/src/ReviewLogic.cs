@@ -232,7 +232,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			rateReviewRequest.Manager.ManagerID = empId;
 			rateReviewRequest.Manager.Comments = review.ManagerComments;
 
-			if (review.Items.Length > 0)
+			if (review.Items != null && review.Items.Length > 0)
 			{
 				rateReviewRequest.Items = new RateReviewService.rateReviewItem[review.Items.Length];
 
@@ -288,7 +288,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			verifyRatingRequest.RatingReview = (accept ? VerifyRatingService.RatingReviewEnum.Accepted : VerifyRatingService.RatingReviewEnum.Disputed);
 			verifyRatingRequest.DisputeReason = disputeReason;
 
-			if (review.Items.Length > 0)
+			if (review.Items != null && review.Items.Length > 0)
 			{
 				verifyRatingRequest.Items = new VerifyRatingService.verifyRatingItem[review.Items.Length];
 
@@ -387,7 +387,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			saveReviewRequest.Dates = System.DateTime.Now;
 			saveReviewRequest.BonusReview = review.BonusReview;
 
-			if (review.Items.Length > 0)
+			if (review.Items != null && review.Items.Length > 0)
 			{
 				saveReviewRequest.Items = new SaveReviewService.ShortItem[review.Items.Length];
 
@@ -433,7 +433,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			submitReviewRequest.Dates.StartDate = System.DateTime.Now;
 			submitReviewRequest.BonusReview = review.BonusReview;
 
-			if (review.Items.Length > 0)
+			if (review.Items != null && review.Items.Length > 0)
 			{
 				submitReviewRequest.Items = new SubmitReviewService.submitReviewItem[review.Items.Length];
 
