@@ -19,6 +19,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		protected System.Web.UI.HtmlControls.HtmlTableRow errorRow;
 		protected System.Web.UI.WebControls.DropDownList statusList;
 
+		// Set when a submit fails, so this request's render keeps the user's entries.
+		private bool keepEdits = false;
+
 		public int TaskID
 		{
 			get
@@ -134,6 +137,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 			}
 
 			// we need to show the error table
+			keepEdits = true;
 			errorRow.Visible = true;
 		}
 
@@ -145,9 +149,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 
 		private void AddUpdateTaskControl_PreRender(object sender, EventArgs e)
 		{
-			// Fields are reloaded from storage on every render of an existing task, so edits that
-			// failed validation are overwritten with the saved values.
-			if(TaskID > 0)
+			// Fields are reloaded from storage on every render of an existing task, except after
+			// a failed submit, when the user's entries are kept.
+			if(TaskID > 0 && !keepEdits)
 			{
 				string[] ellaVioUser = (Global.EllaVioUser.Name.Split(':'));
 				TaskData task = TaskLogic.GetTask(ellaVioUser[0], int.Parse(ellaVioUser[1]), TaskID);
