@@ -119,7 +119,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer {
 				ItemData		data			= CriteriaItems[itemIndex];
 				DataListItem	item			= criteriaList.Items[itemIndex];
 				data.Description				= ((TextBox)item.FindControl("criteriaText")).Text;
-				data.Weighting					= Int32.Parse(((TextBox)item.FindControl("weightTextBox")).Text);
+				int				weighting;
+				if(Int32.TryParse(((TextBox)item.FindControl("weightTextBox")).Text, out weighting))
+					data.Weighting				= weighting;
 				data.BonusItem					= ((CheckBox)item.FindControl("forBonusCheckBox")).Checked;
 			}
 		}
