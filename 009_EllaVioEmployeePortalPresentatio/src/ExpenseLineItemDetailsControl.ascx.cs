@@ -264,9 +264,11 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 				item.Type.ID = int.Parse(typeDropDown.SelectedValue);
 				item.Type.TypeText = typeDropDown.SelectedItem.Text;
 				item.Group = groupTextBox.Text;
-				// When prepaid is unchecked, Prepaid is left as it was, not reset.
+				// When prepaid is unchecked, Prepaid is reset to zero.
 				if (prepaidCheckBox.Checked)
 					item.Prepaid = decimal.Parse(prepaidAmountTextBox.Text);
+				else
+					item.Prepaid = 0;
 
 				item.Receipts.Required = receiptRequiredCheckBox.Checked;
 				item.Receipts.Available = haveReceiptCheckBox.Checked;
