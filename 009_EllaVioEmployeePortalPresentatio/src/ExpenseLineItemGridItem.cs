@@ -131,15 +131,15 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 			item.Total = Total;
 			// Flags are read back by letter presence only, so the order and spacing written above
 			// don't matter here.
-			if (ReceiptsRPV.IndexOf("R", 0) >= 0)
+			if (ReceiptsRPV != null && ReceiptsRPV.IndexOf("R", 0) >= 0)
 			{
 				item.Receipts.Required = true;
 			}
-			if (ReceiptsRPV.IndexOf("P", 0) >= 0)
+			if (ReceiptsRPV != null && ReceiptsRPV.IndexOf("P", 0) >= 0)
 			{
 				item.Receipts.Available = true;
 			}
-			if (ReceiptsRPV.IndexOf("V", 0) >= 0)
+			if (ReceiptsRPV != null && ReceiptsRPV.IndexOf("V", 0) >= 0)
 			{
 				item.Receipts.Verified = true;
 			}
