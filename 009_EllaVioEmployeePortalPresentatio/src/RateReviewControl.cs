@@ -129,6 +129,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
     			employeeInfo.SelectedEmployeeID = review.Employee.ID;
     			employeeInfo.BonusReview = review.BonusReview;
     			employeeInfo.ManagerOverrideID = review.ManagerID;
+    			overallCommentsTextBox.Text = review.ManagerComments;
 
     			// Without items, the criteria control keeps its own defaults.
     			if (review.Items!=null)
