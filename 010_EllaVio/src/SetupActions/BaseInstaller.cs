@@ -133,7 +133,7 @@ namespace EllaVio.SetupActions {
 		}
 
 		protected static void UnbindProjectFile(string projectFile) {
-			const string pattern = @"\s*""?SccProjectName.*(SAK|SourceSafe)""";
+			const string pattern = @"\s*""?SccProjectName[^\r\n]*(?:\r?\n\s*""?Scc[^\r\n]*)*(SAK|SourceSafe)""";
 			ChangeFile(projectFile, pattern, string.Empty, 0, 1, RegexOptions.Singleline);
 		}
 
@@ -160,13 +160,13 @@ namespace EllaVio.SetupActions {
 
 		/// <summary>
 		/// A file path rewrites that file only; a folder path rewrites every file beneath it except
-		/// .dll.
+		/// .dll and other files holding NUL characters.
 		/// </summary>
 		protected static void ReplaceAll(string path, string pattern, string replacement, RegexOptions options) {
 			ArrayList files = File.Exists(path) ? new ArrayList(new string[] {path}) : FindFiles(path, "*.*");
 
 			foreach ( string file in files ){
-				if ( !file.ToLower().EndsWith(".dll") ){
+				if ( !file.ToLower().EndsWith(".dll") && !IsBinaryFile(file) ){
 					// An ArgumentException for one file is ignored so the remaining files are
 					// still processed.
 					try {
@@ -175,6 +175,13 @@ namespace EllaVio.SetupActions {
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// Text files hold no NUL characters, while binary formats nearly always do.
+		/// </summary>
+		private static bool IsBinaryFile(string file) {
+			return ReadFile(file).IndexOf('\0') >= 0;
 		}
 
 		/// <summary>
@@ -342,7 +349,7 @@ namespace EllaVio.SetupActions {
 		/// neither is present.
 		/// </summary>
 		protected static string ParseDataSource(string connectionString) {
-			const string pattern = @"(?:Data Source|Server)\s*=\s*(\w+|\(local\))";
+			const string pattern = @"(?:Data Source|Server)\s*=\s*([^;]*[^;\s]|\(local\))";
 			Match match = Regex.Match(connectionString, pattern, RegexOptions.IgnoreCase);
 
 			if ( match.Success ){
