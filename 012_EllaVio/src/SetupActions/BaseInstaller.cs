@@ -141,8 +141,9 @@ namespace EllaVio.SetupActions
 
 		protected static void UnbindProjectFile(string projectFile)
 		{
-			// Removes the first source control binding property along with its leading whitespace.
-			string pattern = "\\s*\"?SccProjectName.*(SAK|SourceSafe)\"";
+			// Removes the first source control binding, from SccProjectName through the Scc lines that
+			// follow it, along with its leading whitespace.
+			string pattern = "\\s*\"?SccProjectName[^\\r\\n]*(?:\\r?\\n\\s*\"?Scc[^\\r\\n]*)*(SAK|SourceSafe)\"";
 			ChangeFile(
 				projectFile,
 				pattern,
@@ -187,10 +188,10 @@ namespace EllaVio.SetupActions
 			}
 			foreach (string file in files)
 			{
-				// Assemblies are skipped because their binary content would be corrupted by text
-				// replacement. An ArgumentException from any other file is swallowed so the folder
-				// walk goes on.
-				if (!file.ToLower().EndsWith(".dll"))
+				// Assemblies and other files holding NUL characters are skipped because their binary
+				// content would be corrupted by text replacement. An ArgumentException from any other
+				// file is swallowed so the folder walk goes on.
+				if (!file.ToLower().EndsWith(".dll") && !IsBinaryFile(file))
 				{
 					try
 					{
@@ -202,6 +203,12 @@ namespace EllaVio.SetupActions
 					}
 				}
 			}
+		}
+
+		private static bool IsBinaryFile(string file)
+		{
+			// Text files hold no NUL characters, while binary formats nearly always do.
+			return ReadFile(file).IndexOf('\0') >= 0;
 		}
 
 		protected static void ChangeShortcutUrl(string shortcutFile, string url)
@@ -419,9 +426,9 @@ namespace EllaVio.SetupActions
 
 		protected static string ParseDataSource(string connectionString)
 		{
-			// The name must be word characters or "(local)", so a name like "host\instance" gives
-			// only "host". If there is no match, an ArgumentException is thrown.
-			string pattern = "(?:Data Source|Server)\\s*=\\s*(\\w+|\\(local\\))";
+			// The name runs to the next semicolon, so "host\instance" and "host,1433" are kept
+			// whole. If there is no match, an ArgumentException is thrown.
+			string pattern = "(?:Data Source|Server)\\s*=\\s*([^;]*[^;\\s]|\\(local\\))";
 			Match match =
 				Regex.Match(connectionString, pattern, RegexOptions.IgnoreCase);
 			if (match.Success)
