@@ -274,8 +274,8 @@ namespace EllaVio.EmployeeReviews.Utility
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;
-			doc.LoadXml(token.ToLower());
-			string outToken = doc.SelectSingleNode("//string").InnerXml;
+			doc.LoadXml(token);
+			string outToken = doc.SelectSingleNode("//*[namespace-uri()='' and translate(local-name(),'STRING','string')='string']").InnerXml;
 			
 			return outToken;
 		}
