@@ -579,6 +579,7 @@ namespace EllaVio.ExpenseReports.DAL
                 {
                     tx.Rollback();
                 }
+                throw;
             }
             finally
             {
