@@ -197,8 +197,8 @@ namespace EllaVio.ExpenseReports.Utility
 		{
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;
-			doc.LoadXml( token.ToLower() );
-			string returnVal = doc.SelectSingleNode( "//string" ).InnerXml;
+			doc.LoadXml( token );
+			string returnVal = doc.SelectSingleNode( "//*[namespace-uri()='' and translate(local-name(),'STRING','string')='string']" ).InnerXml;
 			return returnVal;
 		}
 		#endregion
