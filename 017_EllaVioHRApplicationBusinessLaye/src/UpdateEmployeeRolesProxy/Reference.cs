@@ -62,7 +62,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeRolesProxy {
         
         private int idField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.idField;
@@ -84,7 +84,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeRolesProxy {
         
         private UpdateEmployeeRolesRequestRoleSystemsRoles[] rolesField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.idField;
@@ -116,7 +116,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeRolesProxy {
         
         private UpdateEmployeeRolesRequestRoleSystemsRolesOperation operationField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.iDField;
@@ -126,7 +126,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeRolesProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public UpdateEmployeeRolesRequestRoleSystemsRolesOperation Operation {
             get {
                 return this.operationField;
@@ -156,7 +156,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://EllaVio.example/HRSystem/UpdateEmployeeService", ResponseNamespace="http://EllaVio.example/HRSystem/UpdateEmployeeService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public bool UpdateEmployee(UpdateEmployeeRequest updateEmployeeRequest) {
             object[] results = this.Invoke("UpdateEmployee", new object[] {
                         updateEmployeeRequest});
@@ -203,7 +203,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
         
         private decimal bonusField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.idField;
@@ -213,7 +213,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int Title {
             get {
                 return this.titleField;
@@ -223,7 +223,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
         public int[] Departments {
             get {
                 return this.departmentsField;
@@ -243,7 +243,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public decimal BaseSalary {
             get {
                 return this.baseSalaryField;
@@ -253,7 +253,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public decimal Bonus {
             get {
                 return this.bonusField;
@@ -275,7 +275,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
         
         private UpdateEmployeeRequestEmployeeEmployeeSystemOperation operationField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.iDField;
@@ -285,7 +285,7 @@ namespace EllaVio.HRApplication.BusinessLayer.UpdateEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public UpdateEmployeeRequestEmployeeEmployeeSystemOperation Operation {
             get {
                 return this.operationField;
@@ -314,7 +314,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
         
         [System.Diagnostics.DebuggerStepThroughAttribute()]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="http://EllaVio.example/HRSystem/AddEmployeeService", ResponseNamespace="http://EllaVio.example/HRSystem/AddEmployeeService", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int AddEmployee(AddEmployeeRequest addEmployeeRequest) {
             object[] results = this.Invoke("AddEmployee", new object[] {
                         addEmployeeRequest});
@@ -363,7 +363,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
         
         private bool bonusFieldSpecified;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int Title {
             get {
                 return this.titleField;
@@ -373,7 +373,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
         public int[] Departments {
             get {
                 return this.departmentsField;
@@ -393,7 +393,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public decimal BaseSalary {
             get {
                 return this.baseSalaryField;
@@ -413,7 +413,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public decimal Bonus {
             get {
                 return this.bonusField;
@@ -445,7 +445,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
         
         private AddEmployeeRequestEmployeeEmployeeSystemOperation operationField;
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.iDField;
@@ -455,7 +455,7 @@ namespace EllaVio.HRApplication.BusinessLayer.AddEmployeeProxy {
             }
         }
         
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public AddEmployeeRequestEmployeeEmployeeSystemOperation Operation {
             get {
                 return this.operationField;
@@ -503,7 +503,7 @@ namespace EllaVio.HRApplication.BusinessLayer.CheckAuthorizationProxy {
 
         private CheckAuthorizationRequestRole roleField;
 
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int UserID {
             get {
                 return this.userIDField;
@@ -533,7 +533,7 @@ namespace EllaVio.HRApplication.BusinessLayer.CheckAuthorizationProxy {
 
         private int iDField;
 
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=false)]
         public int ID {
             get {
                 return this.iDField;
@@ -553,7 +553,7 @@ namespace EllaVio.HRApplication.BusinessLayer.CheckAuthorizationProxy {
 
         private CheckAuthorizationResponseAuthorizationDetails authorizationDetailsField;
 
-        [System.Xml.Serialization.XmlElementAttribute("AuthorizationDetails", IsNullable=true)]
+        [System.Xml.Serialization.XmlElementAttribute("AuthorizationDetails", IsNullable=false)]
         public CheckAuthorizationResponseAuthorizationDetails AuthorizationDetails {
             get {
                 return this.authorizationDetailsField;
