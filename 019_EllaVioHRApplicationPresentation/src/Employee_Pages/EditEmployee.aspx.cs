@@ -274,6 +274,8 @@ namespace EllaVio.HRApplication.PresentationLayer.Employee_Pages
 		/// </summary>
 		private void buttonCancel_Click(object sender, System.EventArgs e)
 		{
+			// Clear the updated employee systems cache for future use
+			SystemLogic.Instance.ClearUpdatedEmployeeSystemsCache();
 			// redirect to the maintain employee page
 			Response.Redirect(HttpUtility.UrlPathEncode("../Employee Pages/MaintainEmployees.aspx"));
 		}
