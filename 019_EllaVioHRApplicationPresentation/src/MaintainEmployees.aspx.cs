@@ -66,16 +66,17 @@ namespace EllaVio.HRApplication.PresentationLayer
 		private void BindGridMaintainEmployees(EmployeeIComparerType iComparerType)
 		{
 			// Sort the array following the iComparerType specified.
+			// Work on a per-request copy so the session's employee list keeps its ID order.
+			Array employees = (Array) EllaVio.HRApplication.BusinessLayer.EmployeeLogic.Instance.Employees.Clone();
 			if( iComparerType != EmployeeIComparerType.IDAscending )
-				Array.Sort( EllaVio.HRApplication.BusinessLayer.EmployeeLogic.Instance.Employees, 
+				Array.Sort( employees, 
 					this.gridMaintainEmployees.CurrentPageIndex * this.gridMaintainEmployees.PageSize,
 					Math.Min( this.gridMaintainEmployees.PageSize, 
 					this.gridMaintainEmployees.Items.Count ), 
 					Employee.GetIComparer( iComparerType ) );
 			
 			// Bind the sorted array to the employee grid.
-			gridMaintainEmployees.DataSource = EllaVio.HRApplication.BusinessLayer.
-				EmployeeLogic.Instance.Employees;
+			gridMaintainEmployees.DataSource = employees;
 			// The grid pages over the whole array, so sorting only the current page slice reorders
 			// rows on that page and leaves the other pages untouched.
 			gridMaintainEmployees.DataBind();
