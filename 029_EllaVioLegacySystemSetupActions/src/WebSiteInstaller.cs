@@ -90,6 +90,14 @@ namespace EllaVio.LegacySystem.SetupActions
 			{
 				// Remove the certificates
 				RemoveCertificate("My", "CN=EllaVio");
+			}
+			catch (Exception exception)
+			{
+				LogEvent(exception.ToString());
+			}
+
+			try
+			{
 				// Both stores are cleaned by subject name, matching the two stores filled during
 				// install.
 				RemoveCertificate("Root", "CN=EllaVio");
