@@ -277,9 +277,11 @@ namespace EllaVio.SecuritySystem.DataLayer
 				searchEngine.Filter = filter;
 
 				//find all registered systemusers
-				SearchResultCollection results = searchEngine.FindAll();
-				//if OU was not empty, then we return true else false
-				return !(results == null || results.Count == 0);
+				using (SearchResultCollection results = searchEngine.FindAll())
+				{
+					//if OU was not empty, then we return true else false
+					return !(results == null || results.Count == 0);
+				}
 			}
 			catch(Exception ex)	{throw new ApplicationException(consts.LOOKUP_ERROR_MESSAGE,ex);}
 		}
@@ -342,12 +344,15 @@ namespace EllaVio.SecuritySystem.DataLayer
 			catch(Exception ex) {throw new ApplicationException(consts.GET_ERROR_MESSAGE,ex);}
 			// Only the search is wrapped; a failure in GetDirectoryEntry below propagates
 			// unwrapped.
-			if(results == null || results.Count == 0) return null;
+			using (results)
+			{
+				if(results == null || results.Count == 0) return null;
 			
-			DirectoryEntry[] systemUserEntries = new DirectoryEntry[results.Count];
-			for(int i = 0; i < results.Count ; i++)
-				systemUserEntries[i] = results[i].GetDirectoryEntry();
-			return systemUserEntries;	
+				DirectoryEntry[] systemUserEntries = new DirectoryEntry[results.Count];
+				for(int i = 0; i < results.Count ; i++)
+					systemUserEntries[i] = results[i].GetDirectoryEntry();
+				return systemUserEntries;	
+			}
 		}
 
 		/// <summary>return the specified SystemUser object entries</summary>
@@ -375,12 +380,15 @@ namespace EllaVio.SecuritySystem.DataLayer
 				results = searchEngine.FindAll();
 			}
 			catch(Exception ex) {throw new ApplicationException(consts.GET_ERROR_MESSAGE,ex);}
-			if(results == null || results.Count == 0) return null;
+			using (results)
+			{
+				if(results == null || results.Count == 0) return null;
 			
-			DirectoryEntry[] systemUserEntries = new DirectoryEntry[results.Count];
-			for(int i = 0; i < results.Count ; i++)
-				systemUserEntries[i] = results[i].GetDirectoryEntry();
-			return systemUserEntries;	
+				DirectoryEntry[] systemUserEntries = new DirectoryEntry[results.Count];
+				for(int i = 0; i < results.Count ; i++)
+					systemUserEntries[i] = results[i].GetDirectoryEntry();
+				return systemUserEntries;	
+			}
 		}
 
 		/// <summary>return the specified SystemUser object</summary>
@@ -416,11 +424,14 @@ namespace EllaVio.SecuritySystem.DataLayer
 			catch(Exception ex)	{throw new ApplicationException(consts.GET_ERROR_MESSAGE,ex);}
 			// No match throws NullReferenceException, and more than one match throws
 			// ApplicationException, so callers get exactly one entry or an exception.
-			if(results == null || results.Count == 0)
-				throw new NullReferenceException("Cannot get the systemuser: the SystemUser object does not exist");
-			if (results.Count != 1)
-				throw new ApplicationException("Cannot get the systemuser: There exists more then one SystemUser object the specified user and system");
-			return results[0].GetDirectoryEntry();
+			using (results)
+			{
+				if(results == null || results.Count == 0)
+					throw new NullReferenceException("Cannot get the systemuser: the SystemUser object does not exist");
+				if (results.Count != 1)
+					throw new ApplicationException("Cannot get the systemuser: There exists more then one SystemUser object the specified user and system");
+				return results[0].GetDirectoryEntry();
+			}
 			
 		}
 		#region consts
