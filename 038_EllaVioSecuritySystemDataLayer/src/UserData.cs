@@ -182,10 +182,11 @@ namespace EllaVio.SecuritySystem.DataLayer
 				searchEngine.Filter = filter;
 
 				//find all registered users
-				SearchResultCollection results = searchEngine.FindAll();
-
-				//if OU was not empty, then we return true else false
-				return !(results == null || results.Count == 0);
+				using (SearchResultCollection results = searchEngine.FindAll())
+				{
+					//if OU was not empty, then we return true else false
+					return !(results == null || results.Count == 0);
+				}
 			}
 			catch(Exception ex)	{throw new ApplicationException(consts.LOOKUP_ERROR_MESSAGE,ex);}
 		}
@@ -234,10 +235,13 @@ namespace EllaVio.SecuritySystem.DataLayer
 				userEntry.Properties[PropertyName.USER_LASTNAME].Value = user.LastName;
 				userEntry.Properties[PropertyName.USER_USERNAME].Value = userName;
 				userEntry.Properties[PropertyName.USER_USERID].Value = user.ID.ToString();
-				// Every update puts the password question and answer back to "default",
-				// overwriting values set by ChangeUserPassword.
-				userEntry.Properties[PropertyName.USER_PASSWORDQUESTION].Value = "default";
-				userEntry.Properties[PropertyName.USER_PASSWORDANSWER].Value = "default";
+				// Add sets the password question and answer to "default"; an update leaves
+				// the values set by ChangeUserPassword as they are.
+				if(op == EmployeeOperation.Add)
+				{
+					userEntry.Properties[PropertyName.USER_PASSWORDQUESTION].Value = "default";
+					userEntry.Properties[PropertyName.USER_PASSWORDANSWER].Value = "default";
+				}
 				userEntry.Properties[PropertyName.USER_EXPIREPASSWORD].Value =	false.ToString();
 				userEntry.Properties[PropertyName.USER_EXPIRYDATE].Value =		(-1).ToString();
 				userEntry.Properties[PropertyName.EMPLOYEE_ID].Value =          user.ID.ToString();
@@ -271,7 +275,12 @@ namespace EllaVio.SecuritySystem.DataLayer
 					userEntry.Properties[PropertyName.USER_USERACCOUNTCONTROL].Value =	512.ToString();//normal user
 					userEntry.CommitChanges();
 				}
-				catch(Exception ex){throw new ApplicationException(consts.SET_ERROR_MESSAGE + "the password supplied does not meet the AD requirements",ex);}
+				catch(Exception ex)
+				{
+					// remove the partly created object so that the add can be retried
+					try { userEntry.DeleteTree(); } catch(Exception) {}
+					throw new ApplicationException(consts.SET_ERROR_MESSAGE + "the password supplied does not meet the AD requirements",ex);
+				}
 			}
 			return userName;
 		}
@@ -302,9 +311,12 @@ namespace EllaVio.SecuritySystem.DataLayer
 			catch(Exception ex) {throw new Exception(consts.GET_ERROR_MESSAGE,ex);}
 			// No match throws NullReferenceException, and duplicates throw ApplicationException,
 			// so the null checks in callers never pass.
-			if(results == null || results.Count == 0) throw new NullReferenceException("Cannot get the user: the user does not exist");
-			if (results.Count != 1) throw new ApplicationException("Cannot get the user: there exists more than one user with the same userName");
-			return results[0].GetDirectoryEntry();
+			using (results)
+			{
+				if(results == null || results.Count == 0) throw new NullReferenceException("Cannot get the user: the user does not exist");
+				if (results.Count != 1) throw new ApplicationException("Cannot get the user: there exists more than one user with the same userName");
+				return results[0].GetDirectoryEntry();
+			}
 		}
 
 		/// <summary>return the specified user object</summary>
@@ -326,12 +338,15 @@ namespace EllaVio.SecuritySystem.DataLayer
 			}
 			catch(Exception ex){throw new ApplicationException(consts.GET_ERROR_MESSAGE,ex);}
 
-			if(results == null || results.Count == 0) 
-				throw new NullReferenceException("User does not exist");
-			if(results.Count != 1) 
-				throw new ApplicationException("Cannot get the user: There exists more than one user with the same userName");
+			using (results)
+			{
+				if(results == null || results.Count == 0) 
+					throw new NullReferenceException("User does not exist");
+				if(results.Count != 1) 
+					throw new ApplicationException("Cannot get the user: There exists more than one user with the same userName");
 			
-         return results[0].GetDirectoryEntry();
+				return results[0].GetDirectoryEntry();
+			}
 		}
 
 		/// <summary>Escapes the characters that have a special meaning in a search filter</summary>
