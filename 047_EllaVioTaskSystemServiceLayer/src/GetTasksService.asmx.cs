@@ -36,7 +36,7 @@ namespace EllaVio.TaskSystem.ServiceLayer {
 
 				object type = employee.Type != null?  Enum.Parse(typeof(ModelLayer.TaskType), employee.Type, true): null;
 				
-				ModelLayer.TaskStatus[] statuses = new ModelLayer.TaskStatus[employee.Status.Length];
+				ModelLayer.TaskStatus[] statuses = new ModelLayer.TaskStatus[employee.Status != null ? employee.Status.Length : 0];
 				for(int i = 0; i < statuses.Length; i++) {
 					statuses[i] = (ModelLayer.TaskStatus) Enum.Parse(typeof(ModelLayer.TaskStatus), employee.Status[i], true);
 				}
@@ -63,7 +63,7 @@ namespace EllaVio.TaskSystem.ServiceLayer {
 				responseTask.Type = task.Type.ToString();
 				responseTask.Status = task.Status.ToString();
 				responseTask.DueDate = task.DueDate;
-				responseTask.DueDateSpecified = true;
+				responseTask.DueDateSpecified = task.DueDate != DateTime.MinValue;
 				responseTask.Subject = task.Subject;
 			}
 
