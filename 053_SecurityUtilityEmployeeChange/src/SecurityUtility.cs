@@ -345,8 +345,8 @@ namespace SecurityUtility {
         {
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.XmlResolver = null;
-            doc.LoadXml(token.ToLower());
-            string tStr = doc.SelectSingleNode("//string").InnerXml;
+            doc.LoadXml(token);
+            string tStr = doc.SelectSingleNode("//*[namespace-uri()='' and translate(local-name(),'STRING','string')='string']").InnerXml;
 
             return tStr;
         }
