@@ -113,9 +113,9 @@ namespace EllaVio.SetupActions
 
 		protected static void UnbindProjectFile(string projectFile)
 		{
-			// Removes the first quoted SccProjectName binding whose value ends in SAK or
-			// SourceSafe, along with the whitespace before it.
-			const string pattern = "\\s*\"?SccProjectName.*(SAK|SourceSafe)\"";
+			// Removes the first quoted SccProjectName binding and the Scc lines that follow it, up to
+			// the last value ending in SAK or SourceSafe, along with the whitespace before it.
+			const string pattern = "\\s*\"?SccProjectName[^\\r\\n]*(?:\\r?\\n\\s*\"?Scc[^\\r\\n]*)*(SAK|SourceSafe)\"";
 
 			ChangeFile(projectFile, pattern, String.Empty, 0, 1, RegexOptions.Singleline);
 		}
@@ -138,12 +138,12 @@ namespace EllaVio.SetupActions
 		protected static void ReplaceAll(string path, string pattern, string replacement, RegexOptions options)
 		{
 			// Takes a single file if the path names one; otherwise it walks every file in the
-			// tree. DLLs are skipped. A file that raises ArgumentException is left as is and the
-			// loop moves on to the rest.
+			// tree. DLLs and other files holding NUL characters are skipped. A file that raises
+			// ArgumentException is left as is and the loop moves on to the rest.
 			ArrayList files = (File.Exists(path)) ? new ArrayList(new string[] { path }) : FindFiles(path, "*.*");
 
 			foreach (string fileName in files)
-				if (!(fileName.ToLower().EndsWith(".dll")))
+				if (!(fileName.ToLower().EndsWith(".dll")) && !IsBinaryFile(fileName))
 					try
 					{
 						ChangeFile(fileName, pattern, replacement, 0, 0, options);
@@ -151,6 +151,12 @@ namespace EllaVio.SetupActions
 					catch (ArgumentException)
 					{
 					}
+		}
+
+		private static bool IsBinaryFile(string file)
+		{
+			// Text files hold no NUL characters, while binary formats nearly always do.
+			return ReadFile(file).IndexOf('\0') >= 0;
 		}
 
 		protected static void ChangeShortcutUrl(string shortcutFile, string url)
@@ -347,9 +353,8 @@ namespace EllaVio.SetupActions
 
 		protected static string ParseDataSource(string connectionString)
 		{
-			// The name must be word characters or "(local)". Capture stops at the first other
-			// character, so "Server=DB01\SQL" yields "DB01".
-			const string pattern = "(?:Data Source|Server)\\s*=\\s*(\\w+|\\(local\\))";
+			// The name runs to the next semicolon, so "Server=DB01\SQL" yields "DB01\SQL".
+			const string pattern = "(?:Data Source|Server)\\s*=\\s*([^;]*[^;\\s]|\\(local\\))";
 
 			Match match = Regex.Match(connectionString, pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
