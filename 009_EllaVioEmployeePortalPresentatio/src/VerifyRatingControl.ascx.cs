@@ -135,6 +135,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
                 // postbacks.
                 employeeInfo.SelectedEmployeeID = review.Employee.ID;
                 employeeInfo.BonusReview = review.BonusReview;
+                employeeCommentsTextBox.Text = review.EmployeeComments;
                 if (review.Items != null)
                     criteriaList.CriteriaItems = review.Items;
             }
