@@ -55,7 +55,11 @@ namespace EllaVio.Tests
 			Browser task = list.RowLink(subject, "View");
 			// The text comes back as it was posted, with no indent in front of it.
 			Assert.Matches("<textarea [^>]*>\\r?\\n?At the front desk</textarea>", task.Html);
-			list = task.Choose(Task + "statusList", "Completed").Click(Task + "submitButton");
+			// A submit that fails its check keeps what the user typed.
+			task = task.Fill(Task + "subjectText", "Renamed " + run).Fill(Task + "descriptionText", "").Click(Task + "submitButton");
+			Assert.Contains("Renamed " + run, task.Html);
+			list = task.Fill(Task + "subjectText", subject).Fill(Task + "descriptionText", "At the front desk").Choose(Task + "statusList", "Completed")
+				.Click(Task + "submitButton");
 			Assert.DoesNotContain(">" + subject + "<", list.Html);
 			Browser completed = list.Link("Completed Tasks");
 			Assert.Contains(">" + subject + "<", completed.Html);
@@ -102,6 +106,7 @@ namespace EllaVio.Tests
 				.Fill(rate + "criteriaComments$criteriaList$ctl00$managerCommentsTextBox", "Well done").Fill(rate + "overallCommentsTextBox", "A good year")
 				.Click(rate + "submitReviewButton");
 			Assert.Equal("Rated", Status(employee, id));
+			Assert.Contains("A good year", manager.Get("EmployeeReview/pages/RateReview.aspx?rid=" + id).Html);
 
 			employee.Get("EmployeeReview/pages/VerifyRating.aspx?rid=" + id).Fill("VerifyRatingControl1$employeeCommentsTextBox", "Agreed")
 				.Click("VerifyRatingControl1$acceptButton");

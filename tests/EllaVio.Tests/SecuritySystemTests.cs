@@ -110,6 +110,12 @@ namespace EllaVio.Tests
 			try
 			{
 				Assert.Equal(40, Login("Tester40", "<DEFAULT_PASSWORD>").UserID);
+				// An update keeps the password question that the user chose.
+				Post("ChangePasswordService", "ChangePassword", 40, Login("Tester40", "<DEFAULT_PASSWORD>").AuthToken, "<PasswordInfo><UserID>40</UserID><Passwords>" +
+					"<NewPassword>Second-1</NewPassword><OldPassword>&lt;DEFAULT_PASSWORD&gt;</OldPassword><PasswordQuestion>First pet</PasswordQuestion></Passwords></PasswordInfo>");
+				Post("EmployeeChangeService", "EmployeeChange", 10, token,
+					"<EmployeeDetails><ID>40</ID><Operation>Updated</Operation><FirstName>Tess</FirstName><LastName>Tester</LastName><Address /><ContactInfo /></EmployeeDetails>");
+				Assert.Equal("First pet", DirectoryToolTests.OpenDirectory().User(40, "PasswordQuestion"));
 				ChangeRole(token, "Granted");
 				Assert.Equal("Employee", EmployeeRoles(token, 40).Systems[0].SystemRoles[0].Name);
 				ChangeRole(token, "Revoked");

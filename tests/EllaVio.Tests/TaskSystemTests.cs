@@ -32,6 +32,7 @@ namespace EllaVio.Tests
 			{
 				Assert.Contains(id, Ids(null, "NotStarted", "InProgress", "Completed"));
 				Assert.Contains(id, Ids("ExpenseReport", "InProgress"));
+				Assert.Contains(id, Ids("ExpenseReport"));
 				Assert.DoesNotContain(id, Ids("Other", "InProgress"));
 				Assert.DoesNotContain(id, Ids("ExpenseReport", "NotStarted", "Completed"));
 			}
