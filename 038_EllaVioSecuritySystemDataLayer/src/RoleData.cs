@@ -340,16 +340,18 @@ namespace EllaVio.SecuritySystem.DataLayer
 				// roleID is an int, so it needs no filter escaping.
 				string searchString = string.Format("(&(objectCategory=EllaVioRole)(RoleID={0}))",roleID);
 				searcher.Filter = searchString;
-				SearchResultCollection resultCollection = searcher.FindAll();
-				// Any number of matches counts as existing. Duplicates are only rejected by
-				// GetRoleEntryByRoleID.
-				if (resultCollection == null || resultCollection.Count == 0)
+				using (SearchResultCollection resultCollection = searcher.FindAll())
 				{
-					return false;
-				}
-				else
-				{
-					return true;
+					// Any number of matches counts as existing. Duplicates are only rejected by
+					// GetRoleEntryByRoleID.
+					if (resultCollection == null || resultCollection.Count == 0)
+					{
+						return false;
+					}
+					else
+					{
+						return true;
+					}
 				}
 			}
 			catch (Exception e)
@@ -374,14 +376,16 @@ namespace EllaVio.SecuritySystem.DataLayer
 				string searchString = string.Format("(&(objectCategory=EllaVioRole)(&(SystemRoleID={0})(SystemID={1})))",
 					EscapeFilterValue(systemRoleID),sysID);
 				searcher.Filter = searchString;
-				SearchResultCollection resultCollection = searcher.FindAll();
-				if (resultCollection == null || resultCollection.Count == 0)
+				using (SearchResultCollection resultCollection = searcher.FindAll())
 				{
-					return false;
-				}
-				else
-				{
-					return true;
+					if (resultCollection == null || resultCollection.Count == 0)
+					{
+						return false;
+					}
+					else
+					{
+						return true;
+					}
 				}
 			}
 			catch (Exception e)
@@ -526,16 +530,19 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				throw new ApplicationException("Cannot get the role: ",e);
 			}
-			if (resultCollection == null || resultCollection.Count == 0)
+			using (resultCollection)
 			{
-				return null;
+				if (resultCollection == null || resultCollection.Count == 0)
+				{
+					return null;
+				}
+				DirectoryEntry[] roleEntries = new DirectoryEntry[resultCollection.Count];
+				for (int i=0; i<resultCollection.Count; i++)
+				{
+					roleEntries[i] = resultCollection[i].GetDirectoryEntry();
+				}
+				return roleEntries;
 			}
-			DirectoryEntry[] roleEntries = new DirectoryEntry[resultCollection.Count];
-			for (int i=0; i<resultCollection.Count; i++)
-			{
-				roleEntries[i] = resultCollection[i].GetDirectoryEntry();
-			}
-			return roleEntries;
 		}
 
 		/// <summary>
@@ -559,18 +566,21 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				throw new ApplicationException("Cannot get the role: ",e);
 			}
-			if (resultCollection == null || resultCollection.Count == 0)
+			using (resultCollection)
 			{
-				// A missing role throws here rather than returning null.
-				throw new NullReferenceException("Cannot get the role: the role does not exist");
+				if (resultCollection == null || resultCollection.Count == 0)
+				{
+					// A missing role throws here rather than returning null.
+					throw new NullReferenceException("Cannot get the role: the role does not exist");
+				}
+				// RoleID is expected to be unique, which the retry loop in AddRole maintains.
+				// Duplicates are reported instead of picking one.
+				if (resultCollection.Count !=1)
+				{
+					throw new ApplicationException("Cannot get the role: there exists more than one role with the same ID");
+				}
+				return resultCollection[0].GetDirectoryEntry();
 			}
-			// RoleID is expected to be unique, which the retry loop in AddRole maintains.
-			// Duplicates are reported instead of picking one.
-			if (resultCollection.Count !=1)
-			{
-				throw new ApplicationException("Cannot get the role: there exists more than one role with the same ID");
-			}
-			return resultCollection[0].GetDirectoryEntry();
 		}
 	
 		/// <summary>
@@ -597,18 +607,21 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				throw new ApplicationException("Cannot get the role: ",e);
 			}
-			if (resultCollection == null || resultCollection.Count == 0)
+			using (resultCollection)
 			{
-				throw new NullReferenceException("Cannot get the role: the role object does not exist");
+				if (resultCollection == null || resultCollection.Count == 0)
+				{
+					throw new NullReferenceException("Cannot get the role: the role object does not exist");
+				}
+				// A systemRoleID must be unique within its system, and AddRole skips pairs that
+				// already exist.
+				if (resultCollection.Count !=1)
+				{
+					throw new ApplicationException("Cannot get the role: there exists more than " +
+						"one role with the same systemRole ID belonging to the same system");
+				}
+				return resultCollection[0].GetDirectoryEntry();
 			}
-			// A systemRoleID must be unique within its system, and AddRole skips pairs that
-			// already exist.
-			if (resultCollection.Count !=1)
-			{
-				throw new ApplicationException("Cannot get the role: there exists more than " +
-					"one role with the same systemRole ID belonging to the same system");
-			}
-			return resultCollection[0].GetDirectoryEntry();
 		}
 
 		/// <summary>

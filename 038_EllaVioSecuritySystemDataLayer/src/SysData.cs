@@ -250,14 +250,16 @@ namespace EllaVio.SecuritySystem.DataLayer
                 DirectorySearcher searcher = new DirectorySearcher(EllaVioSystemOU);
                 string searchString = string.Format("(&(objectCategory=EllaVioSystem)(SystemID={0}))", sysID);
                 searcher.Filter = searchString;
-                SearchResultCollection resultCollection = searcher.FindAll();
-                if (resultCollection == null || resultCollection.Count == 0)
+                using (SearchResultCollection resultCollection = searcher.FindAll())
                 {
-                    return false;
-                }
-                else
-                {
-                    return true;
+                    if (resultCollection == null || resultCollection.Count == 0)
+                    {
+                        return false;
+                    }
+                    else
+                    {
+                        return true;
+                    }
                 }
             }
             catch (Exception e)
@@ -342,17 +344,20 @@ namespace EllaVio.SecuritySystem.DataLayer
             {
                 throw new ApplicationException("Cannot get the system: ", e);
             }
-            if (resultCollection == null || resultCollection.Count == 0)
+            using (resultCollection)
             {
-                // No systems gives null, not an empty array.
-                return null;
+                if (resultCollection == null || resultCollection.Count == 0)
+                {
+                    // No systems gives null, not an empty array.
+                    return null;
+                }
+                DirectoryEntry[] systemEntries = new DirectoryEntry[resultCollection.Count];
+                for (int i = 0; i < resultCollection.Count; i++)
+                {
+                    systemEntries[i] = resultCollection[i].GetDirectoryEntry();
+                }
+                return systemEntries;
             }
-            DirectoryEntry[] systemEntries = new DirectoryEntry[resultCollection.Count];
-            for (int i = 0; i < resultCollection.Count; i++)
-            {
-                systemEntries[i] = resultCollection[i].GetDirectoryEntry();
-            }
-            return systemEntries;
         }
 
         /// <summary>
@@ -378,17 +383,20 @@ namespace EllaVio.SecuritySystem.DataLayer
                 // Search failures are thrown as Exception, not ApplicationException.
                 throw new Exception("Cannot get the system: ", e);
             }
-            if (resultCollection == null || resultCollection.Count == 0)
+            using (resultCollection)
             {
-                // A missing system throws here instead of returning null.
-                throw new NullReferenceException("Cannot get the system: the system does not exist");
+                if (resultCollection == null || resultCollection.Count == 0)
+                {
+                    // A missing system throws here instead of returning null.
+                    throw new NullReferenceException("Cannot get the system: the system does not exist");
+                }
+                if (resultCollection.Count != 1)
+                {
+                    // SystemID is expected to be unique, which the retry loop in AddSystem maintains.
+                    throw new ApplicationException("Cannot get the system: There exists more then one system with the same ID");
+                }
+                return resultCollection[0].GetDirectoryEntry();
             }
-            if (resultCollection.Count != 1)
-            {
-                // SystemID is expected to be unique, which the retry loop in AddSystem maintains.
-                throw new ApplicationException("Cannot get the system: There exists more then one system with the same ID");
-            }
-            return resultCollection[0].GetDirectoryEntry();
         }
     }
 }

@@ -426,15 +426,16 @@ namespace EllaVio.SecuritySystem.DataLayer
 					roleID, userID, sysID);
 				searcher.Filter = filter;
 
-				SearchResultCollection results = searcher.FindAll();
-
-				// One match or several both count as existing.
-				if(results == null || results.Count == 0)
+				using (SearchResultCollection results = searcher.FindAll())
 				{
-					return false;
-				}
+					// One match or several both count as existing.
+					if(results == null || results.Count == 0)
+					{
+						return false;
+					}
 
-				return true;
+					return true;
+				}
 			}
 
 			catch (Exception ex)
@@ -465,14 +466,15 @@ namespace EllaVio.SecuritySystem.DataLayer
 					roleID, userID);
 				searcher.Filter = filter;
 
-				SearchResultCollection results = searcher.FindAll();
-
-				if(results == null || results.Count == 0)
+				using (SearchResultCollection results = searcher.FindAll())
 				{
-					return false;
-				}
+					if(results == null || results.Count == 0)
+					{
+						return false;
+					}
 
-				return true;
+					return true;
+				}
 			}
 
 			catch (Exception ex)
@@ -545,21 +547,24 @@ namespace EllaVio.SecuritySystem.DataLayer
 				throw new ApplicationException("Cannot get the userrole: ", ex);
 			}
 
-			// Having no matches gives null rather than an empty array. The removal and lookup
-			// methods above rely on this null.
-			if (results == null || results.Count == 0)
+			using (results)
 			{
-				return null;
-			}
+				// Having no matches gives null rather than an empty array. The removal and lookup
+				// methods above rely on this null.
+				if (results == null || results.Count == 0)
+				{
+					return null;
+				}
 			
-			DirectoryEntry [] retRoleArray = new DirectoryEntry [results.Count];
-			for(int i = 0; i < results.Count; i++)
-			{
-				// Each search result is turned into its own DirectoryEntry, which the caller then
-				// reads or deletes.
-				retRoleArray[i] = results[i].GetDirectoryEntry();
+				DirectoryEntry [] retRoleArray = new DirectoryEntry [results.Count];
+				for(int i = 0; i < results.Count; i++)
+				{
+					// Each search result is turned into its own DirectoryEntry, which the caller then
+					// reads or deletes.
+					retRoleArray[i] = results[i].GetDirectoryEntry();
+				}
+				return retRoleArray; 
 			}
-			return retRoleArray; 
 		}	
 
 		/// <summary>
@@ -587,17 +592,20 @@ namespace EllaVio.SecuritySystem.DataLayer
 				throw new ApplicationException("Cannot get the userrole: ", ex);
 			}
 
-			if (results == null || results.Count == 0)
+			using (results)
 			{
-				return null;
-			}
+				if (results == null || results.Count == 0)
+				{
+					return null;
+				}
 			
-			DirectoryEntry [] retRoleArray = new DirectoryEntry [results.Count];
-			for(int i = 0; i < results.Count; i++)
-			{
-				retRoleArray[i] = results[i].GetDirectoryEntry();
+				DirectoryEntry [] retRoleArray = new DirectoryEntry [results.Count];
+				for(int i = 0; i < results.Count; i++)
+				{
+					retRoleArray[i] = results[i].GetDirectoryEntry();
+				}
+				return retRoleArray; 
 			}
-			return retRoleArray; 
 		}	
 
 		/// <summary>
@@ -626,17 +634,20 @@ namespace EllaVio.SecuritySystem.DataLayer
 				throw new ApplicationException("Cannot get the userrole: ", ex);
 			}
 
-			if (results == null || results.Count == 0)
+			using (results)
 			{
-				return null;
-			}
+				if (results == null || results.Count == 0)
+				{
+					return null;
+				}
 			
-			DirectoryEntry [] retRoleArray = new DirectoryEntry [results.Count];
-			for(int i = 0; i < results.Count; i++)
-			{
-				retRoleArray[i] = results[i].GetDirectoryEntry();
+				DirectoryEntry [] retRoleArray = new DirectoryEntry [results.Count];
+				for(int i = 0; i < results.Count; i++)
+				{
+					retRoleArray[i] = results[i].GetDirectoryEntry();
+				}
+				return retRoleArray; 
 			}
-			return retRoleArray; 
 		}	
 
 		/// <summary>
@@ -671,22 +682,25 @@ namespace EllaVio.SecuritySystem.DataLayer
 				throw new ApplicationException("Cannot get the userrole: ", ex);
 			}
 				
-			// check there is only one userrole 
-			if(results == null || results.Count == 0)
+			using (results)
 			{
-				// Finding no match throws here instead of returning null, so callers that get an
-				// entry back always hold exactly one record.
-				throw new NullReferenceException("Cannot get the userrole: the UserRole object does not exist");
-			}
+				// check there is only one userrole 
+				if(results == null || results.Count == 0)
+				{
+					// Finding no match throws here instead of returning null, so callers that get an
+					// entry back always hold exactly one record.
+					throw new NullReferenceException("Cannot get the userrole: the UserRole object does not exist");
+				}
 				
-			// Update and Remove act on the single entry returned, so two records for the same
-			// user, role and system are refused rather than one being picked.
-			if( results.Count != 1)
-			{
-				throw new ApplicationException("Cannot get the userrole: there exists more then one UserRole object for the specified role and user");
-			}
+				// Update and Remove act on the single entry returned, so two records for the same
+				// user, role and system are refused rather than one being picked.
+				if( results.Count != 1)
+				{
+					throw new ApplicationException("Cannot get the userrole: there exists more then one UserRole object for the specified role and user");
+				}
 
-			return results[0].GetDirectoryEntry();
+				return results[0].GetDirectoryEntry();
+			}
 		}
 		#endregion 
 	}	
