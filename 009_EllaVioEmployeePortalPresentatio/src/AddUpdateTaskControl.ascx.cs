@@ -6,7 +6,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 	using EllaVio.EmployeePortal.BusinessLayer;
 
 	/// <summary>
-	///		Summary description for AddUpateTaskControl.
+	///		Summary description for AddUpdateTaskControl.
 	/// </summary>
 	public class AddUpdateTaskControl : System.Web.UI.UserControl
 	{
