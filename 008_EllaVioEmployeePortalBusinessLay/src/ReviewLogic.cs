@@ -118,7 +118,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 				throw new SecurityException("Only Managers can save reviews.");
 			}
 
-			SaveReviewService.saveReview saveReviewRequest = CreateSaveReview2(empId, review);
+			SaveReviewService.saveReview saveReviewRequest = CreateSaveReviewRequest(empId, review);
 
 			try
 			{
@@ -148,7 +148,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 				throw new SecurityException("Only Managers can submit reviews.");
 			}
 
-			SubmitReviewService.submitReview submitReviewRequest = CreateSaveReview3(empId, review);
+			SubmitReviewService.submitReview submitReviewRequest = CreateSubmitReviewRequest(empId, review);
 
 			try
 			{
@@ -364,7 +364,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			}
 		}
 
-		private static SaveReviewService.saveReview CreateSaveReview2(int empId, ReviewData review)
+		private static SaveReviewService.saveReview CreateSaveReviewRequest(int empId, ReviewData review)
 		{
 			SaveReviewService.saveReview saveReviewRequest = new SaveReviewService.saveReview();
 
@@ -409,7 +409,7 @@ namespace EllaVio.EmployeePortal.BusinessLayer
 			return saveReviewRequest;
 		}
 
-		private static SubmitReviewService.submitReview CreateSaveReview3(int empId, ReviewData review)
+		private static SubmitReviewService.submitReview CreateSubmitReviewRequest(int empId, ReviewData review)
 		{
 			SubmitReviewService.submitReview submitReviewRequest = new SubmitReviewService.submitReview();
 
