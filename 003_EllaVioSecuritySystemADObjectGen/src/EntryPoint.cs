@@ -20,13 +20,13 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 
 				System.Console.Out.WriteLine("Creating initial EllaVio roles");
 				EllaVioRoleGenerator.Instance.CreateEllaVioLocalSecurityRole(ConnectionInfo.Instance.DirEntry, "HR Representative", (int)EntryPoint.RoleIDs.HRRepresentative, 
-					(int)SystemIDs.EmployeePortal, ((RoleIDs)EntryPoint.RoleIDs.HRRepresentative).ToString(), "EllaVio HR Representative role");
+					(int)SystemIDs.EmployeePortal, EntryPoint.RoleIDs.HRRepresentative.ToString(), "EllaVio HR Representative role");
 				EllaVioRoleGenerator.Instance.CreateEllaVioLocalSecurityRole(ConnectionInfo.Instance.DirEntry, "Manager", (int)EntryPoint.RoleIDs.Manager, 
-					(int)SystemIDs.EmployeePortal, ((RoleIDs)EntryPoint.RoleIDs.Manager).ToString(), "EllaVio Manager role");
+					(int)SystemIDs.EmployeePortal, EntryPoint.RoleIDs.Manager.ToString(), "EllaVio Manager role");
 				EllaVioRoleGenerator.Instance.CreateEllaVioLocalSecurityRole(ConnectionInfo.Instance.DirEntry, "Employee", (int)EntryPoint.RoleIDs.Employee, 
-					(int)SystemIDs.EmployeePortal, ((RoleIDs)EntryPoint.RoleIDs.Employee).ToString(), "EllaVio Employee role");
+					(int)SystemIDs.EmployeePortal, EntryPoint.RoleIDs.Employee.ToString(), "EllaVio Employee role");
 				EllaVioRoleGenerator.Instance.CreateEllaVioLocalSecurityRole(ConnectionInfo.Instance.DirEntry, "HR Manager", (int)EntryPoint.RoleIDs.HRManager, 
-					(int)SystemIDs.HRApplication, ((RoleIDs)EntryPoint.RoleIDs.HRManager).ToString(), "EllaVio HR Manager role");
+					(int)SystemIDs.HRApplication, EntryPoint.RoleIDs.HRManager.ToString(), "EllaVio HR Manager role");
 
 				System.Console.Out.WriteLine("Creating initial EllaVio systems");
 				EllaVioSystemGenerator.Instance.CreateEllaVioSystem(ConnectionInfo.Instance.DirEntry, (int)SystemIDs.EmployeePortal, "Employee Portal", 

@@ -198,10 +198,9 @@ namespace EllaVio.HRSystem.ServiceLayer
 
             foreach (AddEmployeeRequestEmployeeEmployeeSystem sys in request.Employee.EmployeeSystems)
             {
-                int opInt = (int) sys.Operation;
-
                 emp.AddEmployeeSystem(sys.id,
-                    (opInt == 0) ? EmployeeSystemOperation.Add : EmployeeSystemOperation.Remove);
+                    sys.Operation == AddEmployeeRequestEmployeeEmployeeSystemOperation.Add
+                    ? EmployeeSystemOperation.Add : EmployeeSystemOperation.Remove);
             }
 
             return emp;

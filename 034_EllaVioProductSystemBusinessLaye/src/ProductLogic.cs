@@ -30,8 +30,7 @@ namespace EllaVio.ProductSystem.BusinessLayer
 				case DataType.MySql:
 					return OldProductData.Instance.GetProduct((int)productId);
 				case DataType.MsSql:
-					string sku = (string)productId;
-					return NewProductData.Instance.GetProduct(sku);
+					return NewProductData.Instance.GetProduct((string)productId);
 				default:
 					throw new FormatException("Invalid product type");
 			}

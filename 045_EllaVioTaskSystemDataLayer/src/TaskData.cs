@@ -120,16 +120,14 @@ namespace EllaVio.TaskSystem.DataLayer
                 {
                     Int32 taskId = GetInt32(dataReader, 0);
                     employeeId = GetInt32(dataReader, 1);
-                    // Reuses the type argument to hold the boxed byte; Enum.Parse then turns its
-                    // digit string back into a TaskType.
-                    type = GetByte(dataReader, 2);
+                    TaskType taskType = (TaskType)GetByte(dataReader, 2);
                     TaskStatus status = (TaskStatus)GetByte(dataReader, 3);
                     DateTime dueDate = GetDateTime(dataReader, 4);
                     DateTime completedDate = GetDateTime(dataReader, 5);
                     string subject = GetString(dataReader, 6);
                     string description = GetString(dataReader, 7);
 
-                    collection.Add(new ModelLayer.Task(taskId, employeeId, (TaskType)Enum.Parse(typeof(TaskType), type.ToString()), 
+                    collection.Add(new ModelLayer.Task(taskId, employeeId, taskType, 
                         status, dueDate, completedDate, subject, description));
                 }
             }

@@ -22,8 +22,8 @@ namespace ExpenseReportOrchestration {
         public ExpenseReportOrchestration.XsdTypes4.reportConfirmation AuthorizeReport([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="authorizeReport")] ExpenseReportOrchestration.XsdTypes6.authorizeReport part) {
             // If the request has no security tokens, both parts stay empty and the principal is
             // just the comma separator.
-            global::System.String usernameTokenValue0 = ((global::System.String)(""));
-            global::System.String passwordTokenValue0 = ((global::System.String)(""));
+            string usernameTokenValue0 = "";
+            string passwordTokenValue0 = "";
             if ((global::Microsoft.Web.Services2.RequestSoapContext.Current.Security.Tokens != null)) {
                 // The loop casts every token to UsernameToken, so a token of another type throws
                 // InvalidCastException. With several tokens, the last one wins.
@@ -31,7 +31,7 @@ namespace ExpenseReportOrchestration {
                     // The username must parse as an Int32, or the call fails before reaching the
                     // engine. Null throws ArgumentNullException. The round trip normalizes the id,
                     // e.g. " +0042 " becomes "42".
-                    usernameTokenValue0 = ((int)(System.Int32.Parse(ut.Username, System.Globalization.CultureInfo.InvariantCulture))).ToString();
+                    usernameTokenValue0 = System.Int32.Parse(ut.Username, System.Globalization.CultureInfo.InvariantCulture).ToString();
                     passwordTokenValue0 = ut.Password;
                 }
             }

@@ -17,15 +17,15 @@ namespace ExpenseReportOrchestration {
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="reportConfirmation")]
         public ExpenseReportOrchestration.XsdTypes4.reportConfirmation CutCheck([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.com/HRSystem", ElementName="CheckCutRequest")] ExpenseReportOrchestration.XsdTypes1.CheckCutRequest part) {
             // Both parts start empty, so a request without tokens still yields a principal.
-            global::System.String usernameTokenValue0 = ((global::System.String)(""));
-            global::System.String passwordTokenValue0 = ((global::System.String)(""));
+            string usernameTokenValue0 = "";
+            string passwordTokenValue0 = "";
             if ((global::Microsoft.Web.Services2.RequestSoapContext.Current.Security.Tokens != null)) {
                 // A token that is not a UsernameToken throws on the cast. When several tokens are
                 // present, the last one sets both values.
                 foreach (Microsoft.Web.Services2.Security.Tokens.UsernameToken ut in global::Microsoft.Web.Services2.RequestSoapContext.Current.Security.Tokens) {
                     // A non-numeric or out-of-range username throws here, so the check is never
                     // cut. Leading zeros and sign are dropped: "007" becomes "7".
-                    usernameTokenValue0 = ((int)(System.Int32.Parse(ut.Username, System.Globalization.CultureInfo.InvariantCulture))).ToString();
+                    usernameTokenValue0 = System.Int32.Parse(ut.Username, System.Globalization.CultureInfo.InvariantCulture).ToString();
                     passwordTokenValue0 = ut.Password;
                 }
             }

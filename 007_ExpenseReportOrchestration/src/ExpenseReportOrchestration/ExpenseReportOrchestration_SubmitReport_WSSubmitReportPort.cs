@@ -17,14 +17,14 @@ namespace ExpenseReportOrchestration {
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="reportConfirmation")]
         public ExpenseReportOrchestration.XsdTypes4.reportConfirmation SubmitReport([System.Xml.Serialization.XmlElementAttribute(Namespace="http://EllaVio.HRSystem", ElementName="saveReport")] ExpenseReportOrchestration.XsdTypes5.saveReport part) {
             // With no tokens, both parts stay empty, but the principal is still passed.
-            global::System.String usernameTokenValue0 = ((global::System.String)(""));
-            global::System.String passwordTokenValue0 = ((global::System.String)(""));
+            string usernameTokenValue0 = "";
+            string passwordTokenValue0 = "";
             if ((global::Microsoft.Web.Services2.RequestSoapContext.Current.Security.Tokens != null)) {
                 // Each token is cast to UsernameToken, and the last token present wins.
                 foreach (Microsoft.Web.Services2.Security.Tokens.UsernameToken ut in global::Microsoft.Web.Services2.RequestSoapContext.Current.Security.Tokens) {
                     // The username must parse as an Int32, or Parse throws and nothing is
                     // submitted. "0042" is passed on as "42".
-                    usernameTokenValue0 = ((int)(System.Int32.Parse(ut.Username, System.Globalization.CultureInfo.InvariantCulture))).ToString();
+                    usernameTokenValue0 = System.Int32.Parse(ut.Username, System.Globalization.CultureInfo.InvariantCulture).ToString();
                     passwordTokenValue0 = ut.Password;
                 }
             }

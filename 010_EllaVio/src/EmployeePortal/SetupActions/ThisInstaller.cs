@@ -76,12 +76,11 @@ namespace EllaVio.EmployeePortal.SetupActions {
 		/// <summary>
 		/// Escapes a value for a quoted command-line argument: backslashes before a quote are
 		/// doubled and the quote escaped, so a\"b becomes a\\\"b. Trailing backslashes are doubled
-		/// so they do not escape the closing quote. Null gives "".
+		/// so they do not escape the closing quote. Null throws ArgumentNullException.
 		/// </summary>
 		private static string EscapeArgument(string value) {
-			string text = Convert.ToString(value);
-			text = Regex.Replace(text, @"(\\*)""", @"$1$1\""");
-			return Regex.Replace(text, @"(\\+)$", "$1$1");
+			value = Regex.Replace(value, @"(\\*)""", @"$1$1\""");
+			return Regex.Replace(value, @"(\\+)$", "$1$1");
 		}
 
 		/// <summary>
