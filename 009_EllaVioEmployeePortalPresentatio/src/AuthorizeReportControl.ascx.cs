@@ -58,8 +58,8 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 				try
 				{
 					ExpenseData expenseData = this.ExpenseData;
-					// Users holding authorization 2 do not see payments or accounting approval.
-					if(SecurityLogic.CheckAuthorization(ellaVioUser[0], int.Parse(ellaVioUser[1]), 2))
+					// Managers do not see payments or accounting approval.
+					if(SecurityLogic.CheckAuthorization(ellaVioUser[0], int.Parse(ellaVioUser[1]), Roles.Supervisor))
 					{
 						expenseInfo.PaymentsVisible = false;
 						expenseInfo.AccountingApprovedVisible = false;
@@ -94,8 +94,8 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		private void expenseLineItems_LineItemClicked(object sender, ExpenseLineItemsEventArgs e)
 		{
 			string[] ellaVioUser = (Global.EllaVioUser.Name.Split(':'));
-			// Only users without authorization 2 can open a single line item.
-			if(SecurityLogic.CheckAuthorization(ellaVioUser[0], int.Parse(ellaVioUser[1]), 2)==false)
+			// Only users without the manager role can open a single line item.
+			if(SecurityLogic.CheckAuthorization(ellaVioUser[0], int.Parse(ellaVioUser[1]), Roles.Supervisor)==false)
 			{
 				AuthorizeReportControl2 authorizeReport2 = (AuthorizeReportControl2)this.Parent;
 				authorizeReport2.DisplayLineItem(e.LineItemIndex);

@@ -10,8 +10,8 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 	public class AuthorizeReportControl2 : System.Web.UI.UserControl
 	{
 		/// <summary>
-		/// CheckState compares against these: authorization 2 acts on submitted reports, and
-		/// authorization 1 acts on manager-approved ones.
+		/// CheckState compares against these: a manager acts on submitted reports, and an HR
+		/// representative on manager-approved ones.
 		/// </summary>
 		private const int SubmittedStatusID = 3;
 		private const int ManagerApprovedStatusID = 4;
@@ -65,9 +65,10 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		{
 			string[] user = Global.EllaVioUser.Name.Split(':');
 			int roleId = int.Parse(user[1]);
-			// Users without either authorization 1 or 2 are sent away before any report is loaded.
-			if (SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), 1) == false &&
-				SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), 2) == false)
+			// Users with neither the HR representative nor the manager role are sent away before any
+			// report is loaded.
+			if (SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), Roles.Administrator) == false &&
+				SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), Roles.Supervisor) == false)
 			{
 				Response.Redirect("/pages/eHR.aspx?err=2");
 			}
@@ -76,16 +77,16 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		private void CheckState()
 		{
 			string[] user = Global.EllaVioUser.Name.Split(':');
-			// Authorization 2 is checked first, so a user holding both is held to the submitted
+			// The manager role is checked first, so a user holding both is held to the submitted
 			// status.
-			if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), 2))
+			if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), Roles.Supervisor))
 			{
 				if(ExpenseData.Status.ID != SubmittedStatusID)
 				{
 					Response.Redirect("/pages/eHR.aspx?err=2");
 				}
 			}
-			else if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), 1))
+			else if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), Roles.Administrator))
 			{
 				if(ExpenseData.Status.ID != ManagerApprovedStatusID)
 				{

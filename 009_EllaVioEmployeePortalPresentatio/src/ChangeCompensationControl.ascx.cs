@@ -56,7 +56,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		private void CheckRole()
 		{
 			string[] user = Global.EllaVioUser.Name.Split(':');
-			if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), 1) == false)
+			if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), Roles.Administrator) == false)
 			{
 				Response.Redirect("/pages/eHR.aspx?erev=2");
 			}
@@ -92,9 +92,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 				string[] user = Global.EllaVioUser.Name.Split(':');
 				ReviewData reviewData = ReviewLogic.GetReview(user[0], int.Parse(user[1]), ReviewID);
 
-				// CheckRole has already redirected users without authorization 1, so this branch
+				// CheckRole has already redirected users without the HR representative role, so this branch
 				// runs when the status check matters.
-				if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), 1))
+				if(SecurityLogic.CheckAuthorization(user[0], int.Parse(user[1]), Roles.Administrator))
 				{
 					if(reviewData.Status.ID != RatingsConfirmed)
 					{

@@ -7,8 +7,8 @@ using EllaVio.EmployeePortal.BusinessLayer;
 
 namespace EllaVio.EmployeePortal.PresentationLayer {
 	/// <summary>
-	/// Page for creating a review or editing an existing one. Only users who pass authorization
-	/// level 2 may use it.
+	/// Page for creating a review or editing an existing one. Only users who hold the manager
+	/// role may use it.
 	/// </summary>
 	public class CreateReview : System.Web.UI.UserControl {
 		protected System.Web.UI.WebControls.DropDownList employeeNameList;
@@ -44,9 +44,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer {
 			string[] pieces					= Global.EllaVioUser.Name.Split(':');
 			string	userName				= pieces[0];
 			int		userID					= Int32.Parse(pieces[1]);
-			// Level 2 is the manager-or-higher check. CreateUpdateReportControl2 uses level 3 for
-			// employees.
-			bool	userIsManagerOrHigher	= SecurityLogic.CheckAuthorization(userName, userID, 2);
+			// The manager role is the manager-or-higher check. CreateUpdateReportControl2 uses the
+			// employee role.
+			bool	userIsManagerOrHigher	= SecurityLogic.CheckAuthorization(userName, userID, Roles.Supervisor);
 
 			if(!userIsManagerOrHigher)
 				Response.Redirect("/pages/eHR.aspx");

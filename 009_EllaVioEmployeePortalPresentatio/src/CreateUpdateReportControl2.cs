@@ -75,8 +75,8 @@ namespace EllaVio.EmployeePortal.PresentationLayer {
 			string[] pieces					= Global.EllaVioUser.Name.Split(':');
 			string	userName				= pieces[0];
 			int		userID					= Int32.Parse(pieces[1]);
-			// Level 3 is the employee-or-higher check.
-			bool	userIsEmployeeOrHigher	= SecurityLogic.CheckAuthorization(userName, userID, 3);
+			// The employee role is the employee-or-higher check.
+			bool	userIsEmployeeOrHigher	= SecurityLogic.CheckAuthorization(userName, userID, Roles.Employee);
 
 			if(!userIsEmployeeOrHigher)
 				Response.Redirect("/pages/eHR.aspx?err=2");

@@ -8,13 +8,12 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 {
  /// <summary>
  /// Lets an employee accept or dispute review criteria while the review is in status 3, or lets a
- /// user who holds role 1 do so while it is in status 5.
+ /// user who holds the HR representative role do so while it is in status 5.
  /// </summary>
  public class VerifyCriteriaControl : System.Web.UI.UserControl
  {
         /// <summary>
-        /// These values are used both as a role passed to CheckAuthorization and as a review status
-        /// ID.
+        /// These values are used as review status IDs.
         /// </summary>
         const int ConfirmCriteria = 3;
         const int CriteriaConfirmed = 5;
@@ -87,11 +86,11 @@ namespace EllaVio.EmployeePortal.PresentationLayer
             string user = Global.EllaVioUser.Name;
             string[] items = user.Split(':');
             int employeeID = int.Parse(items[1]);
-            // Role 3 is checked first. A user who also holds role 1 is still treated as the
-            // employee in Page_Load.
-            if (!SecurityLogic.CheckAuthorization(items[0], employeeID, VerifyCriteriaControl.ConfirmCriteria) &&
+            // The employee role is checked first. A user who also holds the HR representative role
+            // is still treated as the employee in Page_Load.
+            if (!SecurityLogic.CheckAuthorization(items[0], employeeID, Roles.Employee) &&
                 !SecurityLogic.CheckAuthorization(items[0],
-                        employeeID, 1))
+                        employeeID, Roles.Administrator))
                 Response.Redirect("/pages/eHR.aspx?erev=2");
         }
 
@@ -127,9 +126,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer
                     ReviewLogic.GetReview(items[0], int.Parse(items[1]),
                             ReviewID);
                 if (SecurityLogic.CheckAuthorization(items[0],
-                        int.Parse(items[1]), VerifyCriteriaControl.ConfirmCriteria))
+                        int.Parse(items[1]), Roles.Employee))
                 {
-                    // Holders of role 3 may only open their own review, and only while it is
+                    // Employees may only open their own review, and only while it is
                     // awaiting confirmation.
                     if (review.Employee.ID != int.Parse(items[1]))
                         Response.Redirect("/pages/eHR.aspx?erev=2");
@@ -138,7 +137,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
                 }
                 else if (SecurityLogic.CheckAuthorization(items[0],
                                 int.Parse(items[1]),
-                                1))
+                                Roles.Administrator))
                 {
                     if (review.Status.ID != VerifyCriteriaControl.CriteriaConfirmed)
                         Response.Redirect("/pages/eHR.aspx?erev=2");

@@ -8,7 +8,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 {
  /// <summary>
  /// Lets an employee accept or dispute the ratings on their own review while it is in status Rated
- /// (7). Only role 3 is admitted.
+ /// (7). Only the employee role is admitted.
  /// </summary>
  public class VerifyRatingControl : System.Web.UI.UserControl
  {
@@ -83,7 +83,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
             // The user name is expected as "part0:employeeID"; a malformed name throws.
             string[] items = user.Split(':');
             if (!SecurityLogic.CheckAuthorization(items[0], int.Parse(items[1]),
-                               3))
+                               Roles.Employee))
                 Response.Redirect("/pages/eHR.aspx?erev=2");
         }
 
@@ -118,7 +118,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
                             ReviewID);
                 if (SecurityLogic.CheckAuthorization(items[0],
                            int.Parse(items[1]),
-                           3))
+                           Roles.Employee))
                 {
                     // Make sure employee is viewing own data
                     if (review.Employee.ID != int.Parse(items[1]))

@@ -68,7 +68,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
             string[] items = user.Split(':');
             int employeeID = int.Parse(items[1]);
             if (!SecurityLogic.CheckAuthorization(items[0], employeeID,
-                        3))
+                        Roles.Employee))
             {
                 // This page uses err= in its redirects, while the review pages use erev=.
                 Response.Redirect("/pages/eHR.aspx?err=2");

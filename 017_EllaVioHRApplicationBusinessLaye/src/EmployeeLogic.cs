@@ -315,7 +315,7 @@ namespace EllaVio.HRApplication.BusinessLayer
 			ArrayList managers = new ArrayList();
 			foreach(Employee employee in employees)
 			{
-				if(SecurityLogic.Instance.CheckAuthorization(SecurityLogic.Instance.EllaVioUserID, employee.EmployeeID, SecurityLogic.Instance.AuthToken, 2))
+				if(SecurityLogic.Instance.CheckAuthorization(SecurityLogic.Instance.EllaVioUserID, employee.EmployeeID, SecurityLogic.Instance.AuthToken, SecurityLogic.ManagerRoleID))
 				{
 					managers.Add(employee);
 				}

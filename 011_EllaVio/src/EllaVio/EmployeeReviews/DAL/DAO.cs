@@ -161,7 +161,7 @@ namespace EllaVio.EmployeeReviews.DAL
 
 					review.Dates = new EllaVio.EmployeeReviews.DAL.SingleReviewSchema.Dates();
 
-					review.Dates.StartDate = (DateTime)DataReaderHelper.GetDateTime(dr, 6);
+					review.Dates.StartDate = DataReaderHelper.GetDateTime(dr, 6);
 
 					review.Comments = new EllaVio.EmployeeReviews.DAL.SingleReviewSchema.Comments();
 
@@ -740,18 +740,18 @@ namespace EllaVio.EmployeeReviews.DAL
 			//if the criteria review is not satisfactory, then the change goes back to the manager
 			if (review.CriteriaReview == VerifyCriteriaSchema.ReviewActionEnum.Disputed)
 			{
-				statusID = 4;
+				statusID = STATUS_CRITERIA_DISPUTED;
 
 				conf.Type= VerifyCriteriaDecisionEnum.NotifyManager;
 			}
 			else if(review.EmployeeIDSpecified)
 			{
-				statusID = 5;
+				statusID = STATUS_CRITERIA_CONFIRMED;
 				conf.Type = VerifyCriteriaDecisionEnum.NotifyHR;
 			}
 			else if(review.HRRepIDSpecified)
 			{
-				statusID = 6;
+				statusID = STATUS_CRITERIA_AGREED;
 				conf.Type = VerifyCriteriaDecisionEnum.StartTimer;
 			}
 			

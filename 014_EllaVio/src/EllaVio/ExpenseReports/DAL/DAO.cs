@@ -538,16 +538,16 @@ namespace EllaVio.ExpenseReports.DAL
             {
                 if (authorizeReportRequest.Authorization.EmployeeIDType == AuthorizeReportSchema.EmployeeTypeEnum.Manager)
                 {
-                    sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = 4;
+                    sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = MANAGER_APPROVED;
                 }
                 else if (authorizeReportRequest.Authorization.EmployeeIDType == AuthorizeReportSchema.EmployeeTypeEnum.Accountant)
                 {
-                    sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = 5;
+                    sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = ACCOUNTANT_APPROVED;
                 }
             }
             else if(authorizeReportRequest.Authorization.Status == AuthorizeReportSchema.ReportStatusEnum.Declined) 
             {
-                sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = 6;
+                sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = DECLINED;
             }
 
             sqlConn.Open();
@@ -652,7 +652,7 @@ namespace EllaVio.ExpenseReports.DAL
                 {
                     sqlComm.CommandType = CommandType.StoredProcedure;
                     sqlComm.Parameters.Add("@ExpenseReportID", SqlDbType.Int).Value = reportID;
-                    sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = 7;
+                    sqlComm.Parameters.Add("@StatusID", SqlDbType.Int).Value = PAID;
                     if (referenceNumber != null)
                     {
                         sqlComm.Parameters.Add("@PaymentReference", SqlDbType.VarChar).Value = referenceNumber;
