@@ -59,10 +59,10 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 
 				// Obtain the EmployeeId from the user string
                 string[] userInfo = Global.EllaVioUser.Name.Split(':');
-                BrowseOrgEmployeeDetailed[] dcc = BrowseOrgLogic.FindEmployeeByNameOrID(userInfo[0], int.Parse(userInfo[1]), searchTxt);
+                BrowseOrgEmployeeDetailed[] employees = BrowseOrgLogic.FindEmployeeByNameOrID(userInfo[0], int.Parse(userInfo[1]), searchTxt);
 				
 				// An empty result binds an empty array so the grid still renders with no rows.
-				if (dcc.Length == 0)
+				if (employees.Length == 0)
 				{
 					// no data found!
 					errorLiteral.Text = "Could not find the specified employee.";
@@ -70,15 +70,15 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 
 					gridEmployeeList.DataSource = new BrowseOrgEmployeeDetailed[] {};
 				}
-				else if (dcc.Length == 1)
+				else if (employees.Length == 1)
 				{
 					// went directly to the portlet. do a redirect
-					Response.Redirect(string.Format(EmployeeDetailsPortletUrl, dcc[0].ID)); 
+					Response.Redirect(string.Format(EmployeeDetailsPortletUrl, employees[0].ID)); 
 				}
 				else
 				{
 					// more than 1 employee
-					gridEmployeeList.DataSource = dcc;
+					gridEmployeeList.DataSource = employees;
 				}
 
 				// This is reached only for zero or several results, because the single-result

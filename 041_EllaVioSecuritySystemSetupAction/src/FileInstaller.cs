@@ -57,7 +57,7 @@ namespace EllaVio.SecuritySystem.SetupActions {
 				string legacySubscribeService				= string.Format("{0}SubscribeService.asmx", legacySystemRoot);
 				string legacyUnsubscribeService				= string.Format("{0}UnsubscribeService.asmx", legacySystemRoot);
 				string roleChangeService					= string.Format("{0}RoleChangeService.asmx", localWebRoot);
-				string subcribeService						= string.Format("{0}SubscribeService.asmx", localWebRoot);
+				string subscribeService						= string.Format("{0}SubscribeService.asmx", localWebRoot);
 				string unsubscribeService					= string.Format("{0}UnsubscribeService.asmx", localWebRoot);
 				string updateEmployeeConfirmationService	= string.Format("{0}UpdateEmployeeConfirmationService.asmx", localWebRoot);
 				string updateEmployeeRolesConfirmationService	= string.Format("{0}UpdateEmployeeRolesConfirmationService.asmx", localWebRoot);
@@ -103,7 +103,7 @@ namespace EllaVio.SecuritySystem.SetupActions {
 				BaseInstaller.ChangePolicyEndpoint(string.Format("{0}PolicyCache.config", webSiteFolder),
 					roleChangeService, 4);
 				BaseInstaller.ChangePolicyEndpoint(string.Format("{0}PolicyCache.config", webSiteFolder),
-					subcribeService, 5);
+					subscribeService, 5);
 				BaseInstaller.ChangePolicyEndpoint(string.Format("{0}PolicyCache.config", webSiteFolder),
 					unsubscribeService, 6);
 				BaseInstaller.ChangePolicyEndpoint(string.Format("{0}PolicyCache.config", webSiteFolder),
@@ -139,7 +139,7 @@ namespace EllaVio.SecuritySystem.SetupActions {
 				BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Setup\RoleChangeService.url", applicationFolder),
 					roleChangeService);
 				BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Setup\SubscribeService.url", applicationFolder),
-					subcribeService);
+					subscribeService);
 				BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Setup\UnsubscribeService.url", applicationFolder),
 					unsubscribeService);
 				BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Setup\UpdateEmployeeConfirmationService.url", applicationFolder),
@@ -242,7 +242,7 @@ namespace EllaVio.SecuritySystem.SetupActions {
 						roleChangeService);
 					BaseInstaller.ChangeAppSetting(string.Format(@"{0}Source Code\UnitTests\App.config", applicationFolder),
 						"EllaVio.SecuritySystem.UnitTests.SubscribeProxy.SubscribeService",
-						subcribeService);
+						subscribeService);
 					BaseInstaller.ChangeAppSetting(string.Format(@"{0}Source Code\UnitTests\App.config", applicationFolder),
 						"EllaVio.SecuritySystem.UnitTests.UnsubscribeProxy.UnsubscribeService",
 						unsubscribeService);
@@ -304,7 +304,7 @@ namespace EllaVio.SecuritySystem.SetupActions {
 						roleChangeService, 13);
 					BaseInstaller.ChangeWebReferenceUrl(string.Format(@"{0}Source Code\UnitTests\UnitTests.csproj", applicationFolder),
 						string.Format(@"{0}Source Code\UnitTests\Web References\SubscribeProxy", applicationFolder),
-						subcribeService, 14);
+						subscribeService, 14);
 					BaseInstaller.ChangeWebReferenceUrl(string.Format(@"{0}Source Code\UnitTests\UnitTests.csproj", applicationFolder),
 						string.Format(@"{0}Source Code\UnitTests\Web References\UnsubscribeProxy", applicationFolder),
 						unsubscribeService, 15);
@@ -344,7 +344,7 @@ namespace EllaVio.SecuritySystem.SetupActions {
 					BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Source Code\Setup\Setup Files\RoleChangeService.url", applicationFolder),
 						roleChangeService);
 					BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Source Code\Setup\Setup Files\SubscribeService.url", applicationFolder),
-						subcribeService);
+						subscribeService);
 					BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Source Code\Setup\Setup Files\UnsubscribeService.url", applicationFolder),
 						unsubscribeService);
 					BaseInstaller.ChangeShortcutUrl(string.Format(@"{0}Source Code\Setup\Setup Files\UpdateEmployeeConfirmationService.url", applicationFolder),

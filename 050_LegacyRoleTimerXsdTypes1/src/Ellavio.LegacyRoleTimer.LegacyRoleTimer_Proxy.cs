@@ -40,9 +40,9 @@ namespace LegacyRoleTimer {
             "er", OneWay=false, Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [System.Web.Services.WebMethodAttribute()]
         public void StartTimer([System.Xml.Serialization.XmlElementAttribute(Namespace="http://LegacyRoleTimer.startRolesTimer", ElementName="startRolesTimerRequest")] LegacyRoleTimer.XsdTypes1.startRolesTimerRequest part) {
-            // Null pipeline lists are passed on to Invoke unchanged for both send and return.
-            System.Collections.ArrayList preSendPipelines = null;
-            System.Collections.ArrayList postSendPipelines = null;
+            // No SOAP headers go in or come back, so every header list passed to Invoke is null.
+            System.Collections.ArrayList inHeaders = null;
+            System.Collections.ArrayList inoutHeaders = null;
             object[] paramValues = new object[1];
             paramValues[0] = part;
             Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] paramInfos = new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[1];
@@ -54,10 +54,10 @@ namespace LegacyRoleTimer {
             // must stay in step with the deployed assembly version and key.
             string schemaTypeName = "LegacyRoleTimer.startRolesTimer, LegacyRoleTimer, Version=1.0.0.0, Culture=neutral, " +
                 "PublicKeyToken=ff741913caceba2a";
-            System.Collections.ArrayList retPreSendPipelines = null;
-            System.Collections.ArrayList retPostSendPipelines = null;
-            System.Web.Services.Protocols.SoapUnknownHeader[] soapUnknownHeaders = null;
-            base.Invoke("StartTimer", paramValues, paramInfos, resultInfos, 0, schemaTypeName, preSendPipelines, postSendPipelines, ref retPreSendPipelines, ref retPostSendPipelines, null, null, null, ref soapUnknownHeaders, true, false);
+            System.Collections.ArrayList inoutHeaderResponses = null;
+            System.Collections.ArrayList outHeaderResponses = null;
+            System.Web.Services.Protocols.SoapUnknownHeader[] unknownHeaderResponses = null;
+            base.Invoke("StartTimer", paramValues, paramInfos, resultInfos, 0, schemaTypeName, inHeaders, inoutHeaders, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, true, false);
         }
     }
 }

@@ -18,14 +18,14 @@ namespace EmployeeReviews {
                     password = wsToken.Password;
                 }
             }
-            string userName = string.Format("{0},{1}", username, password);
+            string principal = string.Format("{0},{1}", username, password);
             System.Collections.ArrayList inoutHeaderResponses = null;
             System.Collections.ArrayList outHeaderResponses = null;
             System.Web.Services.Protocols.SoapUnknownHeader[] unknownHeaderResponses = null;
             object[] results = Invoke("BonusPaid", new object[] {
                         part}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                             new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes1.BonusNotification), "part")}, null, 0, "EmployeeReviews.BonusPaidMessage, EmployeeReviews, Version=1.0.0.0, Culture=neut" +
-                    "ral, PublicKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, true, false, userName);
+                    "ral, PublicKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, true, false, principal);
         }
     }
     
@@ -89,7 +89,7 @@ namespace EmployeeReviews {
                     password = wsToken.Password;
                 }
             }
-            string userName = string.Format("{0},{1}", username, password);
+            string principal = string.Format("{0},{1}", username, password);
             System.Collections.ArrayList inoutHeaderResponses = null;
             System.Collections.ArrayList outHeaderResponses = null;
             System.Web.Services.Protocols.SoapUnknownHeader[] unknownHeaderResponses = null;
@@ -97,7 +97,7 @@ namespace EmployeeReviews {
                         part}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                             new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes1.processReview), "part")}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                             new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes3.reviewConfirmation), "part")}, 0, "EmployeeReviews.processReview, EmployeeReviews, Version=1.0.0.0, Culture=neutral, " +
-                    "PublicKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, userName);
+                    "PublicKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, principal);
             return ((EmployeeReviews.XsdTypes3.reviewConfirmation)(results[0]));
         }
     }
@@ -120,7 +120,7 @@ namespace EmployeeReviews {
                     password = wsToken.Password;
                 }
             }
-            string userName = string.Format("{0},{1}", username, password);
+            string principal = string.Format("{0},{1}", username, password);
             System.Collections.ArrayList inoutHeaderResponses = null;
             System.Collections.ArrayList outHeaderResponses = null;
             System.Web.Services.Protocols.SoapUnknownHeader[] unknownHeaderResponses = null;
@@ -128,7 +128,7 @@ namespace EmployeeReviews {
                         part}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                             new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes1.rateReview), "part")}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                             new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes3.reviewConfirmation), "part")}, 0, "EmployeeReviews.rateReview, EmployeeReviews, Version=1.0.0.0, Culture=neutral, Pub" +
-                    "licKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, userName);
+                    "licKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, principal);
             return ((EmployeeReviews.XsdTypes3.reviewConfirmation)(results[0]));
         }
     }
@@ -150,14 +150,14 @@ namespace EmployeeReviews {
                     password = wsToken.Password;
                 }
             }
-            string userName = string.Format("{0},{1}", username, password);
+            string principal = string.Format("{0},{1}", username, password);
             System.Collections.ArrayList inoutHeaderResponses = null;
             System.Collections.ArrayList outHeaderResponses = null;
             System.Web.Services.Protocols.SoapUnknownHeader[] unknownHeaderResponses = null;
             object[] results = Invoke("SalaryUpdated", new object[] {
                         part}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                             new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes2.UpdateNotification), "part")}, null, 0, "EmployeeReviews.SalaryUpdatedMessage, EmployeeReviews, Version=1.0.0.0, Culture=" +
-                    "neutral, PublicKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, true, false, userName);
+                    "neutral, PublicKeyToken=ff741913caceba2a", null, null, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, true, false, principal);
         }
     }
     

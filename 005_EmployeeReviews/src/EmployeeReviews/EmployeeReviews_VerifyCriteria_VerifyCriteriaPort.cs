@@ -31,7 +31,7 @@ namespace EmployeeReviews {
                 }
             }
             
-            string cookieValue = string.Format("{0},{1}", userid, password);
+            string principal = string.Format("{0},{1}", userid, password);
             System.Collections.ArrayList inHeaders = null;
             System.Collections.ArrayList inoutHeaders = null;
             System.Collections.ArrayList inoutHeaderResponses = null;
@@ -40,7 +40,7 @@ namespace EmployeeReviews {
             object[] results = this.Invoke("VerifyCriteria", new object[] {part}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                 new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes1.verifyCriteria), "part")}, new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo[] {
                 new Microsoft.BizTalk.WebServices.ServerProxy.ParamInfo(typeof(EmployeeReviews.XsdTypes3.reviewConfirmation), "part")}, 0, "EmployeeReviews.verifyCriteria, EmployeeReviews, Version=1.0.0.0, Culture=neutral, P" +
-                    "ublicKeyToken=ff741913caceba2a", inHeaders, inoutHeaders, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, cookieValue);
+                    "ublicKeyToken=ff741913caceba2a", inHeaders, inoutHeaders, ref inoutHeaderResponses, ref outHeaderResponses, null, null, null, ref unknownHeaderResponses, false, false, principal);
             return ((EmployeeReviews.XsdTypes3.reviewConfirmation)(results[0]));
         }    
     }

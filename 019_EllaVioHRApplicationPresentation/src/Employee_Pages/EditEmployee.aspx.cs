@@ -227,10 +227,10 @@ namespace EllaVio.HRApplication.PresentationLayer.Employee_Pages
 				try { dob = DateTime.Parse(textDateOfBirth.Text); }
 				catch(FormatException)
 				{ dob = new DateTime(1970, 1, 1); }
-				DateTime dod;
-				try { dod = DateTime.Parse(textDateOfJoining.Text); }
+				DateTime doj;
+				try { doj = DateTime.Parse(textDateOfJoining.Text); }
 				catch(FormatException)
-				{ dod = new DateTime(1970, 1, 1); }
+				{ doj = new DateTime(1970, 1, 1); }
 
 				// Create a new Employee object
 				Employee employee = new Employee(
@@ -245,7 +245,7 @@ namespace EllaVio.HRApplication.PresentationLayer.Employee_Pages
 					textAddress2.Text, textCity.Text, textState.Text, 
 					textZip.Text,	textCountry.Text, textEmail.Text, 
 					textBusinessPhone.Text, textHomePhone.Text, 
-					textMobilePhone.Text, dod);
+					textMobilePhone.Text, doj);
 					
 				// Get the changed systems and add those to employee
 				foreach(EmployeeSystem system in SystemLogic.Instance.UpdatedEmployeeSystems)

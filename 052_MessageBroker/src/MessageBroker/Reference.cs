@@ -33,13 +33,13 @@ namespace MessageBroker {
             Object[] inParams =new object[] {part};
             ParamInfo[] inInfo =new ParamInfo[] {new ParamInfo(typeof(MessageBroker.XsdTypes1.HRChange), "part")};
             ParamInfo[] outInfo =null;
-            object stateInfo =string.Format("{0},{1}",userName,passWord);
-            ArrayList mimeParts =null;
-            ArrayList ehps =null;
-            ArrayList outMime =null;
+            object principal =string.Format("{0},{1}",userName,passWord);
+            ArrayList headers =null;
+            ArrayList inoutHeaders =null;
+            ArrayList outHeaders =null;
             SoapUnknownHeader[] unKnown =null;
              Invoke("MessageBroker_Publish_WSHRChangePublishPort/Publish", inParams, inInfo, outInfo, 0, "MessageBroker.HRChange, MessageBroker, Version=1.0.0.0, Culture=neutral, PublicKeyToken" +
-                        "=ff741913caceba2a", mimeParts, ehps, ref ehps, ref outMime, null, null, null, ref unKnown, true, false,stateInfo);
+                        "=ff741913caceba2a", headers, inoutHeaders, ref inoutHeaders, ref outHeaders, null, null, null, ref unKnown, true, false,principal);
         }
     }
     
@@ -52,8 +52,8 @@ namespace MessageBroker {
         [SoapDocumentMethodAttribute("http://Ellavio.MessageBroker/MessageBroker_Subscribe_WSSubscribePort/Subscribe", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Default, OneWay=false)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://MessageBroker.SubscriptionResponse", ElementName="SubscribeResponse")]
         public MessageBroker.XsdTypes1.SubscribeResponse Subscribe([System.Xml.Serialization.XmlElementAttribute(Namespace="http://MessageBroker.Subscription", ElementName="Subscribe")] MessageBroker.XsdTypes1.Subscribe part) {
-            ArrayList mimeParts =null;
-            ArrayList ehps =null;
+            ArrayList headers =null;
+            ArrayList inoutHeaders =null;
              Object[] fixParam;
              ParamInfo[] fixInfo;
              ParamInfo[] outInfo;
@@ -68,7 +68,7 @@ namespace MessageBroker {
             
              schemaInfo = "MessageBroker.Subscription, MessageBroker, Version=1.0.0.0, Culture=neutral, PublicKeyToken=ff741913c" +
                         "aceba2a";
-             object[] results = Invoke("MessageBroker_Subscribe_WSSubscribePort/Subscribe", fixParam, fixInfo, outInfo, 0, schemaInfo, mimeParts, ehps, ref ehps, ref mimeParts, null, null, null, ref unKnownOut, false, false);
+             object[] results = Invoke("MessageBroker_Subscribe_WSSubscribePort/Subscribe", fixParam, fixInfo, outInfo, 0, schemaInfo, headers, inoutHeaders, ref inoutHeaders, ref headers, null, null, null, ref unKnownOut, false, false);
             return ((MessageBroker.XsdTypes1.SubscribeResponse)(results[0]));
         }
     }
@@ -82,8 +82,8 @@ namespace MessageBroker {
         [SoapDocumentMethodAttribute("http://Ellavio.MessageBroker/MessageBroker_Unsubscribe_WSUnsubscribePort/Unsubscribe", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=SoapParameterStyle.Default, OneWay=false)]
         [return: System.Xml.Serialization.XmlElementAttribute(Namespace="http://MessageBroker.SubscriptionResponse", ElementName="SubscribeResponse")]
         public MessageBroker.XsdTypes1.SubscribeResponse Unsubscribe([System.Xml.Serialization.XmlElementAttribute(Namespace="http://MessageBroker.Subscription", ElementName="Subscribe")] MessageBroker.XsdTypes1.Subscribe part) {
-            ArrayList mimeParts =null;
-            ArrayList ehps =null;
+            ArrayList headers =null;
+            ArrayList inoutHeaders =null;
          Object[] fixParam;
              ParamInfo[] fixInfo;
              ParamInfo[] outInfo;
@@ -97,7 +97,7 @@ namespace MessageBroker {
             
              schemaInfo = "MessageBroker.Subscription, MessageBroker, Version=1.0.0.0, Culture=neutral, PublicKeyToken=ff741913c" +
                         "aceba2a";
-             object[] results = Invoke("MessageBroker_Unsubscribe_WSUnsubscribePort/Unsubscribe", fixParam, fixInfo, outInfo, 0, schemaInfo, mimeParts, ehps, ref ehps, ref mimeParts, null, null, null, ref unKnownOut, false, false);
+             object[] results = Invoke("MessageBroker_Unsubscribe_WSUnsubscribePort/Unsubscribe", fixParam, fixInfo, outInfo, 0, schemaInfo, headers, inoutHeaders, ref inoutHeaders, ref headers, null, null, null, ref unKnownOut, false, false);
             return ((MessageBroker.XsdTypes1.SubscribeResponse)(results[0]));
         }
     }

@@ -185,7 +185,7 @@ namespace EllaVio.EmployeeReviews.Utility
 				nsm.AddNamespace("ns0", "http://EllaVio.com/TaskSystem/AddTaskService");
 
 				string empId = inputDoc.SelectSingleNode("//ns0:Id",nsm).InnerText;
-				string taskSujbect = inputDoc.SelectSingleNode("//ns0:Subject",nsm).InnerText;
+				string taskSubject = inputDoc.SelectSingleNode("//ns0:Subject",nsm).InnerText;
 				XmlNode node;
 				node = inputDoc.SelectSingleNode("//ns0:DueDate",nsm);
 				string taskDueDate = (node == null ? null : node.InnerText);
@@ -198,7 +198,7 @@ namespace EllaVio.EmployeeReviews.Utility
 				request.Employee = new AddTaskRequestEmployee();
 				request.Employee.Id = (managerId > 0 ? managerId : int.Parse(empId, NumberFormatInfo.InvariantInfo));
 				request.Task = new AddTaskRequestTask();
-				request.Task.Subject = taskSujbect;
+				request.Task.Subject = taskSubject;
 				if (taskDueDate==null)
 					request.Task.DueDateSpecified = false;
 				else 
