@@ -109,9 +109,10 @@ namespace EllaVio.Tests
 				"<RequestedSystems><System><ID>1</ID><Operation>Add</Operation></System></RequestedSystems></EmployeeDetails>");
 			try
 			{
-				Assert.Equal(40, Login("Tester40", "<DEFAULT_PASSWORD>").UserID);
+				Authenticate.AuthenticateResponse tester = Login("Tester40", "<DEFAULT_PASSWORD>");
+				Assert.Equal(40, tester.UserID);
 				// An update keeps the password question that the user chose.
-				Post("ChangePasswordService", "ChangePassword", 40, Login("Tester40", "<DEFAULT_PASSWORD>").AuthToken, "<PasswordInfo><UserID>40</UserID><Passwords>" +
+				Post("ChangePasswordService", "ChangePassword", 40, tester.AuthToken, "<PasswordInfo><UserID>40</UserID><Passwords>" +
 					"<NewPassword>Second-1</NewPassword><OldPassword>&lt;DEFAULT_PASSWORD&gt;</OldPassword><PasswordQuestion>First pet</PasswordQuestion></Passwords></PasswordInfo>");
 				Post("EmployeeChangeService", "EmployeeChange", 10, token,
 					"<EmployeeDetails><ID>40</ID><Operation>Updated</Operation><FirstName>Tess</FirstName><LastName>Tester</LastName><Address /><ContactInfo /></EmployeeDetails>");
