@@ -28,11 +28,13 @@ namespace EllaVio.TaskSystem.ServiceLayer {
 		public void UpdateTask([System.Xml.Serialization.XmlElementAttribute("TaskDetails")] UpdateTaskRequest request) {
 			try {
 				Global.LogTrace("UpdateTaskService.UpdateTask");
-				Global.GetWseUserNameToken();
+				string_type userName = Global.GetWseUserNameToken().Username;
             
 				UpdateTaskRequestTask task = request.Task;
 				int_type taskId = task.Id;
 				int_type employeeId = request.Employee.Id;
+				// Only the task's own employee, the token's user, may change it and pass it on to another.
+				TaskLogic.Instance.GetTask(taskId, int_type.Parse(userName));
 
 				TaskStatus status = (TaskStatus)Enum.Parse(typeof(TaskStatus), task.Status, true);
 

@@ -82,6 +82,12 @@ namespace EllaVio.Tests
 				Assert.Equal("Order two badges", task.Subject);
 				Assert.Equal("Completed", task.Status);
 				Assert.Equal(new DateTime(2006, 7, 1), task.DueDate);
+
+				// The owner passes the task on to Holmez10; then it is no longer Earl12's to change.
+				request.Employee.Id = 10;
+				Signed(new UpdateTask.UpdateTaskServiceWse()).UpdateTask(request);
+				request.Employee.Id = 12;
+				Assert.ThrowsAny<SoapException>(delegate { Signed(new UpdateTask.UpdateTaskServiceWse()).UpdateTask(request); });
 			}
 			finally
 			{
