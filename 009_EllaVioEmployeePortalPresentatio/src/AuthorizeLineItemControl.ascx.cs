@@ -106,8 +106,9 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 			ItemsUpdated = true;
 			ApproveItem(true);
 			// The current item is approved before moving, so the move does not change which item
-			// was approved.
-			expenseLineItemDetails.MoveNext();
+			// was approved. An item that could not be approved stays in view with its error.
+			if(!errorRow.Visible)
+				expenseLineItemDetails.MoveNext();
 		}
 
 
@@ -136,6 +137,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		private void ApproveItem(bool approved)
 		{
 			ExpenseItem item = ExpenseData.Items[LineItemIndex];
+			errorRow.Visible = false;
 			// Check if receipts are required to approve the item
 			if(item.Receipts.Required)
 			{
@@ -145,9 +147,15 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 			}
 			if(item.Prepaid > Decimal.Zero)
 			{
-				// Throws FormatException on an empty or non-numeric adjustment, and that is not
-				// caught here.
-				item.Adjustment = decimal.Parse(adjustmentTextBox.Text);
+				// An empty or non-numeric adjustment leaves the item neither approved nor declined.
+				decimal adjustment;
+				if(!decimal.TryParse(adjustmentTextBox.Text, out adjustment))
+				{
+					errorLiteral.Text = "Invalid adjustment amount.";
+					errorRow.Visible = true;
+					return;
+				}
+				item.Adjustment = adjustment;
 				item.AdjustmentReason = reasonTextBox.Text;
 			}
 			item.Approved = approved;

@@ -79,6 +79,13 @@ namespace EllaVio.Tests
 			return Regex.IsMatch(Html, "<select name=\"" + Regex.Escape(name) + "\"[^>]*onchange") ? PostBack(name) : this;
 		}
 
+		/// <summary>Ticks a checkbox; one that posts back when it is clicked does so now.</summary>
+		public Browser Check(string name)
+		{
+			form[name] = "on";
+			return Regex.Match(Html, "<input [^>]*name=\"" + Regex.Escape(name) + "\"[^>]*>").Value.Contains("__doPostBack") ? PostBack(name) : this;
+		}
+
 		/// <summary>The value of the option of that text, or null.</summary>
 		public string Option(string name, string text)
 		{

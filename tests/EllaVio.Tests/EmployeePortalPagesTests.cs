@@ -128,7 +128,7 @@ namespace EllaVio.Tests
 			Browser page = employee.Get("ExpenseReport/pages/CreateUpdateReport2.aspx").Fill(report + "expenseInfo$titleTextBox", title)
 				.Click(report + "addNewItemButton").Select(item + "typeDropDown", "Hotel").Fill(item + "descriptionTextBox", "Two nights")
 				.Fill(item + "justificationTextBox", "Customer visit").Fill(item + "fromTextBox", "06/05/2006").Fill(item + "daysTextBox", "2")
-				.Fill(item + "totalTextBox", "280").Click(item + "updateButton");
+				.Fill(item + "totalTextBox", "280").Check(item + "prepaidCheckBox").Fill(item + "prepaidAmountTextBox", "100").Click(item + "updateButton");
 			Assert.Contains("Successfully saved item.", page.Html);
 			page = page.Click("CreateUpdateReportControl21$addEditLineItem$backToReport").Click(report + "useCCTransactionButton")
 				.Fill(choose + "fromTextBox", "02/01/2006").Fill(choose + "toTextBox", "03/31/2006").Click(choose + "refreshButton");
@@ -144,9 +144,11 @@ namespace EllaVio.Tests
 			Assert.Contains(title, manager.Get("pages/eHR.aspx").Html);
 			manager.Get("ExpenseReport/pages/AuthorizeReport2.aspx?rid=" + id).Click("AuthorizeReportControl21$authorizeReport$approveButton");
 
+			const string line = "AuthorizeReportControl21$authorizeLineItem$";
 			Browser accountant = SignIn("Holmez10", SecuritySystemTests.InitialPassword).Get("ExpenseReport/pages/AuthorizeReport2.aspx?rid=" + id)
-				.RowLink("Two nights", "Details").Fill("AuthorizeReportControl21$authorizeLineItem$receiptVerifiedCheckBox", "on")
-				.Click("AuthorizeReportControl21$authorizeLineItem$approveButton").Click("AuthorizeReportControl21$authorizeLineItem$backToReport");
+				.RowLink("Two nights", "Details").Fill(line + "receiptVerifiedCheckBox", "on").Fill(line + "adjustmentTextBox", "").Click(line + "approveButton");
+			Assert.Contains("Invalid adjustment amount.", accountant.Html);
+			accountant = accountant.Fill(line + "adjustmentTextBox", "0").Click(line + "approveButton").Click(line + "backToReport");
 			Assert.EndsWith("err=0", accountant.Click("AuthorizeReportControl21$authorizeReport$approveButton").Url);
 
 			Assert.True(SecuritySystemTests.Eventually(delegate { return employee.Get("ExpenseReport/pages/ViewReport.aspx?rid=" + id).Html.Contains("value=\"Paid\""); }, 30));
