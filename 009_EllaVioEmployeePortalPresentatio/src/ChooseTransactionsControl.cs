@@ -102,6 +102,8 @@ namespace EllaVio.EmployeePortal.PresentationLayer {
 
 		// handles the "Refresh" button click
 		private void refreshButton_Click(object sender, System.EventArgs e) {
+			// A new range starts again at its first page.
+			transactionsGrid.CurrentPageIndex = 0;
 			LoadTransactions();
 
 			BindData();

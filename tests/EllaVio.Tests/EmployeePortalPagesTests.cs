@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using Xunit;
 
 namespace EllaVio.Tests
@@ -130,7 +132,9 @@ namespace EllaVio.Tests
 				.Fill(item + "justificationTextBox", "Customer visit").Fill(item + "fromTextBox", "06/05/2006").Fill(item + "daysTextBox", "2")
 				.Fill(item + "totalTextBox", "280").Check(item + "prepaidCheckBox").Fill(item + "prepaidAmountTextBox", "100").Click(item + "updateButton");
 			Assert.Contains("Successfully saved item.", page.Html);
+			AddTaxiRidesOf2005();
 			page = page.Click("CreateUpdateReportControl21$addEditLineItem$backToReport").Click(report + "useCCTransactionButton")
+				.Fill(choose + "fromTextBox", "01/01/2005").Fill(choose + "toTextBox", "12/31/2005").Click(choose + "refreshButton").Click(choose + "nextButton")
 				.Fill(choose + "fromTextBox", "02/01/2006").Fill(choose + "toTextBox", "03/31/2006").Click(choose + "refreshButton");
 			page = page.Fill(choose + "transactionsGrid$ctl02$includeCheckBox", "on").Click(choose + "chooseSelectedButton");
 			Assert.Contains("Two nights", page.Html);
@@ -152,6 +156,20 @@ namespace EllaVio.Tests
 			Assert.EndsWith("err=0", accountant.Click("AuthorizeReportControl21$authorizeReport$approveButton").Url);
 
 			Assert.True(SecuritySystemTests.Eventually(delegate { return employee.Get("ExpenseReport/pages/ViewReport.aspx?rid=" + id).Html.Contains("value=\"Paid\""); }, 30));
+		}
+
+		/// <summary>Eleven card transactions of Earl12 in 2005, one more than a page of the list (added once).</summary>
+		private static void AddTaxiRidesOf2005()
+		{
+			ProcessStartInfo start = new ProcessStartInfo("psql", "-q -h " + Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../.run/pg"))
+				+ " -p 5433 -U postgres -d Payroll -c \"INSERT INTO Transactions (EmployeeId, TransactionDate, Description, Amount) SELECT 12, DATE '2005-01-01' + n, 'Taxi', 20"
+				+ " FROM generate_series(1, 11) n WHERE NOT EXISTS (SELECT 1 FROM Transactions WHERE EmployeeId = 12 AND Description = 'Taxi')\"");
+			start.UseShellExecute = false;
+			using (Process psql = Process.Start(start))
+			{
+				psql.WaitForExit();
+				Assert.Equal(0, psql.ExitCode);
+			}
 		}
 
 		/// <summary>The id of the newest review (or report) in the employee's own list on the home page.</summary>
