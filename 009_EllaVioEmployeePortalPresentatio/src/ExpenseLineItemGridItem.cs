@@ -122,6 +122,7 @@ namespace EllaVio.EmployeePortal.PresentationLayer
 		public ExpenseItem ToExpenseItem()
 		{
 			ExpenseItem item = new ExpenseItem();
+			item.ID = ID;
 			item.Type.TypeText = Type;
 			item.Dates.From = From;
 			item.Dates.To = To;
