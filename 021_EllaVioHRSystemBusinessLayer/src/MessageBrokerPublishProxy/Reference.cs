@@ -19,8 +19,7 @@ namespace EllaVio.HRSystem.BusinessLayer.MessageBrokerPublishProxy {
                 this.Url = urlSetting;
             }
             else {
-                this.Url = "http://localhost:5000/MessageBroker_Proxy/MessageBroker_Publish_WSHRChangePublish" +
-                    "http://localhost:10012/MessageBroker_Publish_WSHRChangePublishPort.asmx";
+                this.Url = "http://localhost:10012/MessageBroker_Publish_WSHRChangePublishPort.asmx";
             }
         }
         
@@ -51,8 +50,7 @@ namespace EllaVio.HRSystem.BusinessLayer.MessageBrokerPublishProxy {
                 this.Url = urlSetting;
             }
             else {
-                this.Url = "http://localhost:5000/MessageBroker_Proxy/MessageBroker_Publish_WSHRChangePublish" +
-                    "http://localhost:10012/MessageBroker_Publish_WSHRChangePublishPort.asmx";
+                this.Url = "http://localhost:10012/MessageBroker_Publish_WSHRChangePublishPort.asmx";
             }
         }
         

@@ -17,8 +17,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.BonusPaidProxy {
                 this.Url = (string)(urlSetting + "");
             }
             else {
-                this.Url = "http://localhost:5000/EmployeeReviews_Proxy/EmployeeReviews_BonusPaid_WSBonusPaidhttp://localhost:" +
-                    "10009/EmployeeReviews_BonusPaid_WSBonusPaidPort.asmx";
+                this.Url = "http://localhost:10009/EmployeeReviews_BonusPaid_WSBonusPaidPort.asmx";
             }
         }
         
@@ -51,8 +50,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.BonusPaidProxy {
                 this.Url = (string)(urlSetting + "");
             }
             else {
-                this.Url = "http://localhost:5000/EmployeeReviews_Proxy/EmployeeReviews_BonusPaid_WSBonusPaidhttp://localhost:" +
-                    "10009/EmployeeReviews_BonusPaid_WSBonusPaidPort.asmx";
+                this.Url = "http://localhost:10009/EmployeeReviews_BonusPaid_WSBonusPaidPort.asmx";
             }
         }
 

@@ -18,8 +18,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.CheckCutProxy {
                 this.Url = (string)(urlSetting + "");
             }
             else {
-                this.Url = "http://localhost:5000/ExpenseReportOrchestration_Proxy/ExpenseReportOrchestrationh" +
-                    "ttp://localhost:10010/ExpenseReportOrchestration_CheckCut_WSCutCheckPort.asmx";
+                this.Url = "http://localhost:10010/ExpenseReportOrchestration_CheckCut_WSCutCheckPort.asmx";
             }
         }
         
@@ -56,8 +55,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.CheckCutProxy {
                 this.Url = (string)(urlSetting + "");
             }
             else {
-                this.Url = "http://localhost:5000/ExpenseReportOrchestration_Proxy/ExpenseReportOrchestrationh" +
-                    "ttp://localhost:10010/ExpenseReportOrchestration_CheckCut_WSCutCheckPort.asmx";
+                this.Url = "http://localhost:10010/ExpenseReportOrchestration_CheckCut_WSCutCheckPort.asmx";
             }
         }
         

@@ -18,8 +18,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.SalaryUpdatedProxy {
                 this.Url = (string)(urlSetting + "");
             }
             else {
-                this.Url = "http://localhost:5000/EmployeeReviews_Proxy/EmployeeReviews_SalaryUpdated_WSSalar" +
-                    "http://localhost:10009/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort.asmx";
+                this.Url = "http://localhost:10009/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort.asmx";
             }
         }
         
@@ -52,8 +51,7 @@ namespace EllaVio.PayrollSystem.BusinessLayer.SalaryUpdatedProxy {
                 this.Url = (string)(urlSetting + "");
             }
             else {
-                this.Url = "http://localhost:5000/EmployeeReviews_Proxy/EmployeeReviews_SalaryUpdated_WSSalar" +
-                    "http://localhost:10009/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort.asmx";
+                this.Url = "http://localhost:10009/EmployeeReviews_SalaryUpdated_WSSalaryUpdatedPort.asmx";
             }
         }
         

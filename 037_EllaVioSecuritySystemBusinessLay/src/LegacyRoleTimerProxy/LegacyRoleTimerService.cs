@@ -28,7 +28,7 @@ namespace EllaVio.SecuritySystem.BusinessLayer.LegacyRoleTimerProxy {
             else {
                 // This fallback is used only when the setting is missing. An empty setting still
                 // replaces it, because only null is tested.
-                this.Url = "http://localhost:5000/LegacyRoleTimer_Proxy/LegacyRoleTimer_Timer_LegacyRoleTimerhttp://localhost:10011/LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx";
+                this.Url = "http://localhost:10011/LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx";
             }
         }
         
@@ -73,7 +73,7 @@ namespace EllaVio.SecuritySystem.BusinessLayer.LegacyRoleTimerProxy {
                 this.Url = string.Concat(urlSetting, "");
             }
             else {
-                this.Url = "http://localhost:5000/LegacyRoleTimer_Proxy/LegacyRoleTimer_Timer_LegacyRoleTimerhttp://localhost:10011/LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx";
+                this.Url = "http://localhost:10011/LegacyRoleTimer_Timer_LegacyRoleTimerPort.asmx";
             }
         }
         
