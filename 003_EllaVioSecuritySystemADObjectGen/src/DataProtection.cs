@@ -34,9 +34,8 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 				// account on this computer decrypt the result.
 				Int32 flags= Win32.CRYPTPROTECT_UI_FORBIDDEN |
 					(store==Store.Machine?Win32.CRYPTPROTECT_LOCAL_MACHINE:0);
-				// ASCII encoding loses non-ASCII characters, and Decrypt must use the same
-				// encoding.
-				SetBlobData(ref plainTextBlob,Encoding.ASCII.GetBytes(data));
+				// UTF-8 keeps every character, and Decrypt must use the same encoding.
+				SetBlobData(ref plainTextBlob,Encoding.UTF8.GetBytes(data));
 				SetBlobData(ref entropyBlob,Consts.EntropyData);
 				if(Win32.CryptProtectData(ref plainTextBlob,"",ref entropyBlob,
 					IntPtr.Zero,IntPtr.Zero,flags,ref cipherBlob))
@@ -85,7 +84,7 @@ namespace EllaVio.SecuritySystem.ADObjectGenerator
 				{
 					byte[] clearBytes=GetBlobData(ref plainTextBlob);
 					if(clearBytes!=null)
-						clearText=Encoding.ASCII.GetString(clearBytes);
+						clearText=Encoding.UTF8.GetString(clearBytes);
 				}
 			}
 			catch{}

@@ -46,9 +46,8 @@ namespace EllaVio.SecuritySystem.SetupActions
                 if (store == Store.Machine)
                     flags |= DataProtection.Win32.CRYPTPROTECT_LOCAL_MACHINE;
 
-                // Characters outside 7-bit ASCII become '?' here, so Decrypt hands back the
-                // changed text. For example, "pässword" round-trips as "p?ssword".
-                SetBlobData(ref plainTextBlob, System.Text.Encoding.ASCII.GetBytes(data));
+                // UTF-8 keeps every character, so "pässword" round-trips unchanged.
+                SetBlobData(ref plainTextBlob, System.Text.Encoding.UTF8.GetBytes(data));
                 // Decrypt must pass exactly these entropy bytes, or CryptUnprotectData fails and
                 // Decrypt returns "".
                 SetBlobData(ref secretBlob, Consts.EntropyData);
@@ -123,8 +122,8 @@ namespace EllaVio.SecuritySystem.SetupActions
                     byteData = GetBlobData(ref plainTextBlob);
                     if (byteData != null)
                     {
-                        // Mirrors the ASCII encoding used in Encrypt; the two must stay the same.
-                        retval = Encoding.ASCII.GetString(byteData);
+                        // Mirrors the UTF-8 encoding used in Encrypt; the two must stay the same.
+                        retval = Encoding.UTF8.GetString(byteData);
                     }
                 }
             }

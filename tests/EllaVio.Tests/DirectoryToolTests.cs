@@ -28,6 +28,15 @@ namespace EllaVio.Tests
 			Assert.False(directory.IsMember(1, 11));
 		}
 
+		[Fact]
+		public void CredentialsThatTheSecuritySystemsInstallerEncryptsAreReadBackUnchanged()
+		{
+			string stored = EllaVio.SecuritySystem.SetupActions.DataProtection.Encrypt("pässword", EllaVio.SecuritySystem.SetupActions.DataProtection.Store.Machine);
+
+			Assert.Equal("pässword", EllaVio.SecuritySystem.SetupActions.DataProtection.Decrypt(stored, EllaVio.SecuritySystem.SetupActions.DataProtection.Store.Machine));
+			Assert.Equal("pässword", DataProtection.Decrypt(stored, DataProtection.Store.Machine));
+		}
+
 		private static int RunTool()
 		{
 			ProcessStartInfo start = new ProcessStartInfo("mono", "EllaVio.SecuritySystem.ADObjectGenerator.exe");
