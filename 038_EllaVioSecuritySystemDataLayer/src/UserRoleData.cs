@@ -187,7 +187,10 @@ namespace EllaVio.SecuritySystem.DataLayer
 
                 // All four attributes are written again. The three IDs keep the values used to
                 // find the entry, so only the status can actually change.
-                SetUserRole(userRoleEntry, sysID, userID, roleID, statusID);
+                using (userRoleEntry)
+                {
+                    SetUserRole(userRoleEntry, sysID, userID, roleID, statusID);
+                }
 			}
 
 			catch (Exception ex)
@@ -217,7 +220,10 @@ namespace EllaVio.SecuritySystem.DataLayer
 
 			try 
 			{	// delete the entry. This will also delete any children of the entry recursively.
-				userRoleEntry.DeleteTree();
+				using (userRoleEntry)
+				{
+					userRoleEntry.DeleteTree();
+				}
 			}
 
 			catch(Exception ex)
@@ -260,6 +266,14 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				throw new Exception("Cannot delete the userrole: ", ex);
 			}		    
+			finally
+			{
+				// The entries share the search's one connection, which this closes.
+				foreach(DirectoryEntry dirEntry in userRoleEntries)
+				{
+					dirEntry.Dispose();
+				}
+			}
 		}
 
 		/// <summary>
@@ -293,6 +307,14 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				throw new Exception("Cannot delete the userrole: ", ex);
 			}		    
+			finally
+			{
+				// The entries share the search's one connection, which this closes.
+				foreach(DirectoryEntry dirEntry in userRoleEntries)
+				{
+					dirEntry.Dispose();
+				}
+			}
 		}
 
 		/// <summary>
@@ -331,6 +353,14 @@ namespace EllaVio.SecuritySystem.DataLayer
                 // this exception.
                 throw new ApplicationException(consts.GET_ERROR_MESSAGE, ex);
             }
+            finally
+            {
+                // The entries share the search's one connection, which this closes.
+                foreach (DirectoryEntry userRoleEntry in userRoleEntries)
+                {
+                    userRoleEntry.Dispose();
+                }
+            }
 		}
 
 		/// <summary>
@@ -366,6 +396,14 @@ namespace EllaVio.SecuritySystem.DataLayer
             {
                 throw new ApplicationException(consts.GET_ERROR_MESSAGE, ex);
             }
+            finally
+            {
+                // The entries share the search's one connection, which this closes.
+                foreach (DirectoryEntry userRoleEntry in userRoleEntries)
+                {
+                    userRoleEntry.Dispose();
+                }
+            }
 		}
 
 		/// <summary>
@@ -400,6 +438,14 @@ namespace EllaVio.SecuritySystem.DataLayer
             catch (Exception ex)
             {
                 throw new ApplicationException(consts.GET_ERROR_MESSAGE, ex);
+            }
+            finally
+            {
+                // The entries share the search's one connection, which this closes.
+                foreach (DirectoryEntry userRoleEntry in userRoleEntries)
+                {
+                    userRoleEntry.Dispose();
+                }
             }
 		}
 
