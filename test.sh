@@ -1,8 +1,8 @@
 #!/bin/bash
 # Builds every part that the solution builds, starts EllaVio (./start.sh) and runs all
-# tests (on Mono, through dotnet test). A test that fails is run once more: Mono's directory client
-# now and then ends the Security System's host, which start.sh starts again, and a request in
-# flight then is lost. A test that fails twice fails the run.
+# tests (on Mono, through dotnet test). The tests that have not passed are run again, twice at most:
+# Mono's directory client now and then ends the Security System's host, which start.sh starts
+# again, and a request in flight then is lost; or it ends the test host, which cuts the run short.
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -10,10 +10,12 @@ dotnet build EllaVio.slnx -nologo
 ./start.sh
 RESULTS=$(pwd)/.run/test-results
 rm -rf "$RESULTS"
-if dotnet test EllaVio.slnx --no-build -nologo --logger "trx;LogFileName=tests.trx" --results-directory "$RESULTS"; then
-	exit 0
-fi
-FAILED=$(grep -o '<UnitTestResult [^>]*outcome="Failed"' "$RESULTS"/tests.trx | sed 's/.* testName="\([^"]*\)".*/FullyQualifiedName=\1/' | paste -sd'|')
-[ -n "$FAILED" ] || exit 1
-echo "running the failed tests again: $FAILED"
-dotnet test EllaVio.slnx --no-build -nologo --filter "$FAILED"
+# Each run leaves out the tests that passed in the runs before it.
+for run in 1 2 3; do
+	PASSED=$(cat "$RESULTS"/*.trx 2>/dev/null | grep -o '<UnitTestResult [^>]*outcome="Passed"' | sed 's/.* testName="\([^"]*\)".*/FullyQualifiedName!=\1/' | paste -sd'&')
+	[ $run = 1 ] || echo "running again the tests that have not passed"
+	if dotnet test EllaVio.slnx --no-build -nologo --logger "trx;LogFileName=tests$run.trx" --results-directory "$RESULTS" ${PASSED:+--filter "$PASSED"}; then
+		exit 0
+	fi
+done
+exit 1
