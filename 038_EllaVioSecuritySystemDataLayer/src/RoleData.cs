@@ -421,6 +421,11 @@ namespace EllaVio.SecuritySystem.DataLayer
 			{
 				throw new ApplicationException("Cannot get the role: ",e);
 			}
+			finally
+			{
+				// This closes the search's directory connection, which the entry holds.
+				roleEntry.Dispose();
+			}
 		}
 
 		/// <summary>

@@ -138,6 +138,11 @@ namespace EllaVio.SecuritySystem.DataLayer
             {
                 throw new ApplicationException("Cannot delete the system: ", e);
             }
+            finally
+            {
+                // This closes the search's directory connection, which the entry holds.
+                systemEntry.Dispose();
+            }
         }
 
         /// <summary>
@@ -169,6 +174,14 @@ namespace EllaVio.SecuritySystem.DataLayer
             catch (Exception e)
             {
                 throw new ApplicationException("Cannot get the system: ", e);
+            }
+            finally
+            {
+                // The entries share the search's one connection, which this closes.
+                foreach (DirectoryEntry systemEntry in systemEntries)
+                {
+                    systemEntry.Dispose();
+                }
             }
         }
         /// <summary>
@@ -213,6 +226,11 @@ namespace EllaVio.SecuritySystem.DataLayer
             {
                 throw new ApplicationException("Cannot get the system: ", e);
             }
+            finally
+            {
+                // This closes the search's directory connection, which the entry holds.
+                systemEntry.Dispose();
+            }
         }
 
         /// <summary>
@@ -235,6 +253,11 @@ namespace EllaVio.SecuritySystem.DataLayer
             catch (Exception e)
             {
                 throw new ApplicationException("Cannot check whether the system exists: ", e);
+            }
+            finally
+            {
+                // This closes the search's directory connection, which the entry holds.
+                systemEntry.Dispose();
             }
         }
 
