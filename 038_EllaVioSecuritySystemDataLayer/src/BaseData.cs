@@ -138,5 +138,17 @@ namespace EllaVio.SecuritySystem.DataLayer
 				return encryptedAdminPassword;
 			}
 		}
+
+		/// <summary>
+		/// Disposes the entries one search found. They share that search's one connection, which
+		/// this closes.
+		/// </summary>
+		protected static void DisposeEntries(DirectoryEntry[] entries)
+		{
+			foreach (DirectoryEntry entry in entries)
+			{
+				entry.Dispose();
+			}
+		}
 	}
 }

@@ -177,11 +177,7 @@ namespace EllaVio.SecuritySystem.DataLayer
             }
             finally
             {
-                // The entries share the search's one connection, which this closes.
-                foreach (DirectoryEntry systemEntry in systemEntries)
-                {
-                    systemEntry.Dispose();
-                }
+                DisposeEntries(systemEntries);
             }
         }
         /// <summary>

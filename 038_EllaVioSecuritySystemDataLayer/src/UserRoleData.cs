@@ -268,11 +268,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			}		    
 			finally
 			{
-				// The entries share the search's one connection, which this closes.
-				foreach(DirectoryEntry dirEntry in userRoleEntries)
-				{
-					dirEntry.Dispose();
-				}
+				DisposeEntries(userRoleEntries);
 			}
 		}
 
@@ -309,11 +305,7 @@ namespace EllaVio.SecuritySystem.DataLayer
 			}		    
 			finally
 			{
-				// The entries share the search's one connection, which this closes.
-				foreach(DirectoryEntry dirEntry in userRoleEntries)
-				{
-					dirEntry.Dispose();
-				}
+				DisposeEntries(userRoleEntries);
 			}
 		}
 
@@ -355,11 +347,7 @@ namespace EllaVio.SecuritySystem.DataLayer
             }
             finally
             {
-                // The entries share the search's one connection, which this closes.
-                foreach (DirectoryEntry userRoleEntry in userRoleEntries)
-                {
-                    userRoleEntry.Dispose();
-                }
+                DisposeEntries(userRoleEntries);
             }
 		}
 
@@ -398,11 +386,7 @@ namespace EllaVio.SecuritySystem.DataLayer
             }
             finally
             {
-                // The entries share the search's one connection, which this closes.
-                foreach (DirectoryEntry userRoleEntry in userRoleEntries)
-                {
-                    userRoleEntry.Dispose();
-                }
+                DisposeEntries(userRoleEntries);
             }
 		}
 
@@ -441,11 +425,7 @@ namespace EllaVio.SecuritySystem.DataLayer
             }
             finally
             {
-                // The entries share the search's one connection, which this closes.
-                foreach (DirectoryEntry userRoleEntry in userRoleEntries)
-                {
-                    userRoleEntry.Dispose();
-                }
+                DisposeEntries(userRoleEntries);
             }
 		}
 
